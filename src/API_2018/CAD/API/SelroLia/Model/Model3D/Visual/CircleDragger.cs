@@ -1,0 +1,96 @@
+using System;
+using System.Runtime.InteropServices;
+using SelroLia.Model.Model3D.Geometry;
+
+namespace SelroLia.Model.Model3D.Visual;
+
+/// <summary>Перетаскиватель окружности.</summary>
+/// <seealso cref="T:SelroLia.Model.Model3D.Visual.Dragger" />
+/// <LibraryIndex Hide="True" />
+[Obsolete("This class is obsolete and will be removed. Please use 'Manipulator' class and types from 'Manipulators' namespace.")]
+public partial class CircleDragger : Dragger
+{
+	private BaseAxis? m_axis;
+
+	private double m_x;
+
+	private double m_y;
+
+	private double m_z;
+
+	private double m_pos;
+
+	private double m_step;
+
+	internal CircleDragger(nint handle)
+		: base(handle)
+	{
+	}
+
+	public CircleDragger()
+	{
+	}
+
+	/// <summary>Ось перетаскивания.</summary>
+	public BaseAxis? Axis
+	{
+		get
+		{
+			return m_axis;
+		}
+		set
+		{
+			m_axis = value;
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool Activate(View3D view, int x, int y, float tolerance)
+	{
+		FloatVector closestPoint = default(FloatVector);
+		if (FindClosestPoint(view, x, y, tolerance, ref closestPoint) != null)
+		{
+			m_x = closestPoint.x;
+			m_y = closestPoint.y;
+			m_z = closestPoint.z;
+			GC.KeepAlive(this);
+			return true;
+		}
+		return false;
+	}
+
+	public override void Release()
+	{
+	}
+
+	/// <summary>Значение перетаскивателя, указанное в градусах.</summary>
+	public override double Value
+	{
+		get
+		{
+			return m_pos * 180.0 / Math.PI;
+		}
+		set
+		{
+			m_pos = value * Math.PI / 180.0;
+		}
+	}
+
+	/// <summary>Шаг перетаскивания в градусах. Если <b>0</b>, то используется минимальный шаг для точности представления чисел с плавающей запятой.</summary>
+	public override double Step
+	{
+		get
+		{
+			return m_step;
+		}
+		set
+		{
+			m_step = value;
+		}
+	}
+
+	private static double range(double val, double step)
+	{
+		return Math.Floor(val / step + 0.5) * step;
+	}
+}

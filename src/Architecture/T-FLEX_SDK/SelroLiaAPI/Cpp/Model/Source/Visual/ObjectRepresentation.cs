@@ -1,0 +1,12 @@
+namespace SelroLia.Model.Model3D.Visual {
+    public abstract partial class ObjectRepresentation {
+        public virtual int Index {
+            get {
+                return 0;
+            }
+        }
+
+        public ObjectRepresentation() {
+        }
+    }
+}

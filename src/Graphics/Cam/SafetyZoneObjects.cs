@@ -1,0 +1,25 @@
+using System;
+using SelroLia.Model.Model3D.Geometry;
+using SelroLia.Model.Model3D;
+using SelroLia.Model.Model3D.Cam;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using SelroLia.Cam;
+
+namespace SelroLia.Model.Model3D.Cam
+{
+	/// <summary>
+	/// Temp for Cam toolpath safety zone objects
+	/// </summary>
+	[DefaultMember("Item")]
+	internal sealed partial class SafetyZoneObjects : GenericObjectsContainer
+	{
+		protected sealed override unsafe of* getNativeContainer(
+			[MarshalAs(UnmanagedType.I1)] bool forSet)
+		{
+			var r = (of*)_safetyZone.GetNative(forSet);
+			GC.KeepAlive(this);
+			return r;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using SelroLia.CAD.Strings;
+using SelroLia.Model.Model3D.Geometry;
+
+namespace SelroLia.Model.Model3D
+{    
+	public partial class ParametricArrayOperation : Operation
+	{
+        /// <summary>
+        /// Тип задания параметрической зависимости.
+        /// </summary>
+        public ParametricType ParamType
+        {
+            get
+            {
+                return m_Type;
+			}
+		}
+
+        public override ObjectType GroupType
+        {
+            get
+            {
+                return ObjectType.ParametricArray;
+			}
+		}
+
+        /// <summary>
+        /// Параметрическая зависимость массива.
+        /// </summary>
+        public Parametric Parametric
+        {
+			get
+			{
+				if ( m_pParametric == null )
+				{
+                	ParametricType paramType = m_Type;
+					if ( paramType == ParametricType.VariableParam )
+						m_pParametric = new VariableParametric( this );
+					else if ( paramType == ParametricType.OneGuidePathParam )
+						m_pParametric = new OneGuidePathParametric( this );
+					else if ( paramType == ParametricType.DirectedGuidePathParam )
+						m_pParametric = new DirectedGuidePathParametric( this );
+				}
+				return m_pParametric;
+			}
+        }
+	}
+}

@@ -1,0 +1,69 @@
+using System;
+using SelroLia.Cam;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace SelroLia.Model.Model3D.Cam
+{
+	/// <summary>
+	/// Коллекция "кадров" | состояний траектории
+	/// </summary>
+	public partial class StagesCollection : IEnumerable<Stage>
+	{
+		internal StagesCollection(ToolPath path)
+		{
+			_owner = path;
+		}
+
+		/// <summary>
+		/// Получить неуниверсальный перебиратель для сбора элементов
+		/// </summary>
+		/// <returns>Перебиратель</returns>
+		public virtual IEnumerator GetEnumeratorBase()
+		{
+			return new Enumerator(_owner);
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumeratorBase();
+		}
+
+		/// <summary>
+		/// Получить универсальный перебиратель для сбора элементов
+		/// </summary>
+		/// <returns>Перебиратель</returns>
+		public virtual IEnumerator<Stage> GetEnumerator()
+		{
+			return new Enumerator(_owner);
+		}
+
+		partial class Enumerator : IEnumerator<Stage>
+		{
+			~Enumerator()
+			{
+				Dispose(false);
+			}
+
+			object IEnumerator.Current =>
+				Current;
+
+			protected virtual void Dispose(
+				[MarshalAs(UnmanagedType.I1)] bool disposing
+			)
+			{
+				Cleanup();
+			}
+
+			public void Dispose()
+			{
+				Dispose(true);
+				GC.SuppressFinalize(this);
+				GC.KeepAlive(this);
+			}
+
+			unsafe ExitCode* _stages;
+		}
+	}
+}

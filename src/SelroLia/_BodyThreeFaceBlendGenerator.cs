@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace SelroLia.Model.Model3D.Geometry
+{
+	/// <summary>
+	/// Provides a mechanism for creating a <see cref="Body"/> that blends faces together, rounded with the required radius.
+	/// </summary>
+	public class ThreeFaceBlendGenerator : BodyGenerator
+	{
+		#region Внутренние данные
+		private Body m_body;
+		private BaseTopol spine;
+		private IntPtr gener;
+		#endregion Внутренние данные
+
+		
+		unsafe private void CloseThreeFaceBlendGenerator()
+		{
+			FF3BlendData* l_pBlend = (FF3BlendData*)gener.ToPointer();
+			if (l_pBlend != null)
+			{
+				Module1.FF3BlendData_Close(l_pBlend);
+				Module1.delete(l_pBlend, 144UL);
+			}
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Add a <see cref="BaseFace"/> to use as one of the left walls.
+		/// </summary>
+		unsafe public void AddFaceToLeftWall(BaseTopol face)
+		{
+			var nGenerator = gener;
+			var nFace = face.GetNativeTopol();
+			Module1.nisl_array_append((SizedBlock50*)nGenerator.ToPointer(), nFace);
+			GC.KeepAlive(this);
+		}
+
+		public BaseTopol Spine
+		{
+			get { return spine; }
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		unsafe protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					this.CloseThreeFaceBlendGenerator();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+				return;
+			}
+
+			base.Dispose(false);
+			return;
+		}
+	}
+}

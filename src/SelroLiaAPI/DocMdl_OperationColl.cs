@@ -1,0 +1,71 @@
+namespace SelroLia.Model.Model3D
+{
+  using System.Collections;
+  using System.Runtime.InteropServices;
+
+  /// <summary>
+  /// Коллекция операций.
+  /// 
+  /// </summary>
+  public sealed partial class OperationCollection : IEnumerator, IEnumerable
+  {
+    private int m_nElement;
+
+    internal OperationCollection(CopyBaseOperation2 @object)
+    {
+      this.m_pObject = @object;
+      this.m_nElement = -1;
+    }
+
+    internal OperationCollection(ArrayOperation @object)
+    {
+      this.m_pObject = @object;
+      this.m_nElement = -1;
+    }
+
+    /// <summary>
+    /// Метод для работы итераторов; предоставляет перечислитель, который можно использовать для просмотра коллекции.
+    /// 
+    /// </summary>
+    /// 
+    /// <returns>
+    /// Объект-перечислитель.
+    /// </returns>
+    public IEnumerator GetEnumerator()
+    {
+      return (IEnumerator) this;
+    }
+
+    public object Current
+    {
+      get
+      {
+        return this[this.m_nElement];
+      }
+    }
+
+    /// <summary>
+    /// Предоставляет следующий элемент в коллекции.
+    /// 
+    /// </summary>
+    /// 
+    /// <returns>
+    /// Возвращает true, если не достигнут конец коллекции, false - если достигнут.
+    /// </returns>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool MoveNext()
+    {
+      this.m_nElement = this.m_nElement + 1;
+      return this.m_nElement >= 0 && this.m_nElement < this.Count;
+    }
+
+    /// <summary>
+    /// Устанавливает enumerator в начальную позицию.
+    /// 
+    /// </summary>
+    public void Reset()
+    {
+      this.m_nElement = -1;
+    }
+  }
+}

@@ -1,0 +1,92 @@
+using System;
+
+using SelroLia.Model.Internal;
+using SelroLia.Model.Model3D.Geometry;
+
+namespace SelroLia.Model.Model3D.Geometry
+{
+	/// <summary>
+	/// Класс, описывающий пространственный сплайн NURBS.<br/>
+	/// Implementation class for the BaseSplineCurve interface.<br/>
+	/// </summary>
+	/// <seealso cref="BaseSplineCurve"/>
+	public class SplineCurve : Curve, BaseSplineCurve
+	{
+		#region Implementation BaseSplineCurve
+
+		/// <summary>
+		/// Получает описание сплайна, как кривой в представлении NURBS.
+		/// </summary>
+		public unsafe virtual SplineData Data
+		{
+			get
+			{
+				var pData = (PK_BCURVE_sf_t*)Memory.New((uint)sizeof(PK_BCURVE_sf_t));
+				if (Parasolid.P_F_THREAD(Parasolid.PK_BCURVE_ask(m_Curve, pData)))
+				{
+					Memory.Delete(pData, (uint)sizeof(PK_BCURVE_sf_t));
+
+					Geometry.ErrorFromParasolid();
+					GC.KeepAlive(this);
+					return null;
+				}
+				return new SplineData(pData);
+			}
+		}
+		/// <summary>
+		/// Получает описание сплайна, как поточечное представление.
+		/// </summary>
+		public unsafe virtual SplinewiseData Splinewise
+		{
+			get
+			{
+				var pData = (PK_BCURVE_splinewise_sf_t*)Memory.New((uint)sizeof(PK_BCURVE_splinewise_sf_t));
+				if (Parasolid.P_F_THREAD(Parasolid.PK_BCURVE_ask_splinewise(m_Curve, pData)))
+				{
+					Memory.Delete(pData, (uint)sizeof(PK_BCURVE_splinewise_sf_t));
+
+					Geometry.ErrorFromParasolid();
+					GC.KeepAlive(this);
+					return null;
+				}
+				return new SplinewiseData(pData);
+			}
+		}
+		/// <summary>
+		/// Получает описание сплайна, как кусочное представление.
+		/// </summary>
+		/// <param name="representation">Вид представления сплайна на сегменте.</param>
+		public unsafe virtual PiecewiseData Piecewise(PiecewiseRepresentation representation)
+		{
+			int type = 18500;
+			switch (representation)
+			{
+				case PiecewiseRepresentation.Bezier:
+					type = 18500;
+					break;
+				case PiecewiseRepresentation.Polynomial:
+					type = 18501;
+					break;
+				case PiecewiseRepresentation.Hermite:
+					type = 18502;
+					break;
+				case PiecewiseRepresentation.Taylor:
+					type = 18503;
+					break;
+			}
+
+			var pData = (PK_BCURVE_piecewise_sf_t*)Memory.New((uint)sizeof(PK_BCURVE_piecewise_sf_t));
+			if (Parasolid.P_F_THREAD(Parasolid.PK_BCURVE_ask_piecewise(m_Curve, type, pData)))
+			{
+				Memory.Delete(pData, (uint)sizeof(PK_BCURVE_piecewise_sf_t));
+
+				Geometry.ErrorFromParasolid();
+				GC.KeepAlive(this);
+				return null;
+			}
+			return new PiecewiseData(pData);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,81 @@
+using SelroLia.Model.Database;
+using SelroLia.Model.Model2D;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System;
+using SelroLia.CAD.Geom;
+using SelroLia.Exchange.STEP;
+
+namespace SelroLia.Model.Model3D.Geometry {
+  public sealed partial class SpunData : IDisposable {
+    internal unsafe PK_SPUN_sf_s* m_pData;
+
+    internal unsafe SpunData(PK_SPUN_sf_s* spun_sf) {
+      this.m_pData = spun_sf;
+      this.m_pData->curve = Module1.otw(spun_sf->curve);
+      GC.KeepAlive((object)this);
+    }
+
+    public unsafe SpunData(BaseCurve curve, BaseAxis axis) {
+      this.m_pData = (PK_SPUN_sf_s*)Module1.@new(56UL);
+      PK_SPUN_sf_s* pData = this.m_pData;
+      pData->curve = 0;
+      this.Curve = curve;
+      this.Axis = axis;
+    }
+
+    public unsafe BaseCurve Curve {
+      get {
+        int curve = this.m_pData->curve;
+        if (curve == 0)
+          return (BaseCurve)null;
+        Curve model = SelroLia.Model.Model3D.Geometry.Curve.Create(curve, true);
+        GC.KeepAlive((object)this);
+        return (BaseCurve)model;
+      }
+      set {
+        if (this.m_pData->curve != 0)
+          Module1.oyy((int*)this.m_pData);
+        this.m_pData->curve = 0;
+        int curve = value.m_Curve;
+        if (curve != 0)
+          this.m_pData->curve = Module1.pah(curve);
+        GC.KeepAlive((object)this);
+      }
+    }
+
+    private unsafe void DestroyData() {
+      PK_SPUN_sf_s* pData = this.m_pData;
+      if (pData == null)
+        return;
+      if (pData->curve != 0)
+        Module1.oyy((int*)this.m_pData);
+      Module1.delete((void*)this.m_pData, 56UL);
+      this.m_pData = (PK_SPUN_sf_s*)null;
+    }
+
+    private unsafe void FinalizeData() {
+      PK_SPUN_sf_s* pData = this.m_pData;
+      if (pData == null)
+        return;
+      Module1.oyo(pData->curve);
+      Module1.delete((void*)this.m_pData, 56UL);
+      this.m_pData = (PK_SPUN_sf_s*)null;
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose(bool bUnmanaged) {
+      if (bUnmanaged) {
+        this.DestroyData();
+      } else {
+        this.FinalizeData();
+      }
+    }
+
+    public void Dispose() {
+      this.Dispose(true);
+      GC.SuppressFinalize((object)this);
+      GC.KeepAlive((object)this);
+    }
+  }
+}

@@ -1,0 +1,47 @@
+namespace SelroLia.Model.Model3D
+{
+	using System;
+	using SelroLia.Model.Measure;
+	using SelroLia.Model.Model3D;
+	using SelroLia.Model.Model3D.Surface;
+	using SelroLia.Model.Model3D.Geometry;
+	using SelroLia.Model;
+	using SelroLia.Drawing;
+
+	internal class StudyMeasureInPointImpl: StudyMeasureInPoint, System.IDisposable
+	{
+		
+		private unsafe tfcae.an.FeaInterapolationFactoryHolder* factoryHolder;
+
+		private unsafe void DestroyFeaInterapolationFactory()
+		{
+			tfcae.an.FeaInterapolationFactoryHolder* holder = this.factoryHolder;
+			if ((holder != null))
+			{
+				NativeMethods.DestroyFactoryHolder(((NativeLayouts.Blob8Long129*)(holder)));
+				NativeMethods.delete(((void*)(holder)), 8UL);
+			}
+			System.GC.KeepAlive(this);
+		}
+		
+		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.DestroyFeaInterapolationFactory();
+			}
+			else
+			{
+				this.DestroyFeaInterapolationFactory();
+			}
+		}
+		
+		public void Dispose()
+		{
+			this.Dispose(true);
+			System.GC.SuppressFinalize(this);
+			System.GC.KeepAlive(this);
+		}
+	}
+}
