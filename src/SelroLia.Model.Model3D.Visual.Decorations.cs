@@ -69,6 +69,13 @@ namespace SelroLia
                       }
                     private protected bool m_lock = true;
 
+                    internal static unsafe Decoration NewFromHandle (System.IntPtr handle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @lock)
+                      {
+                        if (Module1.IsDecorationContainer ((CDecoration3DBase*)handle))
+                            return DecorationContainer.NewFromHandle (handle, @lock);
+                        return DecorationShape.NewFromHandle (handle, @lock);
+                      }
+
                    
                     #endregion
                     #region Construction
@@ -83,6 +90,16 @@ namespace SelroLia
                     internal nint Handle
                       {
                         get { return m_handle; }
+                      }
+
+                    public unsafe System.String Name
+                      {
+                        get
+                          {
+                            System.String returnValue = new System.String (Module1.GetDecorationName (Base));
+                            GC.KeepAlive(this);
+                            return returnValue;
+                          }
                       }
 
                     internal unsafe CDecoration3DBase* Base
@@ -223,6 +240,36 @@ namespace SelroLia
 
                     internal partial class Enumerator : System.Collections.IEnumerator, System.IDisposable
                       {
+                        internal unsafe Enumerator (DecorationContainer container)
+                          {
+                            cont = container;
+                            pIt = Module1.CreateDecorationIterator (container.Cont);
+                            GC.KeepAlive(this);
+                          }
+
+                        public unsafe object Current
+                          {
+                            get
+                              {
+                                Decoration returnValue = Decoration.NewFromHandle ((IntPtr)Module1.GetDecorationIteratorItem (pIt), false);
+                                GC.KeepAlive(this);
+                                return returnValue;
+                              }
+                          }
+
+                        public unsafe bool MoveNext ()
+                          {
+                            bool returnValue = Module1.MoveDecorationIterator (pIt);
+                            GC.KeepAlive(this);
+                            return returnValue;
+                          }
+
+                        public unsafe void Reset ()
+                          {
+                            Module1.ResetDecorationIterator (pIt, cont.Cont);
+                            GC.KeepAlive(this);
+                          }
+
                         private unsafe void Destruct()
                           {                      
                             Module1.delete (pIt, 0ul);

@@ -105,7 +105,7 @@ internal struct HWND__
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 528), NativeCppClass, UnsafeValueType]
-internal struct ImprintOper
+internal partial struct ImprintOper
 {
 	private long data;
 }
@@ -165,7 +165,7 @@ internal struct Orientation3DData
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 528), UnsafeValueType, NativeCppClass]
-internal struct Operation3DBase
+internal partial struct Operation3DBase
 {
 	private long data;
 
@@ -213,7 +213,7 @@ internal struct OperationVisualProperty
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]
-internal struct ObjectVisualProperty
+internal partial struct ObjectVisualProperty
 {
 	private long data;
 }
@@ -270,6 +270,10 @@ internal struct HoleParameterOwner
 internal struct MaterialOper
 {
 	private long data;
+
+	internal enum MappingType
+	{
+	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, CLSCompliant(false)]
 	public struct GroupTopolInfo
@@ -469,7 +473,7 @@ internal struct GeometricBoundBox
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 592), NativeCppClass, UnsafeValueType]
-internal struct Hole3D
+internal partial struct Hole3D
 {
 	private long data;
 }

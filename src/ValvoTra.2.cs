@@ -17,7 +17,7 @@ public partial class ThreadFacesArray : IEnumerator, IEnumerable
     {
     get
     {
-      int               ReturnValue = Modules.ufa(OperationGet); GC.KeepAlive(this); return ReturnValue;
+      int               ReturnValue = Module1.ufa(OperationGet); GC.KeepAlive(this); return ReturnValue;
     }
     }
 
@@ -25,18 +25,18 @@ public partial class ThreadFacesArray : IEnumerator, IEnumerable
     {
       if( index >= 0 )
       {
-        int               ReturnValue = Modules.ufa(OperationGet); GC.KeepAlive(this);
+        int               ReturnValue = Module1.ufa(OperationGet); GC.KeepAlive(this);
 
         if( index < ReturnValue )
         {
-          Modules.uer(OperationSet, index, 0); GC.KeepAlive(this);
+          Module1.uer(OperationSet, index, 0); GC.KeepAlive(this);
         }
       }
     }
 
     public unsafe void Clear()
     {
-      Modules.ueq(OperationSet); GC.KeepAlive(this);
+      Module1.ueq(OperationSet); GC.KeepAlive(this);
     }
 
     internal ThreadFacesArray(Thread Object)
@@ -74,7 +74,7 @@ public partial class ThreadFacesArray : IEnumerator, IEnumerable
       {
         if( index < Count )
         {
-          ModelFace       ReturnValue =  (ModelFace) ((TopolReference) ModelObject.FromHandle(((IntPtr)(          Modules.uep(OperationGet, index)))))?.Topol; GC.KeepAlive(this); return ReturnValue;
+          ModelFace       ReturnValue =  (ModelFace) ((TopolReference) ModelObject.FromHandle(((IntPtr)(          Module1.uep(OperationGet, index)))))?.Topol; GC.KeepAlive(this); return ReturnValue;
         }
       }
       GC.KeepAlive(this); return null;
@@ -88,7 +88,7 @@ public partial class ThreadFacesArray : IEnumerator, IEnumerable
         if( ( index < Count ) && ( value != null ) )
         {
           pElem = (void*)(IntPtr)value.Reference.HandleForGet;
-          Modules.ueo(OperationSet, index, (IdentifyElem*)pElem);
+          Module1.ueo(OperationSet, index, (IdentifyElem*)pElem);
         }
       }
       GC.KeepAlive(this);
@@ -121,20 +121,20 @@ public class DynamicStudy : Study
 
   public unsafe double Time {
   get {
-    double          ReturnValue = Modules.ste(repGet); GC.KeepAlive(this); return ReturnValue;
+    double          ReturnValue = Module1.ste(repGet); GC.KeepAlive(this); return ReturnValue;
   }
   }
 
   public unsafe int Frame {
   get {
-    uint            ReturnValue = Modules.stc(repGet); GC.KeepAlive(this); return (int)ReturnValue;
+    uint            ReturnValue = Module1.stc(repGet); GC.KeepAlive(this); return (int)ReturnValue;
   }
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   public override unsafe bool Solve()
   {
-    Modules.stb(repGet, 0); GC.KeepAlive(this);
+    Module1.stb(repGet, 0); GC.KeepAlive(this);
     return true;
   }
 
@@ -173,7 +173,7 @@ public sealed partial class ScenarioStages : IEnumerable<ScenarioStage>
   {
   get
   {
-    uint ret = Modules.uro(m_scenario.GetScenario(false));
+    uint ret = Module1.uro(m_scenario.GetScenario(false));
     GC.KeepAlive(this);
     return ret;
   }
@@ -217,7 +217,7 @@ public sealed partial class ScenarioStages : IEnumerable<ScenarioStage>
     if( index >= Count )
       throw new IndexOutOfRangeException( );
 
-    Modules.url(m_scenario.GetScenario(true), index);
+    Module1.url(m_scenario.GetScenario(true), index);
     GC.KeepAlive(this);
   }
 
@@ -331,14 +331,14 @@ public abstract partial class ProxyOperation : ProxyObject3D
   [return: MarshalAs(UnmanagedType.U1)]
   get
   {
-    bool ret = !Modules.pvz((ObjectVisualProperty*)Modules.pvy(Operation.OperationGet));
+    bool ret = !Module1.pvz((ObjectVisualProperty*)Module1.pvy(Operation.OperationGet));
     GC.KeepAlive(this);
     return ret;
   }
   [param: MarshalAs(UnmanagedType.U1)]
   set
   {
-    Modules.pvx((ObjectVisualProperty*)Modules.pvy(Operation.OperationSet), value);
+    Module1.pvx((ObjectVisualProperty*)Module1.pvy(Operation.OperationSet), value);
     GC.KeepAlive(this);
   }
   }
@@ -424,7 +424,7 @@ internal struct FragmentDataAutoPtr
 
   public static unsafe void Destroy(FragmentDataAutoPtr* pointer)
   {
-      Modules.garbezo(pointer);
+      Module1.garbezo(pointer);
   }
 }
 /***********/
@@ -443,8 +443,8 @@ public sealed class MeshWorkPlane
   {
   set
   {
-    var mesh = Modules.qhn(Modules.lib((CGarbezo32Doc*)(void*)(IntPtr)Doc.Handle));
-    var MeshWorkPlane = Modules.qhq(mesh);
+    var mesh = Module1.qhn(Module1.lib((CGarbezo32Doc*)(void*)(IntPtr)Doc.Handle));
+    var MeshWorkPlane = Module1.qhq(mesh);
     if (MeshWorkPlane == null)
     {
       GC.KeepAlive(this);
@@ -452,9 +452,9 @@ public sealed class MeshWorkPlane
     }
     
     if (value == null)
-      Modules.qhu(MeshWorkPlane, null);
+      Module1.qhu(MeshWorkPlane, null);
     else
-      Modules.qhu(MeshWorkPlane, value.WorkplaneGet);
+      Module1.qhu(MeshWorkPlane, value.WorkplaneGet);
     
     GC.KeepAlive(this);
   }
@@ -462,14 +462,14 @@ public sealed class MeshWorkPlane
 
   public unsafe void Build()
   {
-    var mesh = Modules.qhn(Modules.lib((CGarbezo32Doc*)(void*)(IntPtr)Doc.Handle));
-    var MeshWorkPlane = Modules.qhq(mesh);
+    var mesh = Module1.qhn(Module1.lib((CGarbezo32Doc*)(void*)(IntPtr)Doc.Handle));
+    var MeshWorkPlane = Module1.qhq(mesh);
     if (MeshWorkPlane == null)
     {
       GC.KeepAlive(this);
       return;
     }
-    Modules.qht(MeshWorkPlane);
+    Module1.qht(MeshWorkPlane);
 
     GC.KeepAlive(this);
   }
@@ -484,7 +484,7 @@ public sealed class MeshWorkPlane
     {
       return;
     }
-    Modules.qhr(Modules.qhn(Modules.lib(((CGarbezo32Doc*)(void*)(IntPtr)tmp.Handle))), value);
+    Module1.qhr(Module1.qhn(Module1.lib(((CGarbezo32Doc*)(void*)(IntPtr)tmp.Handle))), value);
     GC.KeepAlive(this);
     }
   }
@@ -554,6 +554,10 @@ public abstract partial class Parametric
 
 public sealed class VariableParametric : Parametric
 {
+  internal VariableParametric( Object3D _object) : base(_object)
+  {
+  }
+
   private VariableParametric.Coords m_pOrigin;
   private VariableParametric.Coords m_pAxisX;
   private VariableParametric.Coords m_pAxisY;
@@ -686,45 +690,45 @@ public sealed partial class UDF : IDisposable
     {
       // Create context for UDF work
       TFDocRegenContext* ctx0 = null;
-      TFDocRegenContext* ctx = (TFDocRegenContext*)Modules.@new(64);
+      TFDocRegenContext* ctx = (TFDocRegenContext*)Module1.@new(64);
       bool ctxDone = false;
       try
       {
         if (ctx != null)
-          ctx0 = Modules.lxx(ctx, Modules.lhq((CTFObject*)fragmentInternal), true, false, false);
+          ctx0 = Module1.lxx(ctx, Module1.lhq((CTFObject*)fragmentInternal), true, false, false);
         ctxDone = true;
       }
       finally
       {
         if (!ctxDone)
-          Modules.delete(ctx, 64);
+          Module1.delete(ctx, 64);
       }
 
       CTFAssocUtil* pKpa = null;
-      CTFAssocUtil* kpa = (CTFAssocUtil*)Modules.@new(40);
+      CTFAssocUtil* kpa = (CTFAssocUtil*)Module1.@new(40);
       bool kpaDone = false;
       try
       {
         if (kpa != null)
-          pKpa = Modules.ptz(kpa, fragmentInternal, ctx0, check, true);
+          pKpa = Module1.ptz(kpa, fragmentInternal, ctx0, check, true);
         kpaDone = true;
       }
       finally
       {
         if (!kpaDone)
-          Modules.delete(kpa, 40);
+          Module1.delete(kpa, 40);
       }
 
-      Modules.ptx(pKpa);
+      Module1.ptx(pKpa);
       if (ctx0 != null)
       {
-        Modules.lxw(ctx0);
-        Modules.delete(ctx0, 64);
+        Module1.lxw(ctx0);
+        Module1.delete(ctx0, 64);
       }
       if (pKpa != null)
       {
-        Modules.pty(pKpa);
-        Modules.delete(pKpa, 40);
+        Module1.pty(pKpa);
+        Module1.delete(pKpa, 40);
       }
       GC.KeepAlive(this);
     }
@@ -830,7 +834,7 @@ public sealed partial class UDF : IDisposable
 
     internal override unsafe void Clear()
     {
-      Modules.ugj(_item, 0);
+      Module1.ugj(_item, 0);
       _udf = null;
     }
   }
@@ -852,45 +856,45 @@ public sealed partial class UDF : IDisposable
 
       // Create context for UDF work
       TFDocRegenContext* ctx0 = null;
-      TFDocRegenContext* ctx = (TFDocRegenContext*)Modules.@new(64);
+      TFDocRegenContext* ctx = (TFDocRegenContext*)Module1.@new(64);
       bool ctxDone = false;
       try
       {
         if (ctx != null)
-          ctx0 = Modules.lxx(ctx, Modules.lhq((CTFObject*)fragmentInternal), true, false, false);
+          ctx0 = Module1.lxx(ctx, Module1.lhq((CTFObject*)fragmentInternal), true, false, false);
         ctxDone = true;
       }
       finally
       {
         if (!ctxDone)
-          Modules.delete(ctx, 64);
+          Module1.delete(ctx, 64);
       }
 
       CTFAssocUtil* pKpa = null;
-      CTFAssocUtil* kpa = (CTFAssocUtil*)Modules.@new(40);
+      CTFAssocUtil* kpa = (CTFAssocUtil*)Module1.@new(40);
       bool kpaDone = false;
       try
       {
         if (kpa != null)
-          pKpa = Modules.ptz(kpa, fragmentInternal, ctx0, true, false);
+          pKpa = Module1.ptz(kpa, fragmentInternal, ctx0, true, false);
         kpaDone = true;
       }
       finally
       {
         if (!kpaDone)
-          Modules.delete(kpa, 40);
+          Module1.delete(kpa, 40);
       }
 
-      CTFObject* pObj = Modules.ugv(pKpa, Modules.ugi(_item));
+      CTFObject* pObj = Module1.ugv(pKpa, Module1.ugi(_item));
       if (pKpa != null)
       {
-        Modules.pty(pKpa);
-        Modules.delete(pKpa, 40);
+        Module1.pty(pKpa);
+        Module1.delete(pKpa, 40);
       }
       if (ctx0 != null)
       {
-        Modules.lxw(ctx0);
-        Modules.delete(ctx0, 64);
+        Module1.lxw(ctx0);
+        Module1.delete(ctx0, 64);
       }
       if (pObj == null)
       {
@@ -910,49 +914,49 @@ public sealed partial class UDF : IDisposable
 
       // Create context for UDF work
       TFDocRegenContext* ctx0 = null;
-      TFDocRegenContext* ctx = (TFDocRegenContext*)Modules.@new(64);
+      TFDocRegenContext* ctx = (TFDocRegenContext*)Module1.@new(64);
       bool ctxDone = false;
       try
       {
         if (ctx != null)
-          ctx0 = Modules.lxx(ctx, Modules.lhq((CTFObject*)fragmentInternal), true, false, false);
+          ctx0 = Module1.lxx(ctx, Module1.lhq((CTFObject*)fragmentInternal), true, false, false);
         ctxDone = true;
       }
       finally
       {
         if (!ctxDone)
-          Modules.delete(ctx, 64);
+          Module1.delete(ctx, 64);
       }
 
       CTFAssocUtil* pKpa = null;
-      CTFAssocUtil* kpa = (CTFAssocUtil*)Modules.@new(40);
+      CTFAssocUtil* kpa = (CTFAssocUtil*)Module1.@new(40);
       bool kpaDone = false;
       try
       {
         if (kpa != null)
-          pKpa = Modules.ptz(kpa, fragmentInternal, ctx0, true, false);
+          pKpa = Module1.ptz(kpa, fragmentInternal, ctx0, true, false);
         kpaDone = true;
       }
       finally
       {
         if (!kpaDone)
-          Modules.delete(kpa, 40);
+          Module1.delete(kpa, 40);
       }
 
       if (value == null)
-        Modules.ugu(pKpa, Modules.ugi(_item));
+        Module1.ugu(pKpa, Module1.ugi(_item));
       else
-        Modules.ugt(pKpa, Modules.ugi(_item), (CTFObject*)(void*)value.HandleForGet, EGeometricMethod.gmAbsolute);
+        Module1.ugt(pKpa, Module1.ugi(_item), (CTFObject*)(void*)value.HandleForGet, EGeometricMethod.gmAbsolute);
 
       if (pKpa != null)
       {
-        Modules.pty(pKpa);
-        Modules.delete(pKpa, 40);
+        Module1.pty(pKpa);
+        Module1.delete(pKpa, 40);
       }
       if (ctx0 != null)
       {
-        Modules.lxw(ctx0);
-        Modules.delete(ctx0, 64);
+        Module1.lxw(ctx0);
+        Module1.delete(ctx0, 64);
       }
       GC.KeepAlive(this);
     }
@@ -960,7 +964,7 @@ public sealed partial class UDF : IDisposable
 
     internal sealed override unsafe void Clear()
     {
-      Modules.ugj(_item, 0);
+      Module1.ugj(_item, 0);
       base.Clear();
     }
   }
@@ -983,45 +987,45 @@ public sealed partial class UDF : IDisposable
 
       // Create context for UDF work
       TFDocRegenContext* ctx0 = null;
-      TFDocRegenContext* ctx = (TFDocRegenContext*)Modules.@new(64);
+      TFDocRegenContext* ctx = (TFDocRegenContext*)Module1.@new(64);
       bool ctxDone = false;
       try
       {
         if (ctx != null)
-          ctx0 = Modules.lxx(ctx, Modules.lhq((CTFObject*)fragmentInternal), true, false, false);
+          ctx0 = Module1.lxx(ctx, Module1.lhq((CTFObject*)fragmentInternal), true, false, false);
         ctxDone = true;
       }
       finally
       {
         if (!ctxDone)
-          Modules.delete(ctx, 64);
+          Module1.delete(ctx, 64);
       }
 
       CTFAssocUtil* pKpa = null;
-      CTFAssocUtil* kpa = (CTFAssocUtil*)Modules.@new(40);
+      CTFAssocUtil* kpa = (CTFAssocUtil*)Module1.@new(40);
       bool kpaDone = false;
       try
       {
         if (kpa != null)
-          pKpa = Modules.ptz(kpa, fragmentInternal, ctx0, true, false);
+          pKpa = Module1.ptz(kpa, fragmentInternal, ctx0, true, false);
         kpaDone = true;
       }
       finally
       {
         if (!kpaDone)
-          Modules.delete(kpa, 40);
+          Module1.delete(kpa, 40);
       }
 
-      CTFObject* pObj = Modules.ugv(pKpa, Modules.ugi(_item));
+      CTFObject* pObj = Module1.ugv(pKpa, Module1.ugi(_item));
       if (pKpa != null)
       {
-        Modules.pty(pKpa);
-        Modules.delete(pKpa, 40);
+        Module1.pty(pKpa);
+        Module1.delete(pKpa, 40);
       }
       if (ctx0 != null)
       {
-        Modules.lxw(ctx0);
-        Modules.delete(ctx0, 64);
+        Module1.lxw(ctx0);
+        Module1.delete(ctx0, 64);
       }
       if (pObj == null)
       {
@@ -1041,49 +1045,49 @@ public sealed partial class UDF : IDisposable
 
       // Create context for UDF work
       TFDocRegenContext* ctx0 = null;
-      TFDocRegenContext* ctx = (TFDocRegenContext*)Modules.@new(64);
+      TFDocRegenContext* ctx = (TFDocRegenContext*)Module1.@new(64);
       bool ctxDone = false;
       try
       {
         if (ctx != null)
-          ctx0 = Modules.lxx(ctx, Modules.lhq((CTFObject*)fragmentInternal), true, false, false);
+          ctx0 = Module1.lxx(ctx, Module1.lhq((CTFObject*)fragmentInternal), true, false, false);
         ctxDone = true;
       }
       finally
       {
         if (!ctxDone)
-          Modules.delete(ctx, 64);
+          Module1.delete(ctx, 64);
       }
 
       CTFAssocUtil* pKpa = null;
-      CTFAssocUtil* kpa = (CTFAssocUtil*)Modules.@new(40);
+      CTFAssocUtil* kpa = (CTFAssocUtil*)Module1.@new(40);
       bool kpaDone = false;
       try
       {
         if (kpa != null)
-          pKpa = Modules.ptz(kpa, fragmentInternal, ctx0, true, false);
+          pKpa = Module1.ptz(kpa, fragmentInternal, ctx0, true, false);
         kpaDone = true;
       }
       finally
       {
         if (!kpaDone)
-          Modules.delete(kpa, 40);
+          Module1.delete(kpa, 40);
       }
 
       if (value == null)
-        Modules.ugu(pKpa, Modules.ugi(_item));
+        Module1.ugu(pKpa, Module1.ugi(_item));
       else
-        Modules.ugt(pKpa, Modules.ugi(_item), (CTFObject*)(void*)value.Reference.HandleForGet, EGeometricMethod.gmAbsolute);
+        Module1.ugt(pKpa, Module1.ugi(_item), (CTFObject*)(void*)value.Reference.HandleForGet, EGeometricMethod.gmAbsolute);
 
       if (pKpa != null)
       {
-        Modules.pty(pKpa);
-        Modules.delete(pKpa, 40);
+        Module1.pty(pKpa);
+        Module1.delete(pKpa, 40);
       }
       if (ctx0 != null)
       {
-        Modules.lxw(ctx0);
-        Modules.delete(ctx0, 64);
+        Module1.lxw(ctx0);
+        Module1.delete(ctx0, 64);
       }
       GC.KeepAlive(this);
     }
@@ -1091,7 +1095,7 @@ public sealed partial class UDF : IDisposable
 
     internal sealed override unsafe void Clear()
     {
-      Modules.ugj(_item, 0);
+      Module1.ugj(_item, 0);
       base.Clear();
     }
   }

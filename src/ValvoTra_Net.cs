@@ -375,6 +375,10 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
             }
         }
 
+        private void Init()
+        {
+        }
+
         private void Cleanup()
         {
         }

@@ -21,6 +21,16 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
             m_pGeom = pGeom;
         }
 
+        private unsafe void ReleaseResources()
+        {
+            IGeomParam* pGeom = m_pGeom;
+            if (pGeom != null)
+            {
+                m_pGeom = null;
+                Module1.DestroyGeomParam(pGeom);
+            }
+        }
+
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
         {
             if (A_0)

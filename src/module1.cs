@@ -54,43 +54,6 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	public static extern void* EncodePointer(void* _Ptr);
 
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void delete(void* p0, ulong p1);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroyEditContext(CTFHole3DEditContext* p0);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroyAffineMapFix(CoordSystemAffineMapGeomFix* p0);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroyMoveToFix(CoordSystemIsoAxisMoveToGeomFix* p0);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroySurfaceTranslateFix(CoordSystemIsoAxisTranslateToSurfaceGeomFix* p0);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroyCurveTranslateFix(CoordSystemIsoAxisTranslateToCurveGeomFix* p0);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void DestroyAxisPointFix(CoordSystemIsoAxisByAxisPointAtGeomFix* p0);
-
-	[return: MarshalAs(UnmanagedType.U1)]
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool HitTestLabel(CTF3dActiveLabel* p0, uint p1, CPoint p2, CRect* p3, CTFRenderArea2* p4);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void _cexit();
-
 	internal static void* DeleteAxisPointFix(CoordSystemIsoAxisByAxisPointAtGeomFix* b, uint A_0)
 	{
 		DestroyAxisPointFix(b);

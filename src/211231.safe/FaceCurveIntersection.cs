@@ -1,5 +1,9 @@
 namespace SelroLia.Model.Model3D.Geometry
 {
+    public enum FaceCurveIntersectionType
+    {
+    }
+
     public class FaceCurveIntersectionItem
     {
         public FaceCurveIntersectionItem()

@@ -87,7 +87,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 FragTransformerWithLCS* mOb = (FragTransformerWithLCS*)(void*)HandleForGet;
-                var pature = new string(((NativeTextHandle*)((FragTransformerBase*)mOb)->get_SourceLCS())->Str());
+                var pature = new string(((ATL.NativeTextHandle*)((FragTransformerBase*)mOb)->get_SourceLCS())->Str());
                 GC.KeepAlive(this);
                 return pature;
             }

@@ -170,7 +170,7 @@ internal unsafe struct OpaqueDataA
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 696 )]
 [UnsafeValueType, NativeCppClass]
-internal unsafe struct EuclideanWorkplane
+internal unsafe partial struct EuclideanWorkplane
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -398,7 +398,7 @@ internal unsafe struct ClashResultEditor
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 912 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct CloneOperation
+internal unsafe partial struct CloneOperation
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -705,7 +705,7 @@ internal unsafe struct DetailBranch
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 560 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct CutOper
+internal unsafe partial struct CutOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -845,7 +845,7 @@ internal unsafe struct FaceChangeOper
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 536 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct FaceTransformOper
+internal unsafe partial struct FaceTransformOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -865,7 +865,7 @@ internal unsafe struct FaceTransformProp
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 528 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct FaceDeleteOper
+internal unsafe partial struct FaceDeleteOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -875,7 +875,7 @@ internal unsafe struct FaceDeleteOper
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 816 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct F2TaperOper
+internal unsafe partial struct F2TaperOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -885,7 +885,7 @@ internal unsafe struct F2TaperOper
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 752 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct ExtrudOper
+internal unsafe partial struct ExtrudOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -925,7 +925,7 @@ internal unsafe struct FaceReplaceProp
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 584 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct FaceSeparateOper
+internal unsafe partial struct FaceSeparateOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -945,7 +945,7 @@ internal unsafe struct FaceSeparateProp
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 544 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct FORMULA
+internal unsafe partial struct FORMULA
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -1064,7 +1064,7 @@ internal unsafe struct FFBlendGen
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 1568 )]
 [NativeCppClass, UnsafeValueType]
-public unsafe struct FFBlendOper
+public unsafe partial struct FFBlendOper
 {
 	/// <summary> For internal use only </summary>
 	private long data;

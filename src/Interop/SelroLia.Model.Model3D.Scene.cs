@@ -136,6 +136,36 @@ namespace SelroLia
                       }
 
                     #endregion
+                    #region Children
+
+                    internal unsafe int GetNumChildren ()
+                      {
+                        int returnValue = Module1.GetSceneChildCount ((TF3DScene*)m_scene);
+                        GC.KeepAlive(this);
+                        return returnValue;
+                      }
+
+                    internal unsafe ObjectRepresentation GetChild (int index)
+                      {
+                        ObjectRepresentation returnValue = null;
+                        TF3DScene* oScene = (TF3DScene*)m_scene;
+                        if (oScene != null)
+                          {
+                            CTF3dOper* pOper = Module1.GetSceneChildOper (oScene, index);
+                            if (pOper != null)
+                                returnValue = SolidOperRepresentation.FromHandle ((IntPtr)pOper);
+                            else
+                              {
+                                CTF3dNode* pNode = Module1.GetSceneChildNode (oScene, index);
+                                if (pNode != null)
+                                    returnValue = SingleObjectRepresentation.FromHandle ((IntPtr)pNode);
+                              }
+                          }
+                        GC.KeepAlive(this);
+                        return returnValue;
+                      }
+
+                    #endregion
                     #region   IEnumerable   IDisposable Members
 
                     public System.Collections.IEnumerator GetEnumerator ()

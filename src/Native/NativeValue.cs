@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using SelroLia;
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct NativeValue

@@ -20,6 +20,94 @@ namespace SelroLia.Model.Model3D
 		Dictionary<uint, int> _elementIndexToRealIndex;
 		
 		Dictionary<uint, PartsInfo> _bodiesInfo;
+
+		public override unsafe List<Geometry.BasePoint3D> GetVerticesByRestraint(Restraint condition)
+		{
+			if (_nativMesh != null && condition != null)
+			{
+				List<Geometry.BasePoint3D> vertices = Module1.MeshOperGetVerticesByRestraint(_nativMesh, condition.repGet);
+				GC.KeepAlive(this);
+				return vertices;
+			}
+			return null;
+		}
+
+		public override unsafe List<List<int>> GetIndicesByRestraint(Restraint condition)
+		{
+			if (_nativMesh != null && condition != null)
+			{
+				List<List<int>> indices = Module1.MeshOperGetIndicesByRestraint(_nativMesh, condition.repGet);
+				GC.KeepAlive(this);
+				return indices;
+			}
+			return null;
+		}
+
+		public override unsafe uint VerticesCount
+		{
+			get
+			{
+				uint count = _nativMesh != null ? Module1.MeshOperGetVerticesCount(_nativMesh) : 0u;
+				GC.KeepAlive(this);
+				return count;
+			}
+		}
+
+		public override unsafe Geometry.BasePoint3D GetVertex(uint index)
+		{
+			double x, y, z;
+			if (_nativMesh != null && Module1.MeshOperGetVertex(_nativMesh, index, out x, out y, out z))
+			{
+				GC.KeepAlive(this);
+				return new Geometry.Point3D(x, y, z);
+			}
+			return null;
+		}
+
+		public override unsafe uint EdgesCount
+		{
+			get
+			{
+				uint count = _nativMesh != null ? Module1.MeshOperGetEdgesCount(_nativMesh) : 0u;
+				GC.KeepAlive(this);
+				return count;
+			}
+		}
+
+		public override unsafe MeshModel.Edge GetEdge(uint index)
+		{
+			if (_nativMesh != null && index < EdgesCount)
+			{
+				List<uint> vertices = new List<uint>();
+				Module1.MeshOperGetEdge(_nativMesh, index, vertices);
+				GC.KeepAlive(this);
+				return new MeshOperEdge(index, vertices);
+			}
+			return null;
+		}
+
+		public override unsafe uint FacesCount
+		{
+			get
+			{
+				uint count = _nativMesh != null ? Module1.MeshOperGetFacesCount(_nativMesh) : 0u;
+				GC.KeepAlive(this);
+				return count;
+			}
+		}
+
+		public override unsafe MeshModel.Face GetFace(uint index)
+		{
+			if (_nativMesh != null && index < FacesCount)
+			{
+				List<uint> vertices = new List<uint>();
+				List<uint> edges = new List<uint>();
+				Module1.MeshOperGetFace(_nativMesh, index, vertices, edges);
+				GC.KeepAlive(this);
+				return new MeshOperFace(index, vertices, edges);
+			}
+			return null;
+		}
 	
 		public override uint ElementsCount 
 		{ 
@@ -111,6 +199,12 @@ namespace SelroLia.Model.Model3D
 		}
         public class MeshOperEdge : MeshModel.Edge
         {
+            internal MeshOperEdge(uint edgeIndex, List<uint> edgeVertices)
+            {
+                _edgeIndex = edgeIndex;
+                _edgeVertices = edgeVertices;
+            }
+
             uint _edgeIndex;
             public override uint EdgeIndex
             {
@@ -130,6 +224,13 @@ namespace SelroLia.Model.Model3D
         }
         public class MeshOperFace : MeshModel.Face
         {
+            internal MeshOperFace(uint faceIndex, List<uint> faceVertices, List<uint> faceEdges)
+            {
+                _faceIndex = faceIndex;
+                _faceVertices = faceVertices;
+                _faceEdges = faceEdges;
+            }
+
             uint _faceIndex;
             public override uint FaceIndex
             {
@@ -160,6 +261,21 @@ namespace SelroLia.Model.Model3D
         }
         public partial class MeshOperFElement : MeshModel.FiniteElement
         {
+            internal unsafe MeshOperFElement(MeshOperImpl mesh, MeshOperStruct* meshStruct, int structMeshIndex, uint elemIndex, int realElemIndex)
+            {
+                _elemIndex = elemIndex;
+                foreach (KeyValuePair<uint, PartsInfo> info in mesh._bodiesInfo)
+                {
+                    if (info.Value.MeshIndex == structMeshIndex && elemIndex >= info.Value.BeginFE && elemIndex < info.Value.EndFE)
+                    {
+                        _bodyIndex = info.Key;
+                        break;
+                    }
+                }
+                Module1.MeshOperStructGetElement(meshStruct, realElemIndex, out _elemVertices, out _elemEdges, out _elemFaces, out _type);
+                GC.KeepAlive(mesh);
+            }
+
 
             uint _elemIndex;
             public override uint ElementIndex
@@ -220,6 +336,18 @@ namespace SelroLia.Model.Model3D
         /// </summary>
         public partial class MeshOperBody : MeshModel.Body
         {
+            internal unsafe MeshOperBody(MeshOperImpl mesh, ref PartsInfo info, MeshOper* nativeMesh, MeshOperStruct* meshStruct, uint bodyIndex)
+            {
+                _bodyIndex = bodyIndex;
+                _info = info;
+                _type = info.IsSheet ? MeshModel.BodyType.Sheet : MeshModel.BodyType.Solid;
+                _bodyVertices = new List<uint>();
+                _bodyEdges = new List<uint>();
+                _bodyFaces = new List<uint>();
+                Module1.MeshOperStructGetPart(meshStruct, info.MeshPartIndex, _bodyVertices, _bodyEdges, _bodyFaces);
+                GC.KeepAlive(mesh);
+            }
+
             uint _bodyIndex;
             public override uint BodyIndex
             {

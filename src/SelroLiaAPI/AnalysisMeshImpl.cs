@@ -20,6 +20,10 @@ namespace SelroLia.Model.Model3D {
     internal partial class AnalysisMeshImpl : MeshModel, IDisposable {
         internal unsafe NativeMeshHolder* _nativMesh;
 
+        internal unsafe AnalysisMeshImpl(NativeMeshHolder* mesh) {
+            _nativMesh = mesh;
+        }
+
         #region Public API
 
         public override List<BasePoint3D> GetVerticesByRestraint(Restraint restraint) {
@@ -27,6 +31,24 @@ namespace SelroLia.Model.Model3D {
         }
 
         public override List<List<int>> GetIndicesByRestraint(Restraint restraint) {
+            return null;
+        }
+
+        public override unsafe uint VerticesCount {
+            get {
+                uint count = _nativMesh != null ? Module1.tfcae_ao__NativeMeshHolder__GetVerticesCount(_nativMesh) : 0u;
+                GC.KeepAlive(this);
+                return count;
+            }
+        }
+
+        public override unsafe BasePoint3D GetVertex(uint index) {
+            double x, y, z;
+            if (_nativMesh != null && Module1.tfcae_ao__NativeMeshHolder__GetVertex(_nativMesh, index, out x, out y, out z)) {
+                GC.KeepAlive(this);
+                return new Point3D(x, y, z);
+            }
+            GC.KeepAlive(this);
             return null;
         }
 
@@ -44,6 +66,14 @@ namespace SelroLia.Model.Model3D {
 
         public override Face GetFace(uint index) {
             return null;
+        }
+
+        public override unsafe uint ElementsCount {
+            get {
+                uint count = _nativMesh != null ? Module1.tfcae_ao__NativeMeshHolder__GetElementsCount(_nativMesh) : 0u;
+                GC.KeepAlive(this);
+                return count;
+            }
         }
 
         public override FiniteElement GetElement(uint index) {
@@ -66,6 +96,10 @@ namespace SelroLia.Model.Model3D {
         #region Internal API
 
         #region Destructor
+
+        static unsafe void NativeDelete(void* pointer, ulong size) {
+            Module1.delete(pointer, size);
+        }
 
         unsafe void CloseMesh() {
             NativeMeshHolder* mesh = _nativMesh;

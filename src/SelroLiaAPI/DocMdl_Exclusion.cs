@@ -15,6 +15,7 @@ namespace SelroLia.Model.Model3D
     private bool m_bFullColumn;
     private bool m_bFullThird;
     private bool m_bPeriodical;
+    private ArrayOperation m_pObject;
 
     /// <summary>
     /// Конструктор.

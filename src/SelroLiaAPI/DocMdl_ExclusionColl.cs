@@ -11,6 +11,32 @@ namespace SelroLia.Model.Model3D
   public partial class ExclusionCollection : IEnumerator, IEnumerable
   {
     private int m_nElement;
+    private ArrayOperation m_pObject;
+
+    public unsafe int Count
+    {
+      get
+      {
+        int count = Module1.Arr3D_Base_GetExclusionCount(this.OperationGet);
+        GC.KeepAlive((object) this);
+        return count;
+      }
+    }
+
+    public unsafe Exclusion this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          return (Exclusion) null;
+        Arr3D_Base* operation = this.OperationGet;
+        Exclusion exclusion = new Exclusion(this.m_pObject, Module1.Arr3D_Base_GetExclusionRow(operation, index), Module1.Arr3D_Base_GetExclusionColumn(operation, index), Module1.Arr3D_Base_GetExclusionFullRow(operation, index), Module1.Arr3D_Base_GetExclusionFullColumn(operation, index), Module1.Arr3D_Base_GetExclusionPeriodical(operation, index));
+        exclusion.Third = Module1.Arr3D_Base_GetExclusionThird(operation, index);
+        exclusion.FullThird = Module1.Arr3D_Base_GetExclusionFullThird(operation, index);
+        GC.KeepAlive((object) this);
+        return exclusion;
+      }
+    }
 
     internal ExclusionCollection(ArrayOperation @object)
     {

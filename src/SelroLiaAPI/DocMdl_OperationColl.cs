@@ -10,6 +10,29 @@ namespace SelroLia.Model.Model3D
   public sealed partial class OperationCollection : IEnumerator, IEnumerable
   {
     private int m_nElement;
+    private Operation m_pObject;
+
+    public unsafe int Count
+    {
+      get
+      {
+        int count = Module1.Arr3D_Base_GetOperationCount((Arr3D_Base*) (void*) this.m_pObject.HandleForGet);
+        System.GC.KeepAlive((object) this);
+        return count;
+      }
+    }
+
+    public unsafe Operation this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          return (Operation) null;
+        Operation operation = ModelObject.FromHandle((System.IntPtr) Module1.Arr3D_Base_GetOperation((Arr3D_Base*) (void*) this.m_pObject.HandleForGet, index)) as Operation;
+        System.GC.KeepAlive((object) this);
+        return operation;
+      }
+    }
 
     internal OperationCollection(CopyBaseOperation2 @object)
     {

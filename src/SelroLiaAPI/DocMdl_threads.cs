@@ -228,6 +228,18 @@ namespace SelroLia.Model.Model3D
       this.m_nElement = -1;
     }
 
+    public unsafe ThreadStep this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          return (ThreadStep) null;
+        ThreadStep step = new ThreadStep(Module1.ThreadsProvider_GetStep(Module1.uey(), this.m_diam_id, index));
+        GC.KeepAlive((object) this);
+        return step;
+      }
+    }
+
     /// <summary>
     /// Метод для работы итераторов; предоставляет перечислитель, который можно использовать для просмотра коллекции.
     /// 
@@ -383,6 +395,18 @@ namespace SelroLia.Model.Model3D
       this.m_nElement = -1;
     }
 
+    public unsafe ThreadDiameter this[int index]
+    {
+      get
+      {
+        if (index < 0 || index >= this.Count)
+          return (ThreadDiameter) null;
+        ThreadDiameter diameter = new ThreadDiameter(Module1.ThreadsProvider_GetDiameter(Module1.uey(), this.m_std_id, index));
+        GC.KeepAlive((object) this);
+        return diameter;
+      }
+    }
+
     /// <summary>
     /// Метод для работы итераторов; предоставляет перечислитель, который можно использовать для просмотра коллекции.
     /// 
@@ -518,6 +542,7 @@ namespace SelroLia.Model.Model3D
   public partial class ThreadStandardCollection : IEnumerator, IEnumerable
   {
     private int m_nElement;
+    private Thread m_pObject;
 
     /// <summary>
     /// Количество стандартов резьбы.
@@ -636,6 +661,8 @@ namespace SelroLia.Model.Model3D
   /// </summary>
   public partial class ThreadSpecification
   {
+    private Thread m_pOperation;
+
     /// <summary>
     /// Текстовое представление резьбы.
     /// </summary>

@@ -47,20 +47,20 @@ namespace SelroLia.Model.Model3D
 
         private void MoveInFunctionOffset(int from, int to)
         {
-            Parameter pIndepVar = GetParameter_2(new IntPtr(5368), 0, from, 0);
-            SetParameter_2(new IntPtr(5368), pIndepVar, to, 0);
-            Parameter pDepVar   = GetParameter_2(new IntPtr(5478), 0, from, 0);
-            SetParameter_2(new IntPtr(5478), pDepVar, to, 0);
+            Parameter pIndepVar = GetParameter(new IntPtr(5368), 0, from, 0);
+            SetParameter(new IntPtr(5368), pIndepVar, to, 0);
+            Parameter pDepVar   = GetParameter(new IntPtr(5478), 0, from, 0);
+            SetParameter(new IntPtr(5478), pDepVar, to, 0);
             GC.KeepAlive(this);
         }
         private void AssignIndependentVariableInFunctionOffset(int index, Parameter param)
         {
-            SetParameter_2(new IntPtr(5368), param, index, 0);
+            SetParameter(new IntPtr(5368), param, index, 0);
             GC.KeepAlive(this);
         }
         private void AssignDependentVariableInFunctionOffset(int index, Parameter param)
         {
-            SetParameter_2(new IntPtr(5478), param, index, 0);
+            SetParameter(new IntPtr(5478), param, index, 0);
             GC.KeepAlive(this);
         }
     };

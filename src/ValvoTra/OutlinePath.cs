@@ -15,7 +15,7 @@ namespace SelroLia.Model.Model3D
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public override bool Complete()
+        protected override bool Complete()
         {
             return true;
         }

@@ -25,13 +25,13 @@ namespace SelroLia.Model.Model3D
         }
 
         ///<summary>Related 3D solid</summary>
-        public Bodies IntBody
+        public ModelBodies IntBody
         {
             get
             {
                 Geometry.Geometry pGeometry = GetParentGeometry(new IntPtr(5330));
                 GC.KeepAlive(this);
-                return (Bodies)pGeometry;
+                return (ModelBodies)pGeometry;
             }
             set
             {

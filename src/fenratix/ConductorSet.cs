@@ -15,6 +15,8 @@ namespace SelroLia.Model.Model3D
 			_shell = null;
 		}
 
+		private SelroLia.Model.Model3D.ConductorModel.Shell _shell;
+
 		internal override bool CanEdit ()
 		{
 			return true;

@@ -94,6 +94,16 @@ namespace SelroLia.Model.Model3D
 		}
 
 		public enum 
+			EmptySegmentsMode
+		{
+		}
+
+		public enum 
+			SpliceDiameterMode
+		{
+		}
+
+		public enum 
 			RoundingModeType
 		{
 			Disabled,

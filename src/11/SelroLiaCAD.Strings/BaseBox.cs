@@ -3,7 +3,7 @@ using System.Security;
 
 namespace SelroLia.Model.Model3D.Geometry
 {
-    public abstract class BaseBox : Geometry
+    public abstract partial class BaseBox : Geometry
     {
         internal BaseBox(BaseBox box)
         {

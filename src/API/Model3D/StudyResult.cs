@@ -14,6 +14,8 @@ namespace SelroLia.Model.Model3D
         [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors", Justification = "Адаптировано из старого кода")]
         internal StudyResult(Hwnd handle) : base(handle, false) { }
 
+        public virtual string DisplayName { get { return null; } }
+
         public virtual bool Show() { return false; }
         public virtual bool Hide() { return false; }
         public virtual bool Open() { return false; }

@@ -16,6 +16,17 @@ namespace SelroLia.Model.Model3D.Cam
 	[System.Reflection.DefaultMember("Item")]
 	sealed internal class PartObjects : GenericObjectsContainer
 	{
+		#region  Construction
+
+		internal PartObjects(Part part)
+		{
+			_part = part;
+		}
+
+		#endregion // Construction
+
+		private Part _part;
+
 		#region Methods
 
 		protected sealed override unsafe SelroLia.Cam.GenericObjectContainer* getNativeContainer(bool forSet = false)

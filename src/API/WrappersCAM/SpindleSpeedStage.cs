@@ -9,7 +9,6 @@ using SelroLia.Model.Units.VolumetricSpeed;
 using SelroLia.Types;
 using SelroLia.Model.Model3D.Cam;
 using SelroLia.Model.Units;
-using tftypes = SelroLia.Types;
 
 #nullable disable
 

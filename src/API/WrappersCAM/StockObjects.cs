@@ -16,6 +16,17 @@ namespace SelroLia.Model.Model3D.Cam
 	[System.Reflection.DefaultMember("Item")]
 	sealed internal class StockObjects : GenericObjectsContainer
 	{
+		#region  Construction
+
+		internal StockObjects(Stock stock)
+		{
+			_stock = stock;
+		}
+
+		#endregion // Construction
+
+		private Stock _stock;
+
 		#region Methods
 		
 		/// <summary>

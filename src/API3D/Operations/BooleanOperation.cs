@@ -243,10 +243,28 @@ namespace SelroLia.Model.Model3D
                                 pOper = (Operation3DBase*)Module1.sqm(handle, this.m_nIndex);
                             }
                             IntPtr handlePtr = (IntPtr)((void*)pOper);
-                            this.m_pOperation = ModelObject.FromHandle(handlePtr);
+                            this.m_pOperation = ModelObject.FromHandle(handlePtr) as Operation;
                         }
                         GC.KeepAlive(this);
                         return this.m_pOperation;
+                    }
+                    set
+                    {
+                        this.m_pOperation = value;
+                        if (this.m_pOperandsArray != null)
+                        {
+                            BoolOper* handle = this.m_pOperandsArray.m_pBoolean.BoolOperSet;
+                            Operation3DBase* pOper = (value != null) ? (Operation3DBase*)value.HandleForGet.ToPointer() : null;
+                            if (this.m_pOperandsArray.m_bFirst)
+                            {
+                                Module1.BoolOper_SetFirstOperand(handle, this.m_nIndex, pOper);
+                            }
+                            else
+                            {
+                                Module1.BoolOper_SetSecondOperand(handle, this.m_nIndex, pOper);
+                            }
+                        }
+                        GC.KeepAlive(this);
                     }
                 }
 

@@ -15,6 +15,16 @@ namespace SelroLia.Model.Model3D.Cam
 	/// </summary>
 	public partial class GenericObjectInfo : IDisposable
 	{
+		internal GenericObjectInfo(IntPtr info)
+		{
+			_info = info;
+		}
+
+		void Cleanup()
+		{
+			_info = IntPtr.Zero;
+		}
+
 		/// <summary>
 		/// Объект нативный
 		/// </summary>
@@ -131,13 +141,101 @@ namespace SelroLia.Model.Model3D.Cam
 		/// <summary>
 		/// Индексатор
 		/// </summary>
-		public virtual GenericObjectInfo this[int index]
+		public virtual unsafe GenericObjectInfo this[int index]
 		{
+			get
+			{
+				var r = new GenericObjectInfo((IntPtr)getNativeContainer(false)->at(index));
+				GC.KeepAlive(this);
+				return r;
+			}
 			set
 			{
 				RemoveAt(index);
 				Insert(index, value);
 			}
+		}
+
+		/// <summary>
+		/// Количество объектов
+		/// </summary>
+		public virtual unsafe int Count
+		{
+			get
+			{
+				var r = getNativeContainer(false)->size();
+				GC.KeepAlive(this);
+				return r;
+			}
+		}
+
+		public virtual unsafe void Insert(int index, GenericObjectInfo item)
+		{
+			if (item == null)
+			{
+				throw new ArgumentNullException("item");
+			}
+
+			getNativeContainer(true)->insert(index, item.GetNative());
+			GC.KeepAlive(this);
+		}
+
+		public virtual void Add(GenericObjectInfo item)
+		{
+			if (item == null)
+			{
+				throw new ArgumentNullException("item");
+			}
+
+			if (Contains(item))
+			{
+				throw new ArgumentException("The item is already in the collection.");
+			}
+
+			Insert(Count, item);
+		}
+
+		public virtual unsafe void RemoveAt(int index)
+		{
+			getNativeContainer(true)->erase(index);
+			GC.KeepAlive(this);
+		}
+
+		public virtual unsafe void Clear()
+		{
+			getNativeContainer(true)->clear();
+			GC.KeepAlive(this);
+		}
+
+		public virtual int IndexOf(GenericObjectInfo item)
+		{
+			int count = Count;
+			for (int i = 0; i < count; ++i)
+			{
+				if (this[i].op_Equality(item))
+				{
+					return i;
+				}
+			}
+
+			return -1;
+		}
+
+		public virtual bool Contains(GenericObjectInfo item)
+		{
+			return IndexOf(item) >= 0;
+		}
+
+		public virtual bool Remove(GenericObjectInfo item)
+		{
+			int index = IndexOf(item);
+			if (index < 0)
+			{
+				return false;
+			}
+
+			RemoveAt(index);
+			return true;
 		}
 
 		/// <summary>
@@ -190,7 +288,7 @@ namespace SelroLia.Model.Model3D.Cam
 			return new Enumerator(this);
 		}
 
-		protected abstract unsafe of* getNativeContainer(
+		protected abstract unsafe SelroLia.Cam.GenericObjectContainer* getNativeContainer(
 			[MarshalAs(UnmanagedType.I1)] bool forSet
 		);
 		
@@ -264,10 +362,17 @@ namespace SelroLia.Model.Model3D.Cam
 	[DefaultMember("Item")]
 	internal sealed partial class FixtureObjects : GenericObjectsContainer
 	{
-		protected sealed override unsafe of* getNativeContainer(
+		internal FixtureObjects(Fixture fixture)
+		{
+			_fixture = fixture;
+		}
+
+		Fixture _fixture;
+
+		protected sealed override unsafe SelroLia.Cam.GenericObjectContainer* getNativeContainer(
 			[MarshalAs(UnmanagedType.I1)] bool forSet)
 		{
-			var r = (of*)_fixture.GetNative(forSet);
+			var r = (SelroLia.Cam.GenericObjectContainer*)_fixture.GetNative(forSet);
 			GC.KeepAlive(this);
 			return r;
 		}

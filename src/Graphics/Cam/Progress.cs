@@ -65,6 +65,18 @@ namespace SelroLia.Model.Model3D.Cam
 			GC.KeepAlive(this);
 		}
 
+		unsafe void Update(string title, string action, double? percent)
+		{
+			var native = GetNative(false);
+			if (title != null)
+				native->SetTitle(title);
+			if (action != null)
+				native->SetAction(action);
+			if (percent.HasValue)
+				native->SetValue(percent.Value);
+			GC.KeepAlive(this);
+		}
+
 		protected void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)
 		{
 			Cleanup();

@@ -14,10 +14,17 @@ namespace SelroLia.Model.Model3D.Cam
 	[DefaultMember("Item")]
 	internal sealed partial class SafetyZoneObjects : GenericObjectsContainer
 	{
-		protected sealed override unsafe of* getNativeContainer(
+		internal SafetyZoneObjects(SafetyZone safetyZone)
+		{
+			_safetyZone = safetyZone;
+		}
+
+		SafetyZone _safetyZone;
+
+		protected sealed override unsafe SelroLia.Cam.GenericObjectContainer* getNativeContainer(
 			[MarshalAs(UnmanagedType.I1)] bool forSet)
 		{
-			var r = (of*)_safetyZone.GetNative(forSet);
+			var r = (SelroLia.Cam.GenericObjectContainer*)_safetyZone.GetNative(forSet);
 			GC.KeepAlive(this);
 			return r;
 		}

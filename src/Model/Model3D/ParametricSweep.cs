@@ -23,7 +23,7 @@ namespace SelroLia.Model.Model3D
                 {
                     switch (m_Type)
                     {
-                        case ParametricType.VarParam:
+                        case ParametricType.VariableParam:
                             m_pParametric = new VariableParametric(this);
                             break;
                         case ParametricType.OneGuidePathParam:

@@ -146,5 +146,14 @@ namespace SelroLia.Model.Model3D
 		{
 			Check();
 		}
+
+		private unsafe void Check()
+		{
+			Module1.Simplification_Check((CTFObject*)HandleForSet);
+			GC.KeepAlive(this);
+		}
+
+		private FacesArray m_pFaces;
+		private TopolArray m_pTopols;
 	}
 }

@@ -32,6 +32,34 @@ namespace SelroLia.Model.Model3D
 		{
 			m_pGeometry = null;
 		}
+		private protected SpatialWorkSurface(Document Doc) : base(Doc, ObjectType.SpatialWorkSurface)
+		{
+			m_pGeometry = null;
+		}
+		private protected SpatialWorkSurface(Document Doc, Page page) : this(Doc)
+		{
+			Page = page;
+		}
+
+		private GeometryData m_pGeometry;
+
+		/// <summary>
+		/// ориентация поверхности
+		/// </summary>
+		public enum OrientationType
+		{
+			U_X,
+			V_X
+		}
+
+		/// <summary>
+		/// тип параметризации поверхности
+		/// </summary>
+		public enum ParamType
+		{
+			Linear,
+			Angular
+		}
 
 		private protected unsafe SpecOrtCoordSystems *SOCSGet
 		{
@@ -190,6 +218,8 @@ namespace SelroLia.Model.Model3D
 					return null;
 				}
 			}
+			private SpatialWorkSurface m_pSurface;
+
 			internal GeometryData(SpatialWorkSurface surface)
 			{
 				m_pSurface = surface;

@@ -545,7 +545,7 @@ namespace SelroLia.Model.Model3D
         }
     }
 
-    public class SketchProfile : Profile
+    public partial class SketchProfile : Profile
     {
         public unsafe SketchProfile(Document Doc) : base(Doc)
         {

@@ -32,6 +32,8 @@ namespace SelroLia.Model.Model3D
 			: base(handle, fAutoDelete) {}
         internal SweptOperation(IntPtr handle)
             : base(handle, false) { }
+        internal SweptOperation(Document document)
+            : base(document, ObjectType.SweptOperation) { }
 
         unsafe internal SweepOper* SweptOperGet
         {
@@ -41,6 +43,37 @@ namespace SelroLia.Model.Model3D
                 GC.KeepAlive(this);
                 return temp;
             }
+        }
+
+        unsafe internal SweepOper* SweptOperSet
+        {
+            get
+            {
+				SweepOper* temp = (SweepOper*)HandleForSet;
+                GC.KeepAlive(this);
+                return temp;
+            }
+        }
+
+        internal unsafe int CountContours()
+        {
+            int result = SweptOperGet->GetContourCount();
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        internal unsafe int CountGuides()
+        {
+            int result = SweptOperGet->GetGuideCount();
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        internal unsafe int CountMatches()
+        {
+            int result = SweptOperGet->GetMatchCount();
+            GC.KeepAlive(this);
+            return result;
         }
 
 		public override ObjectType GroupType { get { return ObjectType.SweptOperation; } }

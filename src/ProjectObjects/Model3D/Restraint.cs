@@ -32,8 +32,8 @@ namespace SelroLia.Model.Model3D
 
         public abstract RestraintType Type { get; }
 
-        internal new unsafe tfcae.CTFBase* repGet { get { void* p = HandleForGet; GC.KeepAlive(this); return (tfcae.CTFBase*)p; } }
+        internal new unsafe tfcae.CTFBase* repGet { get { void* p = (void*)HandleForGet; GC.KeepAlive(this); return (tfcae.CTFBase*)p; } }
 
-        internal new unsafe tfcae.CTFBase* repSet { get { void* p = HandleForSet; GC.KeepAlive(this); return (tfcae.CTFBase*)p; } }
+        internal new unsafe tfcae.CTFBase* repSet { get { void* p = (void*)HandleForSet; GC.KeepAlive(this); return (tfcae.CTFBase*)p; } }
     }
 }

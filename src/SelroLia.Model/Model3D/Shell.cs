@@ -79,6 +79,35 @@ namespace SelroLia.Model.Model3D
 				m_nElement = -1;
 			}
 
+			private Shell m_pOperation;
+			private int m_nElement;
+
+			public unsafe int Count
+			{
+				get
+				{
+					int resBL = Module1.ShellOper_GetPierceFaceCount( OperationGet );
+					GC.KeepAlive( this );
+					return resBL;
+				}
+			}
+
+			public unsafe SelroLia.Model.Model3D.Geometry.ModelFace this[int index]
+			{
+				get
+				{
+					SelroLia.Model.Model3D.Geometry.ModelFace resBL = null;
+					if ( index >= 0 && index < Count )
+					{
+						TopolReference reference = ModelObject.FromHandle( (IntPtr)Module1.ShellOper_GetPierceFace( OperationGet, index ) ) as TopolReference;
+						if ( reference != null )
+							resBL = new SelroLia.Model.Model3D.Geometry.ModelFace( reference );
+					}
+					GC.KeepAlive( this );
+					return resBL;
+				}
+			}
+
 			#endregion
 		}
 		#endregion

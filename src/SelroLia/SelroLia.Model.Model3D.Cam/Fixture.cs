@@ -22,6 +22,8 @@ namespace SelroLia.Model.Model3D.Cam
             var _ = global::Module1.lhq((global::CTFObject*)GetNative(false)); GC.KeepAlive(this); return _;
         }
 
+        private IList<GenericObjectInfo>? _objects;
+
         /// <summary>
         /// Получает список объектов набора зажимных приспособлений.
         /// </summary>

@@ -16,6 +16,11 @@ namespace SelroLia.Model.Model3D.Cam
         {
         }
 
+        internal unsafe global::SelroLia.Cam.IGeometrySetOwner* GetGeometrySetOwner(bool forSet)
+        {
+            var _ = (global::SelroLia.Cam.IGeometrySetOwner*)(void*)(forSet ? HandleForSet : HandleForGet); GC.KeepAlive(this); return _;
+        }
+
         /// <summary>
         /// Получает объекты, используемые для построения данного владельца.
         /// </summary>

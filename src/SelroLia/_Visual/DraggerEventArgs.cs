@@ -19,4 +19,6 @@ namespace SelroLia.Model.Model3D.Visual
 			get { return m_dragger; }
 		}
 	}
+
+	public delegate void DraggerEventHandler(DraggerEventArgs e);
 }

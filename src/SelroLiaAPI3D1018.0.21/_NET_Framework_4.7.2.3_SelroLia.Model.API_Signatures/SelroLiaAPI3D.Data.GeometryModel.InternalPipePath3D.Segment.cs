@@ -273,9 +273,23 @@ namespace SelroLia.Model.Model3D.InternalPipePath3D {
             System.Collections.Generic.List<Point> points = Points;
             return points.Count > 0 ? points[points.Count - 1] : null;
         }
-        internal ModelWire Path {
+        internal unsafe ModelWire Path {
             get {
                 return null;
+            }
+            set {
+                if (value == null) {
+                    return;
+                }
+                TFPath3dPipe.TFGeomFixChainManager* manager = PipePath.GetGeomFixManager();
+                if (manager == null) {
+                    return;
+                }
+                TFPath3dPipe.TFPointGeomFixChain* chain = NativeMethods.GetPointGeomFixChain(manager, m_Index);
+                int geometricType = value.Type.ToInt32();
+                int geometricMethod = value.Method.ToInt32();
+                void* owner = (void*)(System.IntPtr)value.Owner.HandleForGet;
+                Module1.PipePathSetSegmentPath(chain, (global::SelScnObj*)owner, (global::EGeometricMethod)geometricMethod, (global::EGeometricType)geometricType);
             }
         }
         internal unsafe ModelSurface Surface {
@@ -375,7 +389,7 @@ namespace SelroLia.Model.Model3D.InternalPipePath3D {
             Initialize();
         }
         internal bool RadiusOverride { get { return m_bRadiusOverride; } set { m_bRadiusOverride = value; } }
-        internal bool TangentOverride { get { return m_bDerivativeOverride; } }
+        internal bool TangentOverride { get { return m_bDerivativeOverride; } set { m_bDerivativeOverride = value; } }
         internal unsafe void SetPosition(ModelPoint3D pPoint3D) {
             if (m_bRemoved) {
                 throw new System.ObjectDisposedException("SelroLia.Model.Model3D.PipePath3D.Point was removed.");

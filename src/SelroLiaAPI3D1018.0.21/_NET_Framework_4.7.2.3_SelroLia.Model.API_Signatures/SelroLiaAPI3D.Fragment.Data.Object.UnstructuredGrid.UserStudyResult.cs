@@ -18,5 +18,13 @@ namespace SelroLia.Model.Model3D {
         internal UserStudyResult(System.IntPtr result) {
             resultHandle = result;
         }
+        internal static void Fill(System.IntPtr result, ulong indexOffset, float[] values) {
+            Fill(result, null, indexOffset, values);
+        }
+        internal static unsafe void Fill(System.IntPtr result, UserStudyGeometry geometry, ulong indexOffset, float[] values) {
+            fixed (float* data = values) {
+                Module1.FillUserStudyResult(result.ToPointer(), geometry != null ? geometry.geometryHandle.ToPointer() : null, indexOffset, data, values != null ? (ulong)values.Length : 0ul);
+            }
+        }
     }
 }

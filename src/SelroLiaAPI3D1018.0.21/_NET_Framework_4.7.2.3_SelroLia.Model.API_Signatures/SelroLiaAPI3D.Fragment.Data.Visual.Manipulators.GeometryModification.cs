@@ -16,6 +16,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators {
         internal static unsafe GeometryModification CreateCopy(SelroLia.GeomFixes.GeomFix* pFix) {
             return null;
         }
+        private unsafe void ReleaseFix() {
+            SelroLia.GeomFixes.GeomFix* pFix = m_pFix;
+            if (pFix != null) {
+                m_pFix = null;
+                global::Module1.DestroyGeomFix(pFix);
+            }
+        }
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseFix();

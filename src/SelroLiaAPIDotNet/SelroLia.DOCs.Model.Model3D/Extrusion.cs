@@ -14,6 +14,10 @@ namespace SelroLia.Model.Model3D
         {
         }
 
+        internal Extrusion(Document document) : base(document, ObjectType.Extrusion)
+        {
+        }
+
         public unsafe override ObjectType GroupType
         {
             get { return ObjectType.Extrusion; }

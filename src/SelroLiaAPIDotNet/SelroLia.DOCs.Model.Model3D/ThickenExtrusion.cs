@@ -235,4 +235,19 @@ namespace SelroLia.Model.Model3D
             }
         }
     }
+
+    /// <summary>
+    /// Способ определения длины утолщения
+    /// </summary>
+    public enum LengthValue
+    {
+        Unlimited,
+        AutoValue,
+        ValueValue,
+        AutoNo,
+        ValueNo,
+        AutoSymmetric,
+        ValueSymmetric,
+        UnlimitedByDirection
+    }
 }

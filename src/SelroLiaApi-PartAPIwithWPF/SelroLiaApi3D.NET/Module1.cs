@@ -858,11 +858,11 @@ internal partial class Module1
         pfq((NativeLayouts.WordGrain*)self, first, second);
         return self;
     }
-    internal static unsafe SelroLia.Color* IdentityColor(SelroLia.Color* _Arg)
+    internal static unsafe ColorValue* IdentityColor(ColorValue* _Arg)
     {
-        return (SelroLia.Color*)(_Arg);
+        return (ColorValue*)(_Arg);
     }
-    internal static unsafe NativeLayouts.acl* ConstructAclInPlace(NativeLayouts.acl* self, NativeLayouts.in_place_t tag, SelroLia.Color* arg)
+    internal static unsafe NativeLayouts.acl* ConstructAclInPlace(NativeLayouts.acl* self, NativeLayouts.in_place_t tag, ColorValue* arg)
     {
         pfv((NativeLayouts.adl*)self, tag, arg);
         return self;
@@ -1015,17 +1015,17 @@ internal partial class Module1
     {
         return (NativeLayouts.PairLarch*)(_Val);
     }
-    internal static unsafe SelroLia.Color* IdentityColorRef(SelroLia.Color* _Arg)
+    internal static unsafe ColorValue* IdentityColorRef(ColorValue* _Arg)
     {
-        return (SelroLia.Color*)(_Arg);
+        return (ColorValue*)(_Arg);
     }
     internal static unsafe NativeLayouts.ja* IdentityJa(NativeLayouts.ja* _Val)
     {
         return (NativeLayouts.ja*)(_Val);
     }
-    internal static unsafe SelroLia.Color* IdentityColorSlot(SelroLia.Color* _Val)
+    internal static unsafe ColorValue* IdentityColorSlot(ColorValue* _Val)
     {
-        return (SelroLia.Color*)(_Val);
+        return (ColorValue*)(_Val);
     }
     internal static unsafe NativeLayouts.SextetEasel** IdentityAdcPointerSlot(NativeLayouts.SextetEasel** _Val)
     {

@@ -324,5 +324,34 @@ namespace SelroLia.Model.Model3D
 
 		private unsafe F2TaperOper* F2TaperOperGet { get { F2TaperOper* _ = (F2TaperOper*)HandleForGet; GC.KeepAlive(this); return _; } }
 		private unsafe F2TaperOper* F2TaperOperSet { get { F2TaperOper* _ = (F2TaperOper*)HandleForSet; GC.KeepAlive(this); return _; } }
+
+		public enum MethodType
+		{
+			Isocline = 1,
+			Curve = 2,
+			Surface = 4
+		}
+
+		public enum MiterType
+		{
+			No,
+			OnRef,
+			ToFace,
+			AtOpen
+		}
+
+		public enum CornerType
+		{
+			Extend,
+			Plane
+		}
+
+		public enum ConcaveType
+		{
+			None,
+			Radius,
+			Plane,
+			Mix
+		}
 	}
 }

@@ -77,6 +77,27 @@ namespace SelroLia.Model.Model3D
 			// Внутренние функции
 			internal unsafe FaceDeleteOper* OperationGet { get { FaceDeleteOper* _ = (FaceDeleteOper*)m_pOperation.HandleForGet; GC.KeepAlive(this); return _; } }
 			internal unsafe FaceDeleteOper* OperationSet { get { FaceDeleteOper* _ = (FaceDeleteOper*)m_pOperation.HandleForSet; GC.KeepAlive(this); return _; } }
+
+			private FaceDelete m_pOperation;
+			private int m_nElement;
+
+			public unsafe int Count { get { int _ = OperationGet->get_faces_count(); GC.KeepAlive(this); return _; } }
+
+			public unsafe SelroLia.Model.Model3D.Geometry.ModelFace this[int index]
+			{
+				get
+				{
+					SelroLia.Model.Model3D.Geometry.ModelFace _ = null;
+					if ((index >= 0) && (index < this.Count))
+					{
+						TopolReference reference = ModelObject.FromHandle((IntPtr)OperationGet->get_face(index)) as TopolReference;
+						if (reference != null)
+							_ = new SelroLia.Model.Model3D.Geometry.ModelFace(reference);
+					}
+					GC.KeepAlive(this);
+					return _;
+				}
+			}
 		}
 	}
 }

@@ -67,6 +67,27 @@ namespace SelroLia.Model.Model3D
 			// Внутренние функции
 			internal unsafe FaceSeparateOper* OperationGet { get { FaceSeparateOper* _ = (FaceSeparateOper*)m_pOperation.HandleForGet; GC.KeepAlive(this); return _; } }
 			internal unsafe FaceSeparateOper* OperationSet { get { FaceSeparateOper* _ = (FaceSeparateOper*)m_pOperation.HandleForSet; GC.KeepAlive(this); return _; } }
+
+			private FaceSeparate m_pOperation;
+			private int m_nElement;
+
+			public unsafe int Count { get { int _ = OperationGet->get_faces_count(); GC.KeepAlive(this); return _; } }
+
+			public unsafe SelroLia.Model.Model3D.Geometry.ModelFace this[int index]
+			{
+				get
+				{
+					SelroLia.Model.Model3D.Geometry.ModelFace _ = null;
+					if ((index >= 0) && (index < this.Count))
+					{
+						TopolReference reference = ModelObject.FromHandle((IntPtr)OperationGet->get_face(index)) as TopolReference;
+						if (reference != null)
+							_ = new SelroLia.Model.Model3D.Geometry.ModelFace(reference);
+					}
+					GC.KeepAlive(this);
+					return _;
+				}
+			}
 		}
 	}
 }

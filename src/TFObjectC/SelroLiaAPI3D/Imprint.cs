@@ -42,7 +42,7 @@ namespace SelroLia.Model.Model3D
 		/// Указывает направление линии разъема.
 		/// <seealso cref="ModelDirection" />
 		/// </summary>
-		public ModelDirection Direction { get { IntPtr parameterType = new IntPtr((int)_RPARAM.PARAM_IMPRINT_DIRECTION); SelroLia.Model.Model3D.Geometry.Geometry _ = GetParentGeometry(parameterType); GC.KeepAlive(this); return _; } set { IntPtr parameterType = new IntPtr((int)_RPARAM.PARAM_IMPRINT_DIRECTION); SetParentGeometry(parameterType, value, IntPtr.Zero); GC.KeepAlive(this); } }
+		public ModelDirection Direction { get { IntPtr parameterType = new IntPtr((int)_RPARAM.PARAM_IMPRINT_DIRECTION); SelroLia.Model.Model3D.Geometry.Geometry _ = GetParentGeometry(parameterType); GC.KeepAlive(this); return _ as ModelDirection; } set { IntPtr parameterType = new IntPtr((int)_RPARAM.PARAM_IMPRINT_DIRECTION); SetParentGeometry(parameterType, value, IntPtr.Zero); GC.KeepAlive(this); } }
 
 		private unsafe ImprintOper* ImprintOperGet { get { ImprintOper* _ = (ImprintOper*)HandleForGet; GC.KeepAlive(this); return _; } }
 		private unsafe ImprintOper* ImprintOperSet { get { ImprintOper* _ = (ImprintOper*)HandleForSet; GC.KeepAlive(this); return _; } }
@@ -86,6 +86,27 @@ namespace SelroLia.Model.Model3D
 			// Внутренние функции
 			internal unsafe ImprintOper* OperationGet { get { ImprintOper* _ = (ImprintOper*)m_pOperation.HandleForGet; GC.KeepAlive(this); return _; } }
 			internal unsafe ImprintOper* OperationSet { get { ImprintOper* _ = (ImprintOper*)m_pOperation.HandleForSet; GC.KeepAlive(this); return _; } }
+
+			private Imprint m_pOperation;
+			private int m_nElement;
+
+			public unsafe int Count { get { int _ = OperationGet->get_target_faces_count(); GC.KeepAlive(this); return _; } }
+
+			public unsafe SelroLia.Model.Model3D.Geometry.ModelFace this[int index]
+			{
+				get
+				{
+					SelroLia.Model.Model3D.Geometry.ModelFace _ = null;
+					if ((index >= 0) && (index < this.Count))
+					{
+						TopolReference reference = ModelObject.FromHandle((IntPtr)OperationGet->get_target_face(index)) as TopolReference;
+						if (reference != null)
+							_ = new SelroLia.Model.Model3D.Geometry.ModelFace(reference);
+					}
+					GC.KeepAlive(this);
+					return _;
+				}
+			}
 		}
 	}
 }

@@ -109,6 +109,16 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators {
             GC.KeepAlive(this);
         }
 
+        private protected enum EditMode {
+            Shell,
+            Splice
+        }
+
+        private protected unsafe void SetEditMode(EditMode mode) {
+            Module1.SetWireSetManipEditMode((mnp3d.WireSetManipBase*)GetManip(), (int)mode);
+            GC.KeepAlive(this);
+        }
+
         public unsafe void Select(int segmentIndex, int pointIndex) {
             Module1.mhi(_handler, segmentIndex, pointIndex);
             GC.KeepAlive(this);

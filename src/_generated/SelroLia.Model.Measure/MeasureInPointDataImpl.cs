@@ -19,6 +19,19 @@ namespace SelroLia.Model.Model3D
 			this.pointHolder = holder;
 		}
 		
+		public override unsafe bool GetValue(StudyResult studyResult, out double result)
+		{
+			result = 0.0;
+			if ((studyResult == null) || (this.pointHolder == null))
+			{
+				return false;
+			}
+			bool ret = Module1.tfcae_an__InterapolationValueHolder__GetValue(this.pointHolder, ((CTF3DExternalEntity*)(studyResult.HandleForGet.ToPointer())), out result);
+			System.GC.KeepAlive(studyResult);
+			System.GC.KeepAlive(this);
+			return ret;
+		}
+		
 		private unsafe void DestroyInterapolationValueHolder()
 		{
 			tfcae.an.InterapolationValueHolder* holder = this.pointHolder;

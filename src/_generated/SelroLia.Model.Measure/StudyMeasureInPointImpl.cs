@@ -13,6 +13,26 @@ namespace SelroLia.Model.Model3D
 		
 		private unsafe tfcae.an.FeaInterapolationFactoryHolder* factoryHolder;
 
+		internal unsafe StudyMeasureInPointImpl(tfcae.an.FeaInterapolationFactoryHolder* holder)
+		{
+			this.factoryHolder = holder;
+		}
+
+		public override unsafe MeasureInPointData FindPoint(SelroLia.Model.Model3D.Geometry.BasePoint3D point)
+		{
+			if ((point != null) && (this.factoryHolder != null))
+			{
+				tfcae.an.InterapolationValueHolder* holder = Module1.tfcae_an__FeaInterapolationFactoryHolder__FindPoint(this.factoryHolder, point.X, point.Y, point.Z);
+				if ((holder != null))
+				{
+					System.GC.KeepAlive(this);
+					return new MeasureInPointDataImpl(holder, point);
+				}
+			}
+			System.GC.KeepAlive(this);
+			return null;
+		}
+
 		private unsafe void DestroyFeaInterapolationFactory()
 		{
 			tfcae.an.FeaInterapolationFactoryHolder* holder = this.factoryHolder;

@@ -411,6 +411,28 @@ namespace SelroLia.Model.Model3D
 			}
 			
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+			public static bool operator ==(LightParameters first, LightParameters second)
+			{
+				if ((((object)(first)) == null) || (((object)(second)) == null))
+				{
+					return (((object)(first)) == ((object)(second)));
+				}
+				if ((first.m_envLight != second.m_envLight) 
+							|| (first.m_lights.Count != second.m_lights.Count))
+				{
+					return false;
+				}
+				for (int i = 0; (i < first.m_lights.Count); i = (i + 1))
+				{
+					if ((((DirectionalLight)(first.m_lights[i])) != ((DirectionalLight)(second.m_lights[i]))))
+					{
+						return false;
+					}
+				}
+				return true;
+			}
+			
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 			public static bool operator !=(LightParameters first, LightParameters second)
 			{
 				return (!(first == second));

@@ -58,6 +58,8 @@ namespace SelroLia.Model.Model3D.Cam
 			}				
 		}
 		
+		private IList <GenericObjectInfo> _objects;
+
 		public IList <GenericObjectInfo> 
 			Objects 
 		{

@@ -21,6 +21,8 @@ namespace SelroLia.Model.Model3D.Cam
 			}				
 		}
 		
+		private StagesCollection _stages;
+
 		public StagesCollection 
 			Stages 
 		{

@@ -13,6 +13,13 @@ namespace SelroLia.Model.Model3D.ConductorModel
 		{
 			_owner = owner;
 		}
+
+		private ConductorSetBase _owner;
+
+		internal unsafe pelsatec.SleeveHandle* HandleGet ()
+		{
+			return global::Module1.GetHarnessSleeve ( _owner.HarnessGet, GetPointIndex () );
+		}
 		
 		public unsafe SleevePoint.ElementType 
 			Type 

@@ -1,3 +1,4 @@
+using System;
 using SelroLia.Exceptions;
 
 namespace SelroLia.Model.Model3D.ConductorModel
@@ -9,6 +10,26 @@ namespace SelroLia.Model.Model3D.ConductorModel
 			base ( pointIndex )
 		{
 			_owner = owner;
+		}
+
+		private ConductorSetBase _owner;
+
+		internal unsafe pelsatec.TerminalPointHandle* HandleGet ()
+		{
+			return global::Module1.GetHarnessTerminalPoint ( _owner.HarnessGet, GetPointIndex () );
+		}
+
+		internal unsafe pelsatec.TerminalPointHandle* HandleSet ()
+		{
+			_owner.CheckEdit ();
+			return global::Module1.GetHarnessTerminalPoint ( _owner.HarnessSet, GetPointIndex () );
+		}
+
+		private unsafe void SetFilePath ( string fileName, bool isTip )
+		{
+			_owner.CheckEdit ();
+			global::Module1.SetHarnessTerminalPointFilePath ( _owner.HarnessSet, GetPointIndex (), fileName, isTip );
+			GC.KeepAlive ( this );
 		}
 	}
 }

@@ -150,7 +150,7 @@ namespace SelroLia.Model.Model3D
 			GeomFixChain* chain = this.GetBaseTransfChain(index, false);
 			if (chain != null)
 			{
-				string result = new string(Module1.lmd((NativeTextHandle*)Module1.urw(chain)));
+				string result = new string(Module1.lmd((ATL.NativeTextHandle*)Module1.urw(chain)));
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -17,23 +17,29 @@ namespace SelroLia.Model.Model3D
             m_pGeometry = null;
         }
 
-        internal unsafe tf3d.Operation3DBase* OperationGet
+        internal Operation(Document document, ObjectType type)
+            : base(document, type)
+        {
+            m_pGeometry = null;
+        }
+
+        internal unsafe Operation3DBase* OperationGet
         {
             get
             {
                 void* hOperation = HandleForGet.ToPointer();
                 GC.KeepAlive(this);
-                return (tf3d.Operation3DBase*)hOperation;
+                return (Operation3DBase*)hOperation;
             }
         }
 
-        internal unsafe tf3d.Operation3DBase* OperationSet
+        internal unsafe Operation3DBase* OperationSet
         {
             get
             {
                 void* hOperation = HandleForSet.ToPointer();
                 GC.KeepAlive(this);
-                return (tf3d.Operation3DBase*)hOperation;
+                return (Operation3DBase*)hOperation;
             }
         }
 
@@ -88,7 +94,7 @@ namespace SelroLia.Model.Model3D
         {
             set
             {
-                tf3d.Reference.set_Operation_MateFixture(OperationSet, value ? tf3d.Operation3DBase.MateFixtureType.Fixed : tf3d.Operation3DBase.MateFixtureType.NotFixed, true);
+                tf3d.Reference.set_Operation_MateFixture(OperationSet, value ? Operation3DBase.MateFixtureType.Fixed : Operation3DBase.MateFixtureType.NotFixed, true);
                 GC.KeepAlive(this);
             }
         }
@@ -110,7 +116,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                tf3d.Operation3DBase* hBody = tf3d.Reference.get_Operation_Body(OperationGet);
+                Operation3DBase* hBody = tf3d.Reference.get_Operation_Body(OperationGet);
 
                 if (hBody != null)
                 {
@@ -127,7 +133,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                tf3d.Operation3DBase* hOperation = tf3d.Reference.GetTopOperation(OperationGet, true);
+                Operation3DBase* hOperation = tf3d.Reference.GetTopOperation(OperationGet, true);
 
                 if (hOperation == null)
                 {
@@ -145,7 +151,7 @@ namespace SelroLia.Model.Model3D
         }
         public unsafe Operation FindBodyOwner(bool any)
         {
-            tf3d.Operation3DBase* hOperation = tf3d.Reference.get_Operation_Body(OperationGet);
+            Operation3DBase* hOperation = tf3d.Reference.get_Operation_Body(OperationGet);
 
             if (hOperation == null)
             {

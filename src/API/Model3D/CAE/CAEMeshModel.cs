@@ -8,6 +8,14 @@ namespace SelroLia.Model.Model3D
     {
         MeshModel _meshHolder;
 
+        internal unsafe CAEMeshModel(CAEStudy study)
+        {
+            tfcae.ao.NativeMeshHolder* mesh = Module1.tfcae_fa__FEA_Task__GetAnalysisMesh(study.repGet);
+            if (mesh != null)
+                _meshHolder = new AnalysisMeshImpl(mesh);
+            GC.KeepAlive(study);
+        }
+
         public override List<BasePoint3D> GetVerticesByRestraint(SelroLia.Model.Model3D.Restraint condition)
         {
             if (_meshHolder != null && condition != null)

@@ -111,8 +111,8 @@ namespace SelroLia.Model.Model3D
             return new CAEMeshModel(this);
         }
 
-        internal new unsafe tfcae.FEA_Task* repGet { [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly", Justification = "Адаптировано из старого кода")] get { void* p = HandleForGet; GC.KeepAlive(this); return (tfcae.FEA_Task*)p; } }
+        internal new unsafe tfcae.FEA_Task* repGet { [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly", Justification = "Адаптировано из старого кода")] get { void* p = (void*)HandleForGet; GC.KeepAlive(this); return (tfcae.FEA_Task*)p; } }
 
-        private new unsafe tfcae.FEA_Task* repSet { [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly", Justification = "Адаптировано из старого кода")] get { void* p = HandleForSet; GC.KeepAlive(this); return (tfcae.FEA_Task*)p; } }
+        private new unsafe tfcae.FEA_Task* repSet { [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly", Justification = "Адаптировано из старого кода")] get { void* p = (void*)HandleForSet; GC.KeepAlive(this); return (tfcae.FEA_Task*)p; } }
     }
 }

@@ -15,8 +15,8 @@ namespace SelroLia.Model.Model3D
         [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors", Justification = "Адаптировано из старого кода")]
         internal CAEStudyResult(Hwnd handle) : base(handle) { }
 
-        internal new unsafe CTF3DExternalEntity* repGet { get { void* p = HandleForGet; GC.KeepAlive(this); return (CTF3DExternalEntity*)p; } }
+        internal new unsafe CTF3DExternalEntity* repGet { get { void* p = (void*)HandleForGet; GC.KeepAlive(this); return (CTF3DExternalEntity*)p; } }
 
-        internal new unsafe CTF3DExternalEntity* repSet { get { void* p = HandleForSet; GC.KeepAlive(this); return (CTF3DExternalEntity*)p; } }
+        internal new unsafe CTF3DExternalEntity* repSet { get { void* p = (void*)HandleForSet; GC.KeepAlive(this); return (CTF3DExternalEntity*)p; } }
     }
 }

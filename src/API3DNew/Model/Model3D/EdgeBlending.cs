@@ -117,6 +117,11 @@ namespace SelroLia.Model.Model3D
 			{
 				PositionData.defaultRho = 0.5;
 			}
+
+			internal Parameter position_;
+			internal Parameter radius1_;
+			internal Parameter radius2_;
+			internal Parameter rho_;
 		}
 
 		/// <summary>
@@ -130,6 +135,8 @@ namespace SelroLia.Model.Model3D
 			public Attribute()
 			{
 			}
+
+			public abstract BlendType Type { get; }
 		}
 
 		/// <summary>
@@ -185,6 +192,9 @@ namespace SelroLia.Model.Model3D
 
 			}
 
+			internal Parameter radius_;
+			internal Parameter setbackStart_;
+			internal Parameter setbackEnd_;
 		}
 
 		/// <summary>
@@ -355,6 +365,9 @@ namespace SelroLia.Model.Model3D
 				}
 			}
 
+			internal ArrayList positionDataArray_;
+			internal Parameter setbackStart_;
+			internal Parameter setbackEnd_;
 		}
 
 		/// <summary>
@@ -394,6 +407,9 @@ namespace SelroLia.Model.Model3D
 					return offset2_;
 				}
 			}
+
+			internal Parameter offset1_;
+			internal Parameter offset2_;
 		}
 
 		/// <summary>
@@ -437,6 +453,65 @@ namespace SelroLia.Model.Model3D
 
 			}
 
+			internal Parameter width_;
+			internal Parameter angle_;
+		}
+
+		public enum BlendType
+		{
+			Constant,
+			Variable,
+			Chamfer,
+			ChamferLength
+		}
+
+		private static unsafe EdgeBlending.Attribute createBlendAttrib(BlendAttrib* attrib)
+		{
+			if (attrib == null)
+			{
+				return null;
+			}
+
+			switch ((BlendType)Module1.BlendAttrib_GetType(attrib))
+			{
+				case BlendType.Constant:
+				{
+					ConstantBlendAttribute ret = new ConstantBlendAttribute();
+					ret.radius_ = Module1.BlendAttrib_GetRadius(attrib);
+					ret.setbackStart_ = Module1.BlendAttrib_GetSetbackStart(attrib);
+					ret.setbackEnd_ = Module1.BlendAttrib_GetSetbackEnd(attrib);
+					return ret;
+				}
+				case BlendType.Variable:
+				{
+					VariableBlendAttribute ret = new VariableBlendAttribute();
+					ret.positionDataArray_ = new ArrayList();
+					int count = Module1.BlendAttrib_GetPositionCount(attrib);
+					for (int i = 0; i < count; ++i)
+					{
+						ret.positionDataArray_.Add(new PositionData(Module1.BlendAttrib_GetPosition(attrib, i), Module1.BlendAttrib_GetRadius1(attrib, i),
+							Module1.BlendAttrib_GetRadius2(attrib, i), Module1.BlendAttrib_GetRho(attrib, i)));
+					}
+					ret.setbackStart_ = Module1.BlendAttrib_GetSetbackStart(attrib);
+					ret.setbackEnd_ = Module1.BlendAttrib_GetSetbackEnd(attrib);
+					return ret;
+				}
+				case BlendType.Chamfer:
+				{
+					ChamferAttribute ret = new ChamferAttribute();
+					ret.offset1_ = Module1.BlendAttrib_GetOffset1(attrib);
+					ret.offset2_ = Module1.BlendAttrib_GetOffset2(attrib);
+					return ret;
+				}
+				case BlendType.ChamferLength:
+				{
+					ChamferLengthAttribute ret = new ChamferLengthAttribute();
+					ret.width_ = Module1.BlendAttrib_GetWidth(attrib);
+					ret.angle_ = Module1.BlendAttrib_GetAngle(attrib);
+					return ret;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>

@@ -231,6 +231,14 @@ namespace SelroLia.Model.Model3D
 			}
 		}
 
+		public enum EndType
+		{
+			ToFirst,
+			ToLast,
+			Blind,
+			Custom
+		}
+
 		unsafe private Hole3D* Hole3DGet
 		{
 			get

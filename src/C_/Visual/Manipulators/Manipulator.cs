@@ -39,6 +39,46 @@ public partial class Manipulator : IDisposable
 	{
 		this.m_pManip = pManip;
 	}
+
+	private protected unsafe Manipulator()
+	{
+		this.m_pManip = null;
+	}
+
+	internal unsafe mnp3d.Manip* GetManip()
+	{
+		return (mnp3d.Manip*)this.m_pManip;
+	}
+
+	internal unsafe mnp3d.BoxManipBase* GetBoxManip()
+	{
+		return (mnp3d.BoxManipBase*)this.GetManip();
+	}
+
+	internal unsafe mnp3d.PointOnPathManipBase* GetPointOnPathManip()
+	{
+		return (mnp3d.PointOnPathManipBase*)this.GetManip();
+	}
+
+	internal unsafe mnp3d.PointRotationManip* GetPointRotationManip()
+	{
+		return (mnp3d.PointRotationManip*)this.GetManip();
+	}
+
+	internal unsafe mnp3d.WireManip* GetWireManip()
+	{
+		return (mnp3d.WireManip*)this.GetManip();
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		mnp3d.IApiManip* pManip = this.m_pManip;
+		if (pManip != null)
+		{
+			this.m_pManip = null;
+			global::Module1.DestroyApiManip(pManip);
+		}
+	}
 	
 	public event EventHandler<ModificationEnqueuedEventArgs> ModificationEnqueued
 	{
@@ -220,6 +260,43 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators {
 public class ManipulatorInvalidStateException : ManipulatorException
 {
 	public ManipulatorInvalidStateException()
+	{
+	}
+}
+}
+
+
+namespace SelroLia.Model.Model3D.Visual.Manipulators {
+public class ModificationEnqueuedEventArgs : ManipulatorEventArgs
+{
+	public ModificationEnqueuedEventArgs()
+	{
+	}
+}
+}
+
+namespace SelroLia.Model.Model3D.Visual.Manipulators {
+public class ModificationCommitedEventArgs : ManipulatorEventArgs
+{
+	public ModificationCommitedEventArgs()
+	{
+	}
+}
+}
+
+namespace SelroLia.Model.Model3D.Visual.Manipulators {
+public class PendingGeometryChangedEventArgs : ManipulatorEventArgs
+{
+	public PendingGeometryChangedEventArgs()
+	{
+	}
+}
+}
+
+namespace SelroLia.Model.Model3D.Visual.Manipulators {
+public class CommitedGeometryChangedEventArgs : ManipulatorEventArgs
+{
+	public CommitedGeometryChangedEventArgs()
 	{
 	}
 }

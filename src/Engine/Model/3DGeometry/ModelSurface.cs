@@ -6,5 +6,6 @@ namespace SelroLia.Model.Model3D.Geometry
 	{
 		internal ModelSurface(ModelTopol pTopol, IntPtr Method) : base(pTopol, Method) { }
 		internal ModelSurface(Object3D pObject, IntPtr Method) : base(pObject, Method) { }
+		internal ModelSurface() { }
 	}
 }

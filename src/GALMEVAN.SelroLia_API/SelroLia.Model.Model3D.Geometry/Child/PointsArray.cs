@@ -9,7 +9,7 @@ namespace SelroLia.Model.Model3D.Geometry
         {
             get
             {
-                return base[Index];
+                return (ModelPoint3D)base[Index];
             }
             set
             {

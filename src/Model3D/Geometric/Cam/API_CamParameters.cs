@@ -39,6 +39,19 @@ namespace SelroLia.Model.Model3D.Cam
         }
 
         /// <summary>
+        /// Попытаться установить значение параметра
+        /// </summary>
+        /// <param name="parameterUid">Уникальный идентификатор параметра</param>
+        /// <param name="value">Новое значение</param>
+        /// <returns>Удалось ли установить значение</returns>
+        public unsafe bool TrySetValue(Guid parameterUid, BaseValue value)
+        {
+            var r = GetNative(true)->TrySetValue(parameterUid, value.GetNative(false));
+            GC.KeepAlive(this);
+            return r;
+        }
+
+        /// <summary>
         /// Установить значение параметра
         /// </summary>
         /// <param name="parameterUid">Уникальный идентификатор параметра</param>
@@ -50,6 +63,7 @@ namespace SelroLia.Model.Model3D.Cam
         }
 
 
+        Object3D _parametersOwner;
         unsafe SelroLia.Cam.Parameters* _parameters;
     }
 }

@@ -39,8 +39,49 @@ namespace SelroLia.Model.Model3D.Cam
 			return new Enumerator(_owner);
 		}
 
+		ToolPath _owner;
+
 		partial class Enumerator : IEnumerator<Stage>
 		{
+			internal unsafe Enumerator(ToolPath path)
+			{
+				_owner = path;
+				_stages = path.GetNative(false)->get_stages();
+			}
+
+			/// <summary>
+			/// Текущий "кадр" | состояние
+			/// </summary>
+			public unsafe Stage Current
+			{
+				get
+				{
+					var r = new Stage(_owner, _stages->get_Current());
+					GC.KeepAlive(this);
+					return r;
+				}
+			}
+
+			[return: MarshalAs(UnmanagedType.I1)]
+			public unsafe bool MoveNext()
+			{
+				var r = _stages != null && _stages->MoveNext();
+				GC.KeepAlive(this);
+				return r;
+			}
+
+			public unsafe void Reset()
+			{
+				if (_stages != null)
+					_stages->Reset();
+				GC.KeepAlive(this);
+			}
+
+			unsafe void Cleanup()
+			{
+				_stages = null;
+			}
+
 			~Enumerator()
 			{
 				Dispose(false);
@@ -64,6 +105,7 @@ namespace SelroLia.Model.Model3D.Cam
 			}
 
 			unsafe ExitCode* _stages;
+			ToolPath _owner;
 		}
 	}
 }

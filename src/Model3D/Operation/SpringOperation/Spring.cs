@@ -447,11 +447,11 @@ public partial class Spring : Operation
             }
         }
 
-        public override SelroLia.Model.Model3D.ObjectType GroupType
+        public override SelroLia.Model.ObjectType GroupType
         {
             get
             {
-                return SelroLia.Model.Model3D.ObjectType.Spring;
+                return SelroLia.Model.ObjectType.Spring;
             }
         }
 

@@ -3,7 +3,7 @@ namespace SelroLia.Model.Model3D
 	using Geometry;
 	using System;
 	using System.Collections.Generic;
-	public class OnWirePoint : Node3D
+	public partial class OnWirePoint : Node3D
 	{
 		unsafe public OnWirePoint(Document document)
 			: base(document)
@@ -436,7 +436,7 @@ namespace SelroLia.Model.Model3D
 
 	public partial class TwoPathesIntersectionPoint : Node3D
 	{
-		public override bool IsTemporaryObject()
+		protected override bool IsTemporaryObject()
 		{
 			return true;
 		}

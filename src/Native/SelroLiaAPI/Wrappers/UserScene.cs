@@ -40,6 +40,21 @@ namespace SelroLia.Model {
             : this(Handle, false) {
         }
 
+        private UserScene(Document doc)
+            : base(doc, ObjectType.USER_SCENE) {
+        }
+
+        public unsafe bool DocumentObjectsInclusion {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get {
+                return Module1.GetUserSceneDocumentObjectsInclusion(repGet);
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set {
+                Module1.SetUserSceneDocumentObjectsInclusion(repSet, value);
+            }
+        }
+
         internal unsafe global::UserScene* repGet {
             get {
                 return (global::UserScene*)HandleForGet.ToPointer();

@@ -39,6 +39,32 @@ namespace SelroLia.Model.Model3D.Cam
 		{
 			OnDispose();
 		}
+
+		private unsafe void OnDispose()
+		{
+			if (_autoDel && _native != null)
+			{
+				Module1.delete(_native, 8uL);
+			}
+			_native = null;
+		}
+
+		private enum LogLevel
+		{
+			Lowest,
+			Debug,
+			Notice,
+			Information,
+			Warning,
+			Error,
+			Fatal
+		}
+
+		private unsafe void Out(LogLevel level, string @string)
+		{
+			GetNative(false)->Out((int)level, @string);
+			GC.KeepAlive(this);
+		}
 		public void Trace(string @string)
 		{
 			Out(LogLevel.Lowest, @string);

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace SelroLia.Model.Model3D
 {
-    public class LocalClashMeasureResult : ClashMeasureResultBase, IDisposable
+    public partial class LocalClashMeasureResult : ClashMeasureResultBase, IDisposable
     {
         unsafe private void Release()
                 {

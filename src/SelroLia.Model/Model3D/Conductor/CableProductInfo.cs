@@ -1,9 +1,10 @@
 using System;
-using SelroLia.Model.Model2D.Fragment.FileUserData.CableCircuit;
+using static SelroLia.Model.Model2D.Fragment.FileUserData.CableCircuit;
 namespace SelroLia.Model.Model3D.ConductorModel
 {
     public partial class CableProductInfo
     {
+        private ConductorSetBase _owner;
         private int _index;
 
         public ConductorSetBase Owner
@@ -44,6 +45,11 @@ namespace SelroLia.Model.Model3D.ConductorModel
         internal int GetIndex()
         {
             return this._index;
+        }
+
+        internal unsafe tfecad.CableProductInfo* Get()
+        {
+            return global::Module1.GetHarnessCableProductInfo(this._owner.HarnessGet, this._index);
         }
     }
 }

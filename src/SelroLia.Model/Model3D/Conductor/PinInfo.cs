@@ -5,6 +5,7 @@ namespace SelroLia.Model.Model3D.ConductorModel
 {
     public partial class PinInfo
     {
+        private ConductorSetBase _owner;
         private int _index;
         private int _indexInSocket;
 
@@ -119,6 +120,17 @@ namespace SelroLia.Model.Model3D.ConductorModel
         internal bool IsFromSocket()
         {
             return this._indexInSocket != -1;
+        }
+
+        internal unsafe tfecad.PinInfo* Get()
+        {
+            return global::Module1.GetHarnessPinInfo(this._owner.HarnessGet, this._index);
+        }
+
+        internal unsafe tfecad.PinInfo* Set()
+        {
+            this._owner.CheckEdit();
+            return global::Module1.GetHarnessPinInfo(this._owner.HarnessSet, this._index);
         }
     }
 }

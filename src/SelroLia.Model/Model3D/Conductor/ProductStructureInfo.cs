@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security;
-using SelroLia.Model.Model2D.Fragment.FileUserData;
+using static SelroLia.Model.Model2D.Fragment.FileUserData;
  
 namespace SelroLia.Model.Model3D.ConductorModel
 {

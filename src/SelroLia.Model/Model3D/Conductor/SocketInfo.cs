@@ -7,6 +7,7 @@ namespace SelroLia.Model.Model3D.ConductorModel
 {
     public partial class SocketInfo
     {
+        private ConductorSetBase _owner;
         private int _index;
 
         public ConductorSetBase Owner
@@ -191,6 +192,17 @@ namespace SelroLia.Model.Model3D.ConductorModel
         internal int GetIndex()
         {
             return this._index;
+        }
+
+        internal unsafe tfecad.SocketInfo* Get()
+        {
+            return global::Module1.GetHarnessSocketInfo(this._owner.HarnessGet, this._index);
+        }
+
+        internal unsafe tfecad.SocketInfo* Set()
+        {
+            this._owner.CheckEdit();
+            return global::Module1.GetHarnessSocketInfo(this._owner.HarnessSet, this._index);
         }
     }
 }

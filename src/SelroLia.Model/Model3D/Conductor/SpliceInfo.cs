@@ -5,6 +5,7 @@ namespace SelroLia.Model.Model3D.ConductorModel
 {
     public partial class SpliceInfo
     {
+        private ConductorSetBase _owner;
         private int _index;
         private int _basePoint;
         private int _baseSegment;
@@ -91,6 +92,22 @@ namespace SelroLia.Model.Model3D.ConductorModel
         internal int GetBaseSegmentIndex()
         {
             return this._baseSegment;
+        }
+
+        internal unsafe LinkBase Link
+        {
+            get
+            {
+                tfecad.SpliceInfo* pointer = this.Get();
+                LinkBase result = pointer != null ? global::Module1.GetSpliceLink(pointer) : null;
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        internal unsafe tfecad.SpliceInfo* Get()
+        {
+            return global::Module1.GetHarnessSpliceInfo(this._owner.HarnessGet, this._index);
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
-using SelroLia.Model.Model3D.Basis;
-using SelroLia.Model.Model3D.Functions;
+using static SelroLia.Model.Model3D.Basis;
+using static SelroLia.Model.Model3D.Functions;
 
 namespace SelroLia.Model.Model3D
 {

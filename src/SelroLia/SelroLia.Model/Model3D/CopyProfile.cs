@@ -44,7 +44,7 @@ namespace SelroLia.Model.Model3D
 			{
 				unsafe
 				{
-					var pResult = GetAuxiliaryLCS((CTFTransfObj*)ProfileGet);
+					var pResult = Module1.TransfObj_GetAuxiliaryLCS((CTFTransfObj*)ProfileGet);
 					GC.KeepAlive(this);
 					return ModelObject.FromHandle(new IntPtr((void*)pResult)) as LCS;
 				}
@@ -60,7 +60,7 @@ namespace SelroLia.Model.Model3D
 					else
 						ptr = IntPtr.Zero;
 
-					SetAuxiliaryLCS((CTFTransfObj*)ProfileSet, (LCSystem2Dto3D*)ptr.ToPointer(), false);
+					Module1.TransfObj_SetAuxiliaryLCS((CTFTransfObj*)ProfileSet, (LCSystem2Dto3D*)ptr.ToPointer(), false);
 					GC.KeepAlive(this);
 				}
 			}
@@ -75,7 +75,7 @@ namespace SelroLia.Model.Model3D
 			{
 				unsafe
 				{
-					var pResult = GetTargetLCS((CTFTransfObj*)ProfileGet);
+					var pResult = Module1.TransfObj_GetTargetLCS((CTFTransfObj*)ProfileGet);
 					GC.KeepAlive(this);
 					return ModelObject.FromHandle(new IntPtr((void*)pResult)) as LCS;
 				}
@@ -91,7 +91,7 @@ namespace SelroLia.Model.Model3D
 					else
 						ptr = IntPtr.Zero;
 
-					SetTargetLCS((CTFTransfObj*)ProfileSet, (LCSystem2Dto3D*)ptr.ToPointer(), false);
+					Module1.TransfObj_SetTargetLCS((CTFTransfObj*)ProfileSet, (LCSystem2Dto3D*)ptr.ToPointer(), false);
 					GC.KeepAlive(this);
 				}
 			}

@@ -215,16 +215,16 @@ namespace SelroLia.Model.Model3D
 			{
 				get
 				{
-					bool pResult = IsProfileFlag(m_pPath.Path3DGet()->GetConvertGet(), Profile.ProfileFlags.CONVERT_TO_SPLINE);
+					bool pResult = Module1.nqj(m_pPath.Path3DGet()->GetConvertGet(), Profile2Dto3D.TProfileFlags.proArcsToSplines);
 					GC.KeepAlive(this);
 					return pResult;
 				}
 				set
 				{
 					if (value)
-						(m_pPath.Path3DSet()->GetConvertSet())->SetProfileFlag(Profile.ProfileFlags.CONVERT_TO_SPLINE);
+						Module1.nql(m_pPath.Path3DSet()->GetConvertSet(), Profile2Dto3D.TProfileFlags.proArcsToSplines);
 					else
-						(m_pPath.Path3DSet()->GetConvertSet())->StopProfileFlag(Profile.ProfileFlags.CONVERT_TO_SPLINE);
+						Module1.nqk(m_pPath.Path3DSet()->GetConvertSet(), Profile2Dto3D.TProfileFlags.proArcsToSplines);
 					GC.KeepAlive(this);
 				}
 			}

@@ -337,6 +337,14 @@ namespace SelroLia.Model.Model3D
 			m_pProfile = null;
 		}
 
+		internal Sweep(Document document, ObjectType type)
+			: base(document, type)
+		{
+			m_pProfile = null;
+		}
+
+		private ContoursArray m_pProfile;
+
 		private unsafe SingleProfOper* SingleProfOperGet
 		{
 			get

@@ -2,6 +2,9 @@ using System;
 
 using SelroLia.Model.Internal;
 using SelroLia.Model.Model3D.Geometry;
+using PK_BCURVE_piecewise_sf_t = PK_BCURVE_piecewise_sf_s;
+using PK_BCURVE_sf_t = PK_BCURVE_sf_s;
+using PK_BCURVE_splinewise_sf_t = PK_BCURVE_splinewise_sf_s;
 
 namespace SelroLia.Model.Model3D.Geometry
 {

@@ -4,6 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 using SelroLia.Model.Internal;
+using PK_BCURVE_splinewise_sf_t = PK_BCURVE_splinewise_sf_s;
 
 namespace SelroLia.Model.Model3D.Geometry
 {

@@ -50,6 +50,11 @@ namespace SelroLia.Model.Model3D
 
 			return -1;
 		}
+
+		public static Parameter aux_Get_Parameter(IntPtr handle, double value, Int16 index)
+		{
+			return new Parameter(value);
+		}
 	}
 
 	public partial class TransformationContainer : IEnumerator, IEnumerable, IDisposable

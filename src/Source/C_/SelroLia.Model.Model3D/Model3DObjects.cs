@@ -162,6 +162,12 @@ namespace SelroLia.Model.Model3D
                 public Direction TangentOnSecondTrack { get { return m_tangents1; } }
                 public Harness3D.Harness3DInfo.TracksLinkType TrackLinkType { get { return m_type; } }
 
+                private uint m_tracksID0, m_tracksID1;
+                private Point3D m_position;
+                private double m_params0, m_params1;
+                private Direction m_tangents0, m_tangents1;
+                private Harness3D.Harness3DInfo.TracksLinkType m_type;
+
             }
             // информация об объемном содержимом (витки конечной длины и соединения)
             public partial class ContentInfo
@@ -170,6 +176,9 @@ namespace SelroLia.Model.Model3D
                 public uint StartPoinID { get { return m_startID; } }
                 public uint EndPointID { get { return m_endID; } }
                 public double TrackLength { get { return m_trackLength; } }
+
+                private uint m_trackID, m_startID, m_endID;
+                private double m_trackLength;
             }
 
             public Dictionary<KeyValuePair<uint, uint>, List<TracksLinkInfo>> TrackLinks{get{return m_links_info;}}
@@ -179,6 +188,15 @@ namespace SelroLia.Model.Model3D
             public Dictionary<uint, ContentInfo> Content{get{return m_content_info;}}
 
             public List<uint> Elements { get { return m_elements; } }
+
+            public enum TracksLinkType
+            {
+            }
+
+            private Dictionary<KeyValuePair<uint, uint>, List<TracksLinkInfo>> m_links_info;
+            private Dictionary<uint, double> m_track_lengths;
+            private Dictionary<uint, ContentInfo> m_content_info;
+            private List<uint> m_elements;
         }
     }
     /********************* MaterialOperation *************************/
@@ -195,9 +213,22 @@ namespace SelroLia.Model.Model3D
         {
             AddFace(0, Face);
         }
+        // Добавить грань в группу
+        public void AddFace(int Group, Geometry.ModelFace Face)
+        {
+            unsafe
+            {
+                IdentifyElem* pIdelem = (IdentifyElem*)Face.Reference.HandleForGet;
+                Cpp_MaterialOperation_AddFace(MaterialOperSet, (uint)Group, pIdelem);
+                GC.KeepAlive(this);
+            }
+        }
         #endregion
 
         #region Свойства и атрибуты
+        public enum MappingType
+        {
+        }
         public override ObjectType GroupType
         {
             get
@@ -383,8 +414,16 @@ namespace SelroLia.Model.Model3D
                 return new Contour(this, contourIndex);
             return null;
         }
+        internal unsafe int CountContours()
+        {
+            int result = NativeMethods.GetFillCount((NativeMethods.FillHole*)FillHoleOperGet);
+            GC.KeepAlive(this);
+            return result;
+        }
         public partial class Contour
         {
+            private FillHoleOperation _owner;
+            private int _index;
             internal Contour(FillHoleOperation owner, int index)
             {
                 _owner = owner;

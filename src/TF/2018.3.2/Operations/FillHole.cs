@@ -132,6 +132,9 @@ namespace SelroLia.Model.Model3D
 				this.m_nContour = nContour;
 			}
 
+			private FillHole m_pOperation;
+			private int m_nContour;
+
 			unsafe internal SelroLia.NativeMethods.FillHole* OperationGet
 			{
 				get 
@@ -194,6 +197,9 @@ namespace SelroLia.Model.Model3D
 				this.m_pOperation = _object;
 				this.m_nElement = -1;
 			}
+
+			private FillHole m_pOperation;
+			private int m_nElement;
       
 			public virtual IEnumerator GetEnumerator()
 			{
@@ -291,6 +297,10 @@ namespace SelroLia.Model.Model3D
 				this.m_nElement = -1;
 			}
 
+			private FillHole m_pOperation;
+			private int m_nContour;
+			private int m_nElement;
+
 			public virtual IEnumerator GetEnumerator()
 			{
 				return this;
@@ -317,6 +327,20 @@ namespace SelroLia.Model.Model3D
 
 			unsafe public ModelEdge this[int index] 
 			{
+				get
+				{
+					ModelEdge result = null;
+					if ( ( index >= 0 ) && ( index < this.Count ) )
+					{
+						TopolReference reference = ModelObject.FromHandle(NativeMethods.GetContourEdge(OperationGet, this.m_nContour, index)) as TopolReference;
+						if ( reference != null )
+							result = new ModelEdge(reference);
+					}
+					GC.KeepAlive(this);
+
+					return result;
+				}
+
 				set 
 				{
 					if ( ( index >= 0 ) && ( index < this.Count ) && ( value != null ) )
@@ -350,6 +374,26 @@ namespace SelroLia.Model.Model3D
 		}
 
 		internal FillHole(IntPtr handle, bool fAddToContainer) : base(handle, fAddToContainer) { }
+
+		public enum FillMethodType
+		{
+			TrimToHole,
+			TrimToSheet,
+			CreatePatch
+		}
+
+		public enum FillPreferenceModeType
+		{
+			Smooth,
+			PreferPlane,
+			PlaneOnly
+		}
+
+		public enum FillTopologyType
+		{
+			Multiple,
+			Minimal
+		}
 		
 		unsafe public bool AttachFlag
 		{

@@ -12,7 +12,7 @@ namespace SelroLia.Model.Model3D
 				get 
 				{
 					Parameter result = NativeMethods.GetKeyseatRealParameter(_keyseat.KeyseatGet, _index, 
-						Keyseat.Property.RealParameterType.OffsetFromEndFace );
+						NativeMethods.Keyseat.Property.RealParameterType.OffsetFromEndFace );
 					GC.KeepAlive(this);
 
 					return result;
@@ -20,7 +20,7 @@ namespace SelroLia.Model.Model3D
 
 				set
 				{
-					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, Keyseat.Property.RealParameterType.OffsetFromEndFace, 
+					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, NativeMethods.Keyseat.Property.RealParameterType.OffsetFromEndFace, 
 						value, UtilityImport.ussGetUnitsSystem(UtilityImport.objGetStoreFromModel(_keyseat.KeyseatGet)) , true)
 						;
 					GC.KeepAlive(this);
@@ -32,7 +32,7 @@ namespace SelroLia.Model.Model3D
 				get 
 				{
 					Parameter result = NativeMethods.GetKeyseatRealParameter(_keyseat.KeyseatGet, _index, 
-						Keyseat.Property.RealParameterType.OffsetFromSideFace );
+						NativeMethods.Keyseat.Property.RealParameterType.OffsetFromSideFace );
 					GC.KeepAlive(this);
 
 					return result;
@@ -40,7 +40,7 @@ namespace SelroLia.Model.Model3D
 
 				set
 				{
-					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, Keyseat.Property.RealParameterType.OffsetFromSideFace, value, 
+					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, NativeMethods.Keyseat.Property.RealParameterType.OffsetFromSideFace, value, 
 						UtilityImport.ussGetUnitsSystem(UtilityImport.objGetStoreFromModel(_keyseat.KeyseatGet)) , true);
 					GC.KeepAlive(this);
 				}
@@ -51,7 +51,7 @@ namespace SelroLia.Model.Model3D
 				get 
 				{
 					Parameter result = NativeMethods.GetKeyseatRealParameter(_keyseat.KeyseatGet, _index, 
-						Keyseat.Property.RealParameterType.Angle );
+						NativeMethods.Keyseat.Property.RealParameterType.Angle );
 						GC.KeepAlive(this);
 
 					return result;
@@ -60,7 +60,7 @@ namespace SelroLia.Model.Model3D
 				set
 				{
 				 
-					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, Keyseat.Property.RealParameterType.Angle, value, 
+					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, NativeMethods.Keyseat.Property.RealParameterType.Angle, value, 
 						UtilityImport.ussGetAngleUnitsSystem(UtilityImport.objGetStoreFromModel(_keyseat.KeyseatGet)), true);
 					GC.KeepAlive(this);
 				}
@@ -71,7 +71,7 @@ namespace SelroLia.Model.Model3D
 				get 
 				{
 					Parameter result = NativeMethods.GetKeyseatRealParameter(_keyseat.KeyseatGet, _index, 
-						Keyseat.Property.RealParameterType.TangentOffset );
+						NativeMethods.Keyseat.Property.RealParameterType.TangentOffset );
 					GC.KeepAlive(this);
 
 					return result;
@@ -79,7 +79,7 @@ namespace SelroLia.Model.Model3D
 
 				set
 				{
-					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, Keyseat.Property.RealParameterType.TangentOffset, value, 
+					NativeMethods.SetKeyseatRealParameter(_keyseat.KeyseatSet, _index, NativeMethods.Keyseat.Property.RealParameterType.TangentOffset, value, 
 						UtilityImport.ussGetUnitsSystem(UtilityImport.objGetStoreFromModel(_keyseat.KeyseatGet)) , true)
 						;
 					GC.KeepAlive(this);
@@ -87,6 +87,9 @@ namespace SelroLia.Model.Model3D
 			}
 
 			internal PositionParameters(Keyseat param, int index) { _keyseat = param; _index = index; }
+
+			private Keyseat _keyseat;
+			private int _index;
 		}
 
 		public PositionParameters Position( int index )

@@ -17,7 +17,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7130;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelEdge)oRes;
             }
@@ -48,7 +48,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7130;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelAxis)oRes;
             }
@@ -79,7 +79,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7132;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPlane)oRes;
             }
@@ -112,7 +112,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7135;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }

@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7123;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }
@@ -35,7 +35,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7124;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelAxis)oRes;
             }
@@ -77,7 +77,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7126;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }
@@ -108,7 +108,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7127;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }
@@ -147,7 +147,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7156;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPlane)oRes;
             }
@@ -184,7 +184,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7157;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelDirection)oRes;
             }

@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7170;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }

@@ -17,7 +17,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7158;
-                Geometry oRes = GetParentGeometryAtIndex(iWho,(Int32)(IntPtr)0);
+                Geometry.Geometry oRes = GetParentGeometryAtIndex(iWho,(Int32)(IntPtr)0);
                 GC.KeepAlive(this);
                 return (ModelPlane)oRes;
             }
@@ -36,7 +36,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7158;
-                Geometry oRes = GetParentGeometryAtIndex(iWho, (Int32)(IntPtr)1);
+                Geometry.Geometry oRes = GetParentGeometryAtIndex(iWho, (Int32)(IntPtr)1);
                 GC.KeepAlive(this);
                 return (ModelPlane)oRes;
             }

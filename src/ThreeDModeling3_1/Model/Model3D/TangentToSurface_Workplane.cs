@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7146;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelSurface)oRes;
             }
@@ -45,7 +45,7 @@ namespace SelroLia.Model.Model3D
             get
             {
                 IntPtr iWho = (IntPtr)7148;
-                Geometry oRes = GetParentGeometry(iWho);
+                Geometry.Geometry oRes = GetParentGeometry(iWho);
                 GC.KeepAlive(this);
                 return (ModelPoint3D)oRes;
             }

@@ -26,6 +26,9 @@ namespace SelroLia.Model.Model3D
             m_pBound_2 = new Bound(this, 2);
         }
 
+        private Bound m_pBound_1;
+        private Bound m_pBound_2;
+
         /// <summary>
         /// Access to first bound.
         /// </summary>
@@ -73,6 +76,10 @@ namespace SelroLia.Model.Model3D
         {
             private const int BoundParentId1 = 8004;
             private const int BoundParentId2 = 8005;
+
+            private BoundedExtrusion m_pExtrusion;
+            private Geometry.Geometry m_pBound;
+            private int m_nBound;
 
             /// <summary>
             /// Offset from corresponding boundary on Height.

@@ -170,9 +170,30 @@ namespace SelroLia.Model.Model3D
                 return m_pScaleLaw;
             }
         }
-        public override SelroLia.Model.Model3D.ObjectType GroupType
-        { get { return SelroLia.Model.Model3D.ObjectType.SweptSurface; } }
+        public override SelroLia.Model.ObjectType GroupType
+        { get { return SelroLia.Model.ObjectType.SweptSurface; } }
         #endregion
+
+        public enum Alignment
+        {
+            Normal,
+            Parallel
+        }
+
+        private unsafe void MoveInTwistLaw(int index, int newIndex) { Module1.SweepOper_MoveInTwistLaw(SweepOperSet, index, newIndex); GC.KeepAlive(this); }
+        private unsafe void AssignIndependentVariableInTwistLaw(int index, Parameter x) { Module1.SweepOper_AssignIndependentVariableInTwistLaw(SweepOperSet, index, x); GC.KeepAlive(this); }
+        private unsafe void AssignDependentVariableInTwistLaw(int index, Parameter y) { Module1.SweepOper_AssignDependentVariableInTwistLaw(SweepOperSet, index, y); GC.KeepAlive(this); }
+        private unsafe void ClearInTwistLaw(int index) { Module1.SweepOper_ClearInTwistLaw(SweepOperSet, index); GC.KeepAlive(this); }
+        private unsafe int SizeOfTwistLaw() { var _v = Module1.SweepOper_SizeOfTwistLaw(SweepOperGet); GC.KeepAlive(this); return _v; }
+        private unsafe Parameter GetIndependentVariableFromTwistLaw(int index) { var _v = Module1.SweepOper_GetIndependentVariableFromTwistLaw(SweepOperGet, index); GC.KeepAlive(this); return _v; }
+        private unsafe Parameter GetDependentVariableFromTwistLaw(int index) { var _v = Module1.SweepOper_GetDependentVariableFromTwistLaw(SweepOperGet, index); GC.KeepAlive(this); return _v; }
+        private unsafe void MoveInScaleLaw(int index, int newIndex) { Module1.SweepOper_MoveInScaleLaw(SweepOperSet, index, newIndex); GC.KeepAlive(this); }
+        private unsafe void AssignIndependentVariableInScaleLaw(int index, Parameter x) { Module1.SweepOper_AssignIndependentVariableInScaleLaw(SweepOperSet, index, x); GC.KeepAlive(this); }
+        private unsafe void AssignDependentVariableInScaleLaw(int index, Parameter y) { Module1.SweepOper_AssignDependentVariableInScaleLaw(SweepOperSet, index, y); GC.KeepAlive(this); }
+        private unsafe void ClearInScaleLaw(int index) { Module1.SweepOper_ClearInScaleLaw(SweepOperSet, index); GC.KeepAlive(this); }
+        private unsafe int SizeOfScaleLaw() { var _v = Module1.SweepOper_SizeOfScaleLaw(SweepOperGet); GC.KeepAlive(this); return _v; }
+        private unsafe Parameter GetIndependentVariableFromScaleLaw(int index) { var _v = Module1.SweepOper_GetIndependentVariableFromScaleLaw(SweepOperGet, index); GC.KeepAlive(this); return _v; }
+        private unsafe Parameter GetDependentVariableFromScaleLaw(int index) { var _v = Module1.SweepOper_GetDependentVariableFromScaleLaw(SweepOperGet, index); GC.KeepAlive(this); return _v; }
     }
 }
 

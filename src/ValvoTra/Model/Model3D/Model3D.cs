@@ -46,6 +46,10 @@ namespace SelroLia.Model.Model3D
         {
             m_pGeometry = null;
         }
+        private protected Section3D(Document Doc) : base(Doc, ObjectType.Section)
+        {
+            m_pGeometry = null;
+        }
         public override ObjectType GroupType
         { get { return ObjectType.Section; } }
 

@@ -29,7 +29,7 @@ namespace SelroLia.Model.Model3D
       {
         if (_base != null)
         {
-          string result = new string(Module1.lmd((NativeTextHandle*)Module1.snh(_base.OperationGet)));
+          string result = new string(Module1.lmd((ATL.NativeTextHandle*)Module1.snh(_base.OperationGet)));
           GC.KeepAlive(this);
           return result;
         }

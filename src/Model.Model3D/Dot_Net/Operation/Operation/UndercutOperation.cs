@@ -29,7 +29,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                void* b = HandleForGet;
+                void* b = HandleForGet.ToPointer();
                 GC.KeepAlive(this);
                 return (UndercutOper*)b;
             }
@@ -39,7 +39,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                void* b = HandleForSet;
+                void* b = HandleForSet.ToPointer();
                 GC.KeepAlive(this);
                 return (UndercutOper*)b;
             }

@@ -25,6 +25,11 @@ namespace SelroLia.Model.Model3D
         private bool m_OnlyClipPlane;
         private SelroLia.Model.Model3D.Geometry.BasePlane _plane;
 
+        internal override unsafe SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *createFilter(SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *p0, SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *A_0)
+        {
+            return Module1.CreateClipPlaneFilter(p0, A_0, m_OnlyClipPlane, _plane);
+        }
+
         /// <summary>
         /// Признак того, что для фильтра надо применять только секущую плоскость.
         /// </summary>

@@ -13,6 +13,12 @@ namespace SelroLia.Model.Model3D
         private StudyResult m_Result;
         private bool m_AllCellValues;
 
+        internal override unsafe SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *createFilter(SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *p0, SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *A_0)
+        {
+            CTF3DExternalEntity* result = m_Result != null ? (CTF3DExternalEntity*)m_Result.HandleForGet.ToPointer() : null;
+            return Module1.CreateValueRangeFilter(p0, A_0, m_MinValue, m_MaxValue, m_AllCellValues, result);
+        }
+
         /// <summary>
         /// Минимальное значение диапазона.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 using Type = SelroLia.Model.Model3D.Geometry.Type;
 
 namespace SelroLia.Model.Model3D

@@ -213,7 +213,7 @@ namespace SelroLia.Model.Model3D
         private Enum _visualEdgeMode;
 
         private Enum _vectorComponent;
-        private SelroLia.Model.Model3D.ModelObject _localCS;
+        private SelroLia.Model.ModelObject _localCS;
         private StudyResult _vectorDirectionResult;
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         /// Локальная система координат для визуализации результата.
         /// </summary>
-        public SelroLia.Model.Model3D.ModelObject LocalCS
+        public SelroLia.Model.ModelObject LocalCS
         {
             get
             {

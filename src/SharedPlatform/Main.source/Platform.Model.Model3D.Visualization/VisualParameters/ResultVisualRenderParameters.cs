@@ -841,7 +841,7 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         /// Локальная система координат для расчётной задачи.
         /// </summary>
-        public new SelroLia.Model.Model3D.ModelObject LocalCS
+        public new SelroLia.Model.ModelObject LocalCS
         {
             get
             {

@@ -1,5 +1,5 @@
 using System;
-using RTF = seltevik.metalware;
+using RTF = tf3d.metalware;
 using Geom = SelroLia.Model.Model3D.Geometry;
 
 using SelroLia.Model.Instant3D;
@@ -226,6 +226,17 @@ namespace SelroLia.Model.Model3D
 		#endregion
 
 		internal Object3D(IntPtr Handle, bool fAddToContainer) : base(Handle, fAddToContainer) {}
+
+		internal Object3D(Document document, ObjectType type) : base(document, type) {}
+
+		internal IntPtr Native => HandleForGet;
+
+		internal void AcquireCam(bool forSet)
+		{
+			IntPtr handle = forSet ? HandleForSet : HandleForGet;
+			if (handle == IntPtr.Zero)
+				throw new ObjectDisposedException("Object3D");
+		}
 
         #region Internal methods
 
@@ -813,5 +824,10 @@ namespace SelroLia.Model.Model3D
 		}
         
 		#endregion
+
+		public enum Status
+		{
+			Opposite
+		}
     }
 }

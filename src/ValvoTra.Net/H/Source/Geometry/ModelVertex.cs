@@ -229,7 +229,7 @@ public sealed class VerticesArray: TopolArray
 	{
 		get
 		{
-			return ((TopolArray)this)[Index];
+			return (Geometry.ModelVertex)((TopolArray)this)[Index];
 		}
 		set
 		{

@@ -9,7 +9,7 @@ using SelroLia.Model.Model3D;
 using SelroLia;
 
 namespace SelroLia.Model.Model3D.Geometry {
-  public class Curve : BaseCurve {
+  public partial class Curve : BaseCurve {
     public Curve(int curve, [MarshalAs(UnmanagedType.U1)] bool makeCopy)
       : base(curve, makeCopy) {}
     

@@ -15,5 +15,7 @@ namespace SelroLia.Model.Model3D.Geometry {
 
     internal ModelCurve(Object3D pObject, nint Method)
       : base(pObject, Method) {}
+
+    internal ModelCurve() {}
   }
 }

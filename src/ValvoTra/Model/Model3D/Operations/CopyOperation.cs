@@ -113,7 +113,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				SelroLia.Model.Model3D.LCS lcs = SelroLia.Model.Model3D.ModelObject.FromHandle(
+				SelroLia.Model.Model3D.LCS lcs = SelroLia.Model.ModelObject.FromHandle(
 					(IntPtr)CloneOperationGet->GetSource()) as LCS;
 				GC.KeepAlive(this);
 				return lcs;
@@ -132,7 +132,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				SelroLia.Model.Model3D.LCS lcs = SelroLia.Model.Model3D.ModelObject.FromHandle(
+				SelroLia.Model.Model3D.LCS lcs = SelroLia.Model.ModelObject.FromHandle(
 					(IntPtr)CloneOperationGet->GetTarget()) as LCS;
 				GC.KeepAlive(this);
 				return lcs;

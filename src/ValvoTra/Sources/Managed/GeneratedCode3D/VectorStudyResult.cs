@@ -11,6 +11,12 @@ namespace SelroLia.Model.Model3D {
     internal IntPtr resultHandleY;
     internal IntPtr resultHandleZ;
 
+    internal VectorStudyResult(IntPtr result, IntPtr resultX, IntPtr resultY, IntPtr resultZ) : base(result) {
+      resultHandleX = resultX;
+      resultHandleY = resultY;
+      resultHandleZ = resultZ;
+    }
+
     public void FillComponent(UserStudyGeometry geometry, Component component, ulong indexOffset, float[] values) {
       switch (component) {
         case Component.X:
@@ -56,7 +62,7 @@ namespace SelroLia.Model.Model3D {
         double x = valuesX[i];
         double y = valuesY[i];
         double z = valuesZ[i];
-        float value = (float)Math.Sqrt(y * y + x * x + z * z);
+        float value = (float)System.Math.Sqrt(y * y + x * x + z * z);
         valuesModule[i] = value;
       }
       Fill(indexOffset, valuesModule);
@@ -73,7 +79,7 @@ namespace SelroLia.Model.Model3D {
         double x = valuesX[i];
         double y = valuesY[i];
         double z = valuesZ[i];
-        float value = (float)Math.Sqrt(y * y + x * x + z * z);
+        float value = (float)System.Math.Sqrt(y * y + x * x + z * z);
         valuesModule[i] = value;
       }
       Fill(geometry, indexOffset, valuesModule);
@@ -182,6 +188,12 @@ namespace SelroLia.Model.Model3D {
 
     public bool SetUnit(StudyResult result, Unit unit) {
       return SetUnit(result, unit, true);
+    }
+
+    public unsafe bool SetUnit(StudyResult result, Unit unit, bool convertValues) {
+      bool ret = Module1.SetUserStudyResultUnit((void*)m_handle, (CTF3DExternalEntity*)(void*)result.HandleForGet, (tftypes.Unit*)unit.GetNativeObj(), convertValues);
+      GC.KeepAlive(this);
+      return ret;
     }
   }
 

@@ -12,6 +12,7 @@ namespace SelroLia.Model.Model3D.Cam
 		private Document _document;
 		private unsafe SelroLia.Cam.BaseValue* _native;
 		private bool _isOwner;
+		private Object3D _owner;
 
 		internal unsafe BaseValue(SelroLia.Cam.BaseValue* native, [MarshalAs(UnmanagedType.U1)] bool isOwner)
 		{
@@ -22,6 +23,11 @@ namespace SelroLia.Model.Model3D.Cam
 		~BaseValue()
 		{
 			OnDispose();
+		}
+
+		private unsafe void OnDispose()
+		{
+			_native = null;
 		}
 
 		internal unsafe SelroLia.Cam.BaseValue* GetNative([MarshalAs(UnmanagedType.U1)] bool forSet)

@@ -7,6 +7,10 @@ namespace SelroLia.Model.Model3D.Cam
 {
 	public class BoolValue : VariableValue
 	{
+		internal unsafe BoolValue(SelroLia.Cam.BoolValue* native, [MarshalAs(UnmanagedType.U1)] bool isOwner) : base((SelroLia.Cam.VariableValue*)native, isOwner)
+		{
+		}
+
 		internal unsafe SelroLia.Cam.BoolValue* GetNative([MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
 			SelroLia.Cam.BoolValue* native = Module1.lnr(((BaseValue)this).GetNative(forSet));

@@ -8,6 +8,10 @@ namespace SelroLia.Model.Model3D.Cam
 {
 	public class DoubleValue : VariableValue
 	{
+		internal unsafe DoubleValue(SelroLia.Cam.DoubleValue* native, [MarshalAs(UnmanagedType.U1)] bool isOwner) : base((SelroLia.Cam.VariableValue*)native, isOwner)
+		{
+		}
+
 		internal unsafe SelroLia.Cam.DoubleValue* GetNative([MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
 			SelroLia.Cam.DoubleValue* native = Module1.lnt(((BaseValue)this).GetNative(forSet));

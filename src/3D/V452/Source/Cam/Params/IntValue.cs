@@ -7,6 +7,10 @@ namespace SelroLia.Model.Model3D.Cam
 {
 	public class IntValue : VariableValue
 	{
+		internal unsafe IntValue(SelroLia.Cam.IntValue* native, [MarshalAs(UnmanagedType.U1)] bool isOwner) : base((SelroLia.Cam.VariableValue*)native, isOwner)
+		{
+		}
+
 		internal unsafe SelroLia.Cam.IntValue* GetNative([MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
 			SelroLia.Cam.IntValue* native = Module1.lns(((BaseValue)this).GetNative(forSet));

@@ -40,14 +40,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.X), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.X), value);
 
                 GC.KeepAlive(this);
             }
@@ -57,14 +57,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Y), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Y), value);
 
                 GC.KeepAlive(this);
             }
@@ -74,14 +74,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Z), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Z), value);
 
                 GC.KeepAlive(this);
             }
@@ -91,14 +91,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.X), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.X), value);
 
                 GC.KeepAlive(this);
             }
@@ -108,14 +108,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Y), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Y), value);
 
                 GC.KeepAlive(this);
             }
@@ -125,14 +125,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorElem(GetManip(), TFMParam.Coordinates.Z), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getRotatorDegreeElem(GetManip(), TFMParam.Coordinates.Z), value);
 
                 GC.KeepAlive(this);
             }
@@ -142,13 +142,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X), value);
 
                 GC.KeepAlive(this);
             }
@@ -158,13 +158,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y), value);
 
                 GC.KeepAlive(this);
             }
@@ -174,13 +174,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z), value);
 
                 GC.KeepAlive(this);
             }
@@ -190,13 +190,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.Coordinates_X);
+                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.X);
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.Coordinates_X, value);
+                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.X, value);
 
                 GC.KeepAlive(this);
             }
@@ -206,13 +206,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.Coordinates_Y);
+                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.Y);
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.Coordinates_Y, value);
+                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.Y, value);
 
                 GC.KeepAlive(this);
             }
@@ -222,13 +222,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.Coordinates_Z);
+                var rVal = mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_get(_action, TFMParam.Coordinates.Z);
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.Coordinates_Z, value);
+                mnp3d.ManipAction.mnp3d_ManipAction_ignoreTranslate_set(_action, TFMParam.Coordinates.Z, value);
 
                 GC.KeepAlive(this);
             }
@@ -238,13 +238,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X), value);
 
                 GC.KeepAlive(this);
             }
@@ -254,13 +254,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y), value);
 
                 GC.KeepAlive(this);
             }
@@ -270,13 +270,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isContextMenuEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z), value);
 
                 GC.KeepAlive(this);
             }
@@ -286,13 +286,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.X), value);
 
                 GC.KeepAlive(this);
             }
@@ -302,13 +302,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Y), value);
 
                 GC.KeepAlive(this);
             }
@@ -318,13 +318,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorElem(GetManip(), TFMParam.Coordinates.Z), value);
 
                 GC.KeepAlive(this);
             }
@@ -334,13 +334,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Z), value);
             }
         }
 
@@ -348,13 +348,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.X), value);
             }
         }
 
@@ -362,13 +362,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_get((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.ActiveElem.mnp3d_ActiveElem_isEnabled_set((mnp3d.ActiveElem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Y), value);
             }
         }
 
@@ -376,13 +376,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Z));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Z));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Z), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Z), value);
             }
         }
 
@@ -390,13 +390,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_X));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.X));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_X), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.X), value);
             }
         }
 
@@ -404,13 +404,13 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get
             {
-                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Y));
+                var rVal = mnp3d.Elem.mnp3d_Elem_isVisible_get((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Y));
                 GC.KeepAlive(this);
                 return rVal;
             }
             set
             {
-                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Coordinates_Y), value);
+                mnp3d.Elem.mnp3d_Elem_isVisible_set((mnp3d.Elem*)mnp3d.CoordManip.mnp3d_CoordManip_getTranslatorTwoCoordsElem(GetManip(), TFMParam.Coordinates.Y), value);
             }
         }
 

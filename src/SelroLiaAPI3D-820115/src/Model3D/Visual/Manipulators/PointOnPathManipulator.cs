@@ -44,7 +44,7 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         /// <param name="wire">A path to be manipulated with the manipulator.</param>
         public unsafe void SetPath(Wire wire)
         {
-            var geometry = (object)wire as Geometry.Geometry;
+            var geometry = (object)wire as SelroLia.Model.Model3D.Geometry.Geometry;
 
             if (wire == null || geometry == null)
             {

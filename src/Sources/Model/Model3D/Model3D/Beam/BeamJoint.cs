@@ -1,5 +1,5 @@
 using System;
-using RTF = seltevik.metalware;
+using RTF = tf3d.metalware;
 
 using SelroLia.Model.Model3D;
 using SelroLia.Model.Model3D.Geometry;

@@ -1,6 +1,6 @@
 using System;
 using SelroLia.Model.Model3D.Beam;
-using RTF = seltevik.metalware;
+using RTF = tf3d.metalware;
 
 
 

@@ -1,6 +1,6 @@
 using System;
 using SelroLia.Model.Model3D.Geometry;
-using RTF = seltevik.metalware;
+using RTF = tf3d.metalware;
 
 namespace SelroLia.Model.Model3D
 {
@@ -10,6 +10,8 @@ namespace SelroLia.Model.Model3D
 	public class Construction3D : Object3D
 	{
 		internal Construction3D( IntPtr Handle, bool fAddToContainer ) : base( Handle, fAddToContainer ) { }
+
+		internal Construction3D( Document document, ObjectType type ) : base( document, type ) { }
 		
 		#region Internal
         

@@ -17,6 +17,8 @@ namespace SelroLia.Model.Model3D
 			: base(Handle, false)
 		{
 		}
+
+		private SheetsArray m_pSheets;
 		/// <summary>Уточняющая Операция</summary>
 		public unsafe Operation Operation
 		{
@@ -213,7 +215,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-                void* result = HandleForGet.ToPointer();
+                void* result = HandleForSet.ToPointer();
                 GC.KeepAlive(this);
 				return (global::CutOper*)result;
 			}

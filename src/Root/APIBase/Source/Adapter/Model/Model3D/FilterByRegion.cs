@@ -24,6 +24,17 @@ namespace SelroLia.Model.Model3D
         private bool m_AllCellPoints;
         private GeometryRegion m_Region;
 
+        internal GeometryFilter(GeometryRegion region)
+        {
+            m_Region = region;
+        }
+
+        internal override unsafe SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *createFilter(SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *p0, SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *A_0)
+        {
+            GeometryRegionImpl region = m_Region as GeometryRegionImpl;
+            return Module1.CreateGeometryFilter(p0, A_0, m_AllCellPoints, region != null ? region._region : null);
+        }
+
         /// <summary>
         /// Признак того, что для фильтра надо фильтровать
         /// все вершины в ячейки.

@@ -68,11 +68,11 @@ public partial class CircleDragger : Dragger
 	{
 		get
 		{
-			return m_pos * 180.0 / Math.PI;
+			return m_pos * 180.0 / System.Math.PI;
 		}
 		set
 		{
-			m_pos = value * Math.PI / 180.0;
+			m_pos = value * System.Math.PI / 180.0;
 		}
 	}
 
@@ -91,6 +91,6 @@ public partial class CircleDragger : Dragger
 
 	private static double range(double val, double step)
 	{
-		return Math.Floor(val / step + 0.5) * step;
+		return System.Math.Floor(val / step + 0.5) * step;
 	}
 }

@@ -64,6 +64,10 @@ public abstract partial class Dragger : IDisposable
 	/// <include file="global.xml" path="doc/class[@name='Dragger']/property[@name='Value']/set/*" />
 	public virtual double Value
 	{
+		get
+		{
+			return 0.0;
+		}
 		set
 		{
 		}
@@ -73,6 +77,10 @@ public abstract partial class Dragger : IDisposable
 	/// <include file="global.xml" path="doc/class[@name='Dragger']/property[@name='Step']/set/*" />
 	public virtual double Step
 	{
+		get
+		{
+			return 0.0;
+		}
 		set
 		{
 		}
@@ -331,6 +339,24 @@ public abstract partial class Dragger : IDisposable
 	private protected Dragger(nint handle)
 	{
 		m_handle = handle;
+	}
+
+	internal static unsafe Dragger? FromHandle(nint handle)
+	{
+		if (handle == IntPtr.Zero)
+		{
+			return null;
+		}
+		DraggerHandle* pHandle = Module1.GetDraggerHandle((global::CDragger*)(void*)handle);
+		if (pHandle != null)
+		{
+			Dragger dragger = Module1.ReadDragger(pHandle);
+			if (dragger != null)
+			{
+				return dragger;
+			}
+		}
+		return new UnknownDragger(handle);
 	}
 
 	protected Dragger()

@@ -231,6 +231,13 @@ public abstract partial class Label : IDisposable
 		return pLabel;
 	}
 
+	private protected unsafe CExternalLabel* GetAsExternal()
+	{
+		CExternalLabel* pLabel = (CExternalLabel*)GetAsLabel();
+		GC.KeepAlive(this);
+		return pLabel;
+	}
+
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool dispose)
 	{
 		if (dispose)

@@ -62,3 +62,5 @@ public class Label2EventArgs : VisualEventArgs
 		}
 	}
 }
+
+public delegate void Label2EventHandler(Label2EventArgs e);

@@ -28,3 +28,5 @@ public class LabelEventArgs : VisualEventArgs
 		}
 	}
 }
+
+public delegate void LabelEventHandler(LabelEventArgs e);

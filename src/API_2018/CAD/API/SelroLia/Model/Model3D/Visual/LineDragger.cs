@@ -159,6 +159,6 @@ public partial class LineDragger : Dragger
 
 	private static double range(double val, double step)
 	{
-		return Math.Floor(val / step + 0.5) * step;
+		return System.Math.Floor(val / step + 0.5) * step;
 	}
 }

@@ -103,6 +103,6 @@ public partial class RadiusDragger : Dragger
 
 	private static double range(double val, double step)
 	{
-		return Math.Floor(val / step + 0.5) * step;
+		return System.Math.Floor(val / step + 0.5) * step;
 	}
 }

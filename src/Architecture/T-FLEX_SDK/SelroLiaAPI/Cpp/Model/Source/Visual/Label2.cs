@@ -202,6 +202,10 @@ namespace SelroLia.Model.Model3D.Visual {
             return (CTF3dActiveLabel*)ptr;
         }
 
+        internal unsafe MetafileLabelInterop* GetAsExternal() {
+            return (MetafileLabelInterop*)GetAsLabel();
+        }
+
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0) {
             if (A_0) {
                 ReleaseNative();

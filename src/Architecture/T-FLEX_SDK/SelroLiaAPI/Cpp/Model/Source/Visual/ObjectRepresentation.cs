@@ -6,6 +6,12 @@ namespace SelroLia.Model.Model3D.Visual {
             }
         }
 
+        public virtual Object3D Owner {
+            get {
+                return null;
+            }
+        }
+
         public ObjectRepresentation() {
         }
     }

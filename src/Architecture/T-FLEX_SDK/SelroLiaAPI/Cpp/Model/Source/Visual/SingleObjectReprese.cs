@@ -8,10 +8,14 @@ namespace SelroLia.Model.Model3D.Visual {
             get {
                 if (m_node.ToPointer() != null) {
                     IntPtr intPtr = new IntPtr((void*)Module1.GetNodeOwner(GetAsNode()));
-                    return ModelObject.FromHandle(intPtr);
+                    return ModelObject.FromHandle(intPtr) as Object3D;
                 }
                 return null;
             }
+        }
+
+        private protected SingleObjectRepresentation(IntPtr handle) {
+            m_node = handle;
         }
 
         public static SingleObjectRepresentation FromHandle(IntPtr handle) {

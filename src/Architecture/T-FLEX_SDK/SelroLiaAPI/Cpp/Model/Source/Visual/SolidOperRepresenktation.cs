@@ -4,6 +4,10 @@ namespace SelroLia.Model.Model3D.Visual {
     public partial class SolidOperRepresentation : ObjectRepresentation {
         private IntPtr m_node;
 
+        private protected SolidOperRepresentation(IntPtr handle) {
+            m_node = handle;
+        }
+
         public static SolidOperRepresentation FromHandle(IntPtr handle) {
             return new SolidOperRepresentation(handle);
         }

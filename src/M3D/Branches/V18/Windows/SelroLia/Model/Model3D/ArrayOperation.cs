@@ -102,5 +102,25 @@ namespace SelroLia.Model.Model3D
             : base(Handle, fAddToContainer)
         {
         }
+
+        internal unsafe Arr3D_Base* Arr3D_BaseGet
+        {
+            get
+            {
+                Arr3D_Base* returnValue = (Arr3D_Base*)HandleForGet.ToPointer();
+                GC.KeepAlive(this);
+                return returnValue;
+            }
+        }
+
+        internal unsafe Arr3D_Base* Arr3D_BaseSet
+        {
+            get
+            {
+                Arr3D_Base* returnValue = (Arr3D_Base*)HandleForSet.ToPointer();
+                GC.KeepAlive(this);
+                return returnValue;
+            }
+        }
 	}
 }

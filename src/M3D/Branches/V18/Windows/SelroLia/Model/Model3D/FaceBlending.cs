@@ -579,6 +579,8 @@ namespace SelroLia.Model.Model3D
             public BlendAttribute()
             {
             }
+
+            public abstract AttributeType Type { get; }
         }
 
         public partial class PositionData
@@ -655,6 +657,13 @@ namespace SelroLia.Model.Model3D
             internal PositionData()
             {                
             }
+
+            private Parameter position_;
+            private Parameter radius1_;
+            private Parameter radius2_;
+            private Parameter rho_;
+            private Parameter depth_;
+            private Parameter offset_;
 
             /// <summary>
             /// Параметрическое положение сечения в процентах.
@@ -750,6 +759,10 @@ namespace SelroLia.Model.Model3D
                 get { return shape_; }
                 set { shape_ = value; }
             }
+
+            private Parameter radius_;
+            private Parameter softness_;
+            private ShapeType shape_;
         }
 
         public partial class VariableRadiusAttribute : BlendAttribute
@@ -894,6 +907,9 @@ namespace SelroLia.Model.Model3D
                 get { return shape_; }
                 set {shape_ = value; }
             }
+
+            private System.Collections.ArrayList positionDataArray_ = new System.Collections.ArrayList();
+            private ShapeType shape_;
         }
 
         public partial class ContinuousWidthAttribute : BlendAttribute
@@ -917,6 +933,55 @@ namespace SelroLia.Model.Model3D
                 get { return ratio_; }
                 set { ratio_ = value; }
             }
+
+            private Parameter width_;
+            private Parameter ratio_;
+        }
+
+        public enum CrossSectionPlaneType
+        {
+            RollingBall,
+            Disc,
+            Isoparameter
+        }
+
+        public enum ConstraintEdgeType
+        {
+            CliffEdge,
+            TangentEdge,
+            ConicEdge,
+            InvTangentEdge,
+            InvConicEdge
+        }
+
+        public enum ShapeType
+        {
+            Conic,
+            G2,
+            Chamfer
+        }
+
+        public enum TrimType
+        {
+            No,
+            Short,
+            Long,
+            ToWalls
+        }
+
+        public enum WallsType
+        {
+            TrimNo,
+            TrimBoth,
+            Attach,
+            Solid
+        }
+
+        public enum AttributeType
+        {
+            ContinuousRadius,
+            VariableRadius,
+            ContinuousWidth
         }
     }
 }

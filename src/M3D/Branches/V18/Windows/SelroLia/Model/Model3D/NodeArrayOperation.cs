@@ -32,5 +32,15 @@ namespace SelroLia.Model.Model3D
                 return new Objects3D((SelScnObj*)this.Arr3D_PointGet, ParentType.Point);
             }
         }
+
+        internal unsafe Arr3D_Point* Arr3D_PointGet
+        {
+            get
+            {
+                Arr3D_Point* returnValue = (Arr3D_Point*)HandleForGet.ToPointer();
+                GC.KeepAlive(this);
+                return returnValue;
+            }
+        }
 	}
 }

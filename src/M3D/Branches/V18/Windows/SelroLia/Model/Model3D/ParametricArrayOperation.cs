@@ -5,6 +5,16 @@ namespace SelroLia.Model.Model3D
 {    
 	public partial class ParametricArrayOperation : Operation
 	{
+        internal unsafe ParametricArrayOperation(System.IntPtr Handle, bool fAddToContainer)
+            : base(Handle, fAddToContainer)
+        {
+            m_Type = (ParametricType)Module1.Arr3D_Base_GetParametricType((Arr3D_Base*)HandleForGet.ToPointer());
+            m_pParametric = null;
+        }
+
+        private ParametricType m_Type;
+        private Parametric m_pParametric;
+
         /// <summary>
         /// Тип задания параметрической зависимости.
         /// </summary>

@@ -105,6 +105,25 @@ namespace SelroLia.Model.Model3D
         
         #region Private methods
 
+        internal override unsafe SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *createFilter(SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *p0, SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *A_0)
+        {
+            return Module1.CreateStudyFilter(p0, A_0, filterIndex);
+        }
+
+        protected override unsafe void apply()
+        {
+            CTF3DExternalEntity* result = resultForRange != null ? (CTF3DExternalEntity*)resultForRange.HandleForGet.ToPointer() : null;
+            GeometryRegionImpl region = geometry as GeometryRegionImpl;
+            Module1.ApplyStudyFilter(repGetTask, filterIndex, onlyClipPlanes, setRangedValues, minRangedValue, maxRangedValue, result, region != null ? region._region : null);
+            GC.KeepAlive(this);
+        }
+
+        protected override unsafe void release()
+        {
+            Module1.ReleaseStudyFilter(repGetTask, filterIndex);
+            GC.KeepAlive(this);
+        }
+
         private unsafe SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *repGetTask
         {
             get

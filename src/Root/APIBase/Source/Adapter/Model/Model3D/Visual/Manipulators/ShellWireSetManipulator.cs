@@ -3,7 +3,7 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
     /// <summary>
     /// Визуализатор экранирующей оплётки на полигональном шлейфе
     /// </summary>
-    public partial class ShellWireSetManipulator : WireSetManipulator
+    public unsafe partial class ShellWireSetManipulator : WireSetManipulator
     {
         /// <summary>
         /// Способ выбора точек перегиба для создания экранирующей оплётки
@@ -98,6 +98,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         {
             get => ShellWireSetManipulatorGetShellDiameter(GetManip());
             set => ShellWireSetManipulatorSetShellDiameter(GetManip(), value);
+        }
+
+        private void SetShellSelectMode(ShellSelectMode mode)
+        {
+            ShellWireSetManipulatorSetSelectedMode(GetManip(), mode);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
 	/// <summary>
 	/// Визуализатор обжимок на шлейфе
 	/// </summary>
-	public partial class SpliceWireSetManipulator : WireSetManipulator
+	public unsafe partial class SpliceWireSetManipulator : WireSetManipulator
 	{
         /// <summary>
         /// Событие, возникающее при выполнении команды над обжимкой

@@ -1,0 +1,9 @@
+namespace SelroLia.Model.Model3D
+{
+	public enum HoleBaseFaceMode
+	{
+		Default,
+		Nearest,
+		First
+	}
+}

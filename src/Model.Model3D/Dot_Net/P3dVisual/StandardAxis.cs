@@ -1,0 +1,11 @@
+using System;
+
+namespace SelroLia.Model.Model3D
+{
+    public enum StandardAxis
+    {
+        X,
+        Y,
+        Z
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroLia.Model.Model3D {
+    public class FacetParameters {
+        public FacetParameters() {
+        }
+    }
+}

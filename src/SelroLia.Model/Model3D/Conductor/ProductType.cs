@@ -1,0 +1,8 @@
+namespace SelroLia.Model.Model3D.ConductorModel
+{
+    public enum ProductType
+    {
+        Wire,
+        Bundle
+    }
+}

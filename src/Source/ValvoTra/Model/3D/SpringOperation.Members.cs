@@ -1,0 +1,13 @@
+using SelroLia.Model.Model3D.Geometry;
+
+namespace SelroLia.Model.Model3D
+{
+    public partial class SpringOperation
+    {
+        public partial class Ends
+        {
+            private Axis _start;
+            private Axis _end;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelroLia.Model.Model3D
+{
+	
+	public struct ViewFrustum
+	{
+	}
+}

@@ -1,0 +1,453 @@
+// Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: Module1 natives of the visual area (manipulators, draggers, labels, decorations, scene, camera, views) and of the drawings area.
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+	internal static void DestroyApiManip(mnp3d.IApiManip* p0)
+	{
+	}
+
+	internal static void DestroyManipAction(mnp3d.ManipAction* p0)
+	{
+	}
+
+	internal static void* GetManipEnvironment(mnp3d.Manip* p0)
+	{
+		return null;
+	}
+
+	internal static void* GetManipOptions(void* p0)
+	{
+		return null;
+	}
+
+	internal static bool* LinearStepEnabled(mnp3d.ManipOptions* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static double* LinearStep(mnp3d.ManipOptions* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static bool* AngularStepEnabled(mnp3d.ManipOptions* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static double* AngularStep(mnp3d.ManipOptions* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static void SetManipObject(mnp3d.ManipAction* p0, SelScnObj* p1)
+	{
+	}
+
+	internal static void AddManipObject(mnp3d.ManipAction* p0, SelScnObj* p1)
+	{
+	}
+
+	internal static void ClearManipObjects(mnp3d.ManipAction* p0)
+	{
+	}
+
+	internal static mnp3d.SceneElem* GetRotation(mnp3d.Manip* p0, TFMParam.Coordinates p1)
+	{
+		return null;
+	}
+
+	internal static mnp3d.SceneElem* GetActiveRotation(mnp3d.Manip* p0, TFMParam.Coordinates p1)
+	{
+		return null;
+	}
+
+	internal static mnp3d.SceneElem* GetTranslation(mnp3d.Manip* p0, TFMParam.Coordinates p1)
+	{
+		return null;
+	}
+
+	internal static mnp3d.SceneElem* GetPlaneTranslation(mnp3d.Manip* p0, TFMParam.Coordinates p1)
+	{
+		return null;
+	}
+
+	internal static mnp3d.SceneElem* GetSpatialTranslation(mnp3d.Manip* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetElemEnable(mnp3d.ActiveElem* p0)
+	{
+		return false;
+	}
+
+	internal static void SetElemEnable(mnp3d.ActiveElem* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetElemShowContextMenu(mnp3d.ActiveElem* p0)
+	{
+		return false;
+	}
+
+	internal static void SetElemShowContextMenu(mnp3d.ActiveElem* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetElemVisible(mnp3d.Elem* p0)
+	{
+		return false;
+	}
+
+	internal static void SetElemVisible(mnp3d.Elem* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsIgnoreElem(mnp3d.ManipAction* p0, TFMParam.Coordinates p1)
+	{
+		return false;
+	}
+
+	internal static void IgnoreElem(mnp3d.ManipAction* p0, TFMParam.Coordinates p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+	}
+
+	internal static uint mdl(mnp3d.SceneElem* p0)
+	{
+		return 0u;
+	}
+
+	internal static void mdk(mnp3d.SceneElem* p0, uint p1)
+	{
+	}
+
+	internal static void* pmx(mnp3d.BoxManipBase* p0)
+	{
+		return null;
+	}
+
+	internal static uint pmw(void* p0)
+	{
+		return 0u;
+	}
+
+	internal static mnp3d.BallElem* pmy(void* p0, uint p1)
+	{
+		return null;
+	}
+
+	internal static mnp3d.SceneElem* pqi(mnp3d.WireManip* p0)
+	{
+		return null;
+	}
+
+	internal static uint pqp(mnp3d.SceneElem* p0)
+	{
+		return 0u;
+	}
+
+	internal static void pqo(mnp3d.SceneElem* p0, uint p1)
+	{
+	}
+
+	internal static uint pqn(mnp3d.SceneElem* p0)
+	{
+		return 0u;
+	}
+
+	internal static void pqm(mnp3d.SceneElem* p0, uint p1)
+	{
+	}
+
+	internal static double pql(mnp3d.SceneElem* p0)
+	{
+		return 0.0;
+	}
+
+	internal static void pqk(mnp3d.SceneElem* p0, double p1)
+	{
+	}
+
+	internal static void ppd(mnp3d.PointRotationManip* p0, double p1)
+	{
+	}
+
+	internal static double ppc(mnp3d.PointRotationManip* p0)
+	{
+		return 0.0;
+	}
+
+	internal static double ppb(mnp3d.PointRotationManip* p0)
+	{
+		return 0.0;
+	}
+
+	internal static void DestroyGeomParam(SelroLia.GeomFixes.IGeomParam* p0)
+	{
+	}
+
+	internal static void DestroyGeomFix(SelroLia.GeomFixes.GeomFix* p0)
+	{
+	}
+
+	internal static CSceneDecManager* uvx()
+	{
+		return null;
+	}
+
+	internal static void uvg(CDecoration3DBase* p0)
+	{
+	}
+
+	internal static void uwn(CDecoration3DBase* p0)
+	{
+	}
+
+	internal static sbyte* GetDecorationName(CDecoration3DBase* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsDecorationContainer(CDecoration3DBase* p0)
+	{
+		return false;
+	}
+
+	internal static void uwb(CDecoration3DContainer* p0, CDecoration3DBase* p1)
+	{
+	}
+
+	internal static void uwa(CDecoration3DContainer* p0, sbyte* p1)
+	{
+	}
+
+	internal static CDecoration3DBase* uvz(CDecoration3DContainer* p0, sbyte* p1)
+	{
+		return null;
+	}
+
+	internal static void uvy(CDecoration3DContainer* p0)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool uvi(CDecoration3DContainer* p0)
+	{
+		return false;
+	}
+
+	internal static void* CreateDecorationIterator(CDecoration3DContainer* p0)
+	{
+		return (void*)Marshal.AllocHGlobal(sizeof(void*));
+	}
+
+	internal static CDecoration3DBase* GetDecorationIteratorItem(void* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool MoveDecorationIterator(void* p0)
+	{
+		return false;
+	}
+
+	internal static void ResetDecorationIterator(void* p0, CDecoration3DContainer* p1)
+	{
+	}
+
+	internal static uint uvw(CSceneDecManager* p0, CGarbezo32Doc* p1)
+	{
+		return 0u;
+	}
+
+	internal static void uvv(CSceneDecManager* p0, uint p1, CDecoration3DBase* p2)
+	{
+	}
+
+	internal static CDecoration3DBase* uvu(CSceneDecManager* p0, uint p1, sbyte* p2)
+	{
+		return null;
+	}
+
+	internal static void uvt(CSceneDecManager* p0, uint p1, sbyte* p2)
+	{
+	}
+
+	internal static void uvr(CSceneDecManager* p0, uint p1)
+	{
+	}
+
+	internal static CDecoration3DBase* uws(CSceneDecManager* p0, uint p1)
+	{
+		return null;
+	}
+
+	internal static uint uxd(CDragger* p0)
+	{
+		return 0u;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool uwr(CDragger* p0)
+	{
+		return false;
+	}
+
+	internal static void uwq(CDragger* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+	{
+	}
+
+	internal static DraggerHandle* GetDraggerHandle(CDragger* p0)
+	{
+		return null;
+	}
+
+	internal static CDraggerManager* uxh()
+	{
+		return null;
+	}
+
+	internal static CDragger* uww(uint p0)
+	{
+		return null;
+	}
+
+	internal static uint uwx(CDragger* p0)
+	{
+		return 0u;
+	}
+
+	internal static void uwv(CDraggerManager* p0, CDragger* p1)
+	{
+	}
+
+	internal static void uwv(CDraggerManager* p0, uint p1, CGarbezo32Doc* p2)
+	{
+	}
+
+	internal static void uwu(CDraggerManager* p0, CGarbezo32Doc* p1)
+	{
+	}
+
+	internal static void lbe(CExternalLabel* p0, CGarbezo32Doc* p1)
+	{
+	}
+
+	internal static void uyz(SoBase* p0)
+	{
+	}
+
+	internal static uint uxs(CTF3dLabel* p0)
+	{
+		return 0u;
+	}
+
+	internal static void uxr(CTF3dLabel* p0, uint p1)
+	{
+	}
+
+	internal static byte uxq(CTF3dLabel* p0)
+	{
+		return 0;
+	}
+
+	internal static void uxp(CTF3dLabel* p0, int p1)
+	{
+	}
+
+	internal static void SetLabelDocument(MetafileLabelInterop* p0, CGarbezo32Doc* p1)
+	{
+	}
+
+	internal static void UpdateLabel(CTF3dMetafileLabel* p0, UpdateLabelFlag p1)
+	{
+	}
+
+	internal static void SetLabelExtraAnchorCount(CTF3dLabel* p0, int p1)
+	{
+	}
+
+	internal static void UnrefObject(SoBase* p0)
+	{
+	}
+
+	internal static CTSceneDoc* lib(CGarbezo32Doc* p0)
+	{
+		return null;
+	}
+
+	internal static TF3DScene* uyf(CTSceneDoc* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool uzu(TF3DScene* p0, CTF3dOper* p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool uzu(TF3DScene* p0, CTF3dNode* p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+		return false;
+	}
+
+	internal static int GetSceneChildCount(TF3DScene* p0)
+	{
+		return 0;
+	}
+
+	internal static CTF3dOper* GetSceneChildOper(TF3DScene* p0, int p1)
+	{
+		return null;
+	}
+
+	internal static CTF3dNode* GetSceneChildNode(TF3DScene* p0, int p1)
+	{
+		return null;
+	}
+
+	internal static CTFObject* GetNodeOwner(CTF3dNode* p0)
+	{
+		return null;
+	}
+
+	internal static CameraType pru(CCamera* p0)
+	{
+		return default(CameraType);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool psa(CCamera* p0)
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetUserSceneDocumentObjectsInclusion(UserScene* p0)
+	{
+		return false;
+	}
+
+	internal static void SetUserSceneDocumentObjectsInclusion(UserScene* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
+	{
+	}
+}

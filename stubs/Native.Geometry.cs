@@ -1,0 +1,51 @@
+// Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: native kernel types of the geometry area (Parasolid PK_* structures, topology classes).
+using System;
+
+internal enum TFenumClass
+{
+	TFC_EDGE_LINE,
+	TFC_EDGE_ARC,
+	TFC_EDGE_CIRCLE
+}
+
+internal unsafe struct PK_VECTOR_s
+{
+	internal fixed double coord[3];
+}
+
+internal unsafe struct UvPoint
+{
+	internal fixed double param[2];
+}
+
+internal unsafe struct PK_SWEPT_sf_s
+{
+	internal int curve;
+	internal fixed double direction[3];
+}
+
+internal unsafe struct PK_SPUN_sf_s
+{
+	internal int curve;
+	internal fixed double location[3];
+	internal fixed double axis[3];
+}
+
+internal struct PK_BSURF_sf_s
+{
+}
+
+internal struct PK_BSURF_splinewise_sf_s
+{
+}
+
+internal struct TF_mass_property
+{
+}
+
+namespace NativeLayouts
+{
+	internal struct abi
+	{
+	}
+}
