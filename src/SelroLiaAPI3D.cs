@@ -183,9 +183,17 @@ internal struct PK_BCURVE_piecewise_sf_s
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 64), NativeCppClass]
-internal struct PK_BCURVE_sf_s
+internal unsafe struct PK_BCURVE_sf_s
 {
 	private long data;
+	internal int degree;
+	internal int n_vertices;
+	internal int vertex_dim;
+	internal int is_rational;
+	internal double* vertex;
+	internal int n_knots;
+	internal int* knot_mult;
+	internal double* knot;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 88), UnsafeValueType, NativeCppClass]

@@ -102,10 +102,12 @@ namespace SelroLia.Model.Model2D
 
 		public Fragment(FileLink link) : base(IntPtr.Zero, false)
 		{
-			Link = link;
 		}
 
-		public FileLink Link { get; }
+		public Fragment(Document document, string fileName) : base(IntPtr.Zero, false)
+		{
+			Document = document;
+		}
 
 		public IncludeInBom IncludeInNewBom { get; set; }
 

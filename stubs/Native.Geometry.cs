@@ -31,8 +31,22 @@ internal unsafe struct PK_SPUN_sf_s
 	internal fixed double axis[3];
 }
 
-internal struct PK_BSURF_sf_s
+internal unsafe struct PK_BSURF_sf_s
 {
+	internal int u_degree;
+	internal int v_degree;
+	internal int n_u_vertices;
+	internal int n_v_vertices;
+	internal int vertex_dim;
+	internal int is_rational;
+	internal double* vertex;
+	internal int form;
+	internal int n_u_knots;
+	internal int n_v_knots;
+	internal int* u_knot_mult;
+	internal int* v_knot_mult;
+	internal double* u_knot;
+	internal double* v_knot;
 }
 
 internal struct PK_BSURF_splinewise_sf_s

@@ -93,6 +93,8 @@ namespace SelroLia
 		internal static void View3DZoom(CTf3DView* view, double ratio) { }
 		internal static void View3DExecuteCommand(CTf3DView* view, uint command) { }
 		internal static void View3DSetActiveWorkplane(CTf3DView* view, global::Workplane* workplane, bool first, bool second, long extra) { }
+		internal static CDecoration3DBase* View3DPickDecoration(CTf3DView* view, int x, int y, float tolerance, CDecoration3DBase* decoration, SelroLia.Model.Model3D.FloatVector* point) { return null; }
+		internal static bool View3DOrthogonalizeCamera(CTf3DView* view, CTFObject* @object) { return false; }
 		internal static double BodyRotationGetAngVel(tfcae.CTFBodyRotation* rotation) { return 0; }
 		internal static void BodyRotationSetAngVel(tfcae.CTFBodyRotation* rotation, double value) { }
 		internal static double BodyRotationGetTorque(tfcae.CTFBodyRotation* rotation) { return 0; }

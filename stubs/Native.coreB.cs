@@ -44,3 +44,47 @@ partial struct Operation3DBase
 		Fixed,
 	}
 }
+
+internal struct acy
+{
+}
+
+namespace tfcae
+{
+	internal struct CDynamicAnalysis
+	{
+	}
+}
+
+namespace tf3d
+{
+	internal struct ObjectContainer
+	{
+	}
+
+	internal static unsafe class Reference
+	{
+		internal static bool get_Operation_MateDistributionLaw(Operation3DBase* operation)
+		{
+			return false;
+		}
+
+		internal static void set_Operation_MateFixture(Operation3DBase* operation, Operation3DBase.MateFixtureType type, bool commit)
+		{
+		}
+
+		internal static Operation3DBase* get_Operation_Body(Operation3DBase* operation)
+		{
+			return null;
+		}
+
+		internal static Operation3DBase* GetTopOperation(Operation3DBase* operation, bool any)
+		{
+			return null;
+		}
+
+		internal static void DeleteOperation_MateTransformation(Operation3DBase* operation, bool p1, bool commit)
+		{
+		}
+	}
+}

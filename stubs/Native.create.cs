@@ -17,6 +17,59 @@ internal struct SingleProfOper
 {
 }
 
+internal struct RotateOper
+{
+}
+
+internal struct SewingOper
+{
+}
+
+internal struct SpringOper
+{
+}
+
+internal struct SpiralOper
+{
+	internal bool spt(OPER_STATUS status)
+	{
+		return false;
+	}
+
+	internal void spr(OPER_STATUS status)
+	{
+	}
+
+	internal void sps(OPER_STATUS status)
+	{
+	}
+}
+
+public unsafe struct PrimitiveOper
+{
+	public enum Type
+	{
+		Block,
+		Cylinder,
+		Cone,
+		Sphere,
+		Torus,
+		Prisma,
+		Piramida,
+		BoundingBody
+	}
+
+	internal Type nrq()
+	{
+		return default(Type);
+	}
+
+	internal CGarbezo32Doc* getDocument()
+	{
+		return null;
+	}
+}
+
 internal struct SweepOper
 {
 	internal int GetContourCount()
@@ -196,5 +249,27 @@ namespace SelroLiaAPI
 		{
 			return 0;
 		}
+	}
+}
+
+namespace SelroLia.DOOPS
+{
+	internal enum SpiralOperProps
+	{
+		SpiralOperPropFirstPoint,
+		SpiralOperPropSecondPoint,
+		SpiralOperPropStartPoint,
+		SpiralOperPropContourSketch,
+		SpiralOperPropContourPoint1,
+		SpiralOperPropContourPoint2,
+		SpiralOperPropCoils,
+		SpiralOperPropStep,
+		SpiralOperPropAngle,
+		SpiralOperPropStartRadius,
+		SpiralOperPropEndRadius,
+		SpiralOperPropStartSmooth,
+		SpiralOperPropStartSmoothDegree,
+		SpiralOperPropEndSmooth,
+		SpiralOperPropEndSmoothDegree
 	}
 }

@@ -11,6 +11,14 @@ namespace SelroLia.Model.Model3D {
         internal Material m_Material;
         internal Material3DBase* m_pMaterial;
 
+        private Material3DBase* Material3DBaseGet {
+            get { return m_pMaterial != null ? m_pMaterial : (Material3DBase*)(void*)m_Material.HandleForGet; }
+        }
+
+        private Material3DBase* Material3DBaseSet {
+            get { return m_pMaterial != null ? m_pMaterial : (Material3DBase*)(void*)m_Material.HandleForSet; }
+        }
+
         /// <summary>
         /// Функция для задания/получения цвета, отражаемого материалом в условиях фонового 
         /// освещения (ambient).
@@ -712,6 +720,27 @@ namespace SelroLia.Model.Model3D {
         unsafe MaterialLibrary(TFLibraryMaterialFile* Handle, bool bAutoDelete) {
             m_pLibrary = Handle;
             m_bAutoDelete = bAutoDelete;
+        }
+
+        MaterialLibrary() {
+        }
+
+        /// <summary>
+        /// Возвращает все открытые библиотеки. Ссылка на служебную библиотеку в ней 
+        /// отсутствует.
+        /// </summary>
+        public static List<MaterialLibrary> GetAllOpenedLibraries() {
+            List<MaterialLibrary> libraries = new List<MaterialLibrary>();
+            int count = GetOpenedLibraryCount();
+            for (int i = 0; i < count; i++)
+                libraries.Add(new MaterialLibrary(GetOpenedLibrary(i), false));
+            return libraries;
+        }
+
+        void DisposeMaterialLibrary() {
+            if (m_bAutoDelete && m_pLibrary != null)
+                DeleteMaterialLibrary(m_pLibrary);
+            m_pLibrary = null;
         }
 
         /// <summary>

@@ -32,34 +32,6 @@ namespace SelroLia.Model.Model3D
 		{
 			m_pGeometry = null;
 		}
-		private protected SpatialWorkSurface(Document Doc) : base(Doc, ObjectType.SpatialWorkSurface)
-		{
-			m_pGeometry = null;
-		}
-		private protected SpatialWorkSurface(Document Doc, Page page) : this(Doc)
-		{
-			Page = page;
-		}
-
-		private GeometryData m_pGeometry;
-
-		/// <summary>
-		/// ориентация поверхности
-		/// </summary>
-		public enum OrientationType
-		{
-			U_X,
-			V_X
-		}
-
-		/// <summary>
-		/// тип параметризации поверхности
-		/// </summary>
-		public enum ParamType
-		{
-			Linear,
-			Angular
-		}
 
 		private protected unsafe SpecOrtCoordSystems *SOCSGet
 		{
@@ -218,8 +190,6 @@ namespace SelroLia.Model.Model3D
 					return null;
 				}
 			}
-			private SpatialWorkSurface m_pSurface;
-
 			internal GeometryData(SpatialWorkSurface surface)
 			{
 				m_pSurface = surface;

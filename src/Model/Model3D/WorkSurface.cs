@@ -19,6 +19,16 @@ namespace SelroLia.Model.Model3D
 		{
 		}
 
+		internal unsafe global::Workplane* WorkSurfaceGet
+		{
+			get
+			{
+				global::Workplane* pReturnValue = (global::Workplane*)(IntPtr)HandleForGet;
+				GC.KeepAlive(this);
+				return pReturnValue;
+			}
+		}
+
 		/// <summary>
 		/// Страница, на которой расположена рабочая поверхность.
 		/// </summary>

@@ -854,6 +854,38 @@ namespace SelroLia.Model.Model3D
 		{
 		}
 		
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public unsafe bool OrthogonalizeCameraFor(Model3D.Object3D @object)
+		{
+			bool ret = false;
+			if (((this.rep != null) 
+						&& (@object != null)))
+			{
+				ret = NativeMethods.View3DOrthogonalizeCamera(this.rep, ((global::CTFObject*)(@object.HandleForGet.ToPointer())));
+			}
+			System.GC.KeepAlive(this);
+			return ret;
+		}
+		
+		internal unsafe SelroLia.Model.Model3D.Visual.Decoration Pick(int x, int y, float tolerance, SelroLia.Model.Model3D.Visual.Decoration decoration, ref FloatVector closestPoint)
+		{
+			SelroLia.Model.Model3D.Visual.Decoration ret = null;
+			if (((this.rep != null) 
+						&& (decoration != null)))
+			{
+				fixed (FloatVector* point = &closestPoint)
+				{
+					global::CDecoration3DBase* picked = NativeMethods.View3DPickDecoration(this.rep, x, y, tolerance, decoration.Base, point);
+					if ((picked != null))
+					{
+						ret = SelroLia.Model.Model3D.Visual.Decoration.NewFromHandle(((System.IntPtr)(picked)), false);
+					}
+				}
+			}
+			System.GC.KeepAlive(this);
+			return ret;
+		}
+		
 		private unsafe global::CTf3DView* rep
 		{
 			get

@@ -28,22 +28,6 @@ namespace SelroLia.Model.Model3D
 			return;
 		}
 
-		private GeometryData m_pGeometry;
-
-
-		/// <summary>
-		/// Тип рабочей плоскости.
-		/// </summary>
-		public unsafe WorkplaneType Type
-		{
-			get
-			{
-				WorkplaneType nReturnValue = (WorkplaneType)Module1.GetWorkplaneType(WorkplaneGet);
-				GC.KeepAlive(this);
-				return nReturnValue;
-			}
-		}
-
 
 		/// <summary>
 		/// Возвращает информацию о геометрии плоскости.
@@ -313,9 +297,6 @@ namespace SelroLia.Model.Model3D
 					return pReturnValue;
 				}
 			}
-
-
-			private Workplane m_pPlane;
 
 
 			internal GeometryData(Workplane plane)

@@ -52,6 +52,7 @@ namespace SelroLia.Model.Model3D.Geometry
 		{
 			m_pUParam = null;
 			m_pVParam = null;
+			OnFinalize();
 		}
 	}
 }

@@ -143,6 +143,13 @@ namespace SelroLia.Model.Model3D.Geometry
 						}
 						return null;
 					}
+					set
+					{
+						if (index < Length && value != null)
+						{
+							SetPoint(index, value.Coord, value.Weight);
+						}
+					}
 				}
 
 				internal ControlPoints(ControlNet net, uint index)
@@ -333,6 +340,13 @@ namespace SelroLia.Model.Model3D.Geometry
 						return new Knot(this, index);
 					}
 					return null;
+				}
+				set
+				{
+					if (index < Length && value != null)
+					{
+						SetKnot(index, value.Value, value.Multiplicity);
+					}
 				}
 			}
 

@@ -9,6 +9,16 @@ namespace SelroLia.Model.Model3D
 	{
 		private IReferencesDriver m_Driver;
 
+		internal References(Fragment3D fragment)
+		{
+			m_Driver = new ReferencesDriverFragment3D(fragment);
+		}
+
+		internal References(InternalFragment3D fragment)
+		{
+			m_Driver = new ReferencesDriverInternalFragment3D(fragment);
+		}
+
 		public virtual object FindByName(string name)
 		{
 			object Result = m_Driver.FindByName(name);

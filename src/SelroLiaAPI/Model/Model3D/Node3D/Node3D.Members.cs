@@ -244,13 +244,13 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				SelroLia.Model.Model3D.Geometry.ModelPoint3D result = GetParentGeometry(new IntPtr((int)(ParentType.ParametricGeometry_Wire_Second))) as SelroLia.Model.Model3D.Geometry.ModelPoint3D;
+				SelroLia.Model.Model3D.Geometry.ModelPoint3D result = GetParentGeometry(new IntPtr((int)(ParentType.Point))) as SelroLia.Model.Model3D.Geometry.ModelPoint3D;
 				GC.KeepAlive(this);
 				return result;
 			}
 			set
 			{
-				SetParentGeometry(new IntPtr((int)(ParentType.ParametricGeometry_Wire_Second)), value, new IntPtr((int)ReferenceType.Default));
+				SetParentGeometry(new IntPtr((int)(ParentType.Point)), value, new IntPtr((int)ReferenceType.Default));
 				GC.KeepAlive(this);
 			}
 		}

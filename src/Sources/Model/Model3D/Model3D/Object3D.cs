@@ -307,6 +307,16 @@ namespace SelroLia.Model.Model3D
 
             GC.KeepAlive(this);
         }
+
+        /// <summary>
+        /// Получить параметр по индексу и величине из 3D-объекта (internal)
+        /// </summary>
+        internal Parameter GetParameterFromFunctionIndex(short index, double val)
+        {
+            Parameter result = AuxGetParam.aux_Get_Parameter(HandleForGet, val, index);
+            GC.KeepAlive(this);
+            return result;
+        }
                 
 		#endregion
 

@@ -21,6 +21,7 @@ namespace SelroLia.Model.Model3D.Geometry {
 
     private void vpn() {
       this.m_pParam = (Param)null;
+      this.ReleaseCurve();
     }
   }
 }
