@@ -264,6 +264,19 @@ namespace SelroLia
                           }
 
                       }
+
+                    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+                    internal bool AddRunResult (System.Int32 body)
+                      {
+                        if ( body == 0 )
+                          {
+                            GC.KeepAlive(this);
+                            return false;
+                          }
+                        AddResult (body);
+                        GC.KeepAlive(this);
+                        return true;
+                      }
                     #endregion                   
                     #region Fields
 

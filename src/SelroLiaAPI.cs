@@ -158,6 +158,8 @@ else if (elType == CLightSource.LightType.LIGHT_Spot)
 
 }
 internal Light(IntPtr Handle, [MarshalAs(UnmanagedType.U1)] bool fAddToContainer) : base (Handle, fAddToContainer)  {}
+
+internal Light(Document Doc) : base (Doc, (ObjectType)57)  {}
 }
 
 public class PointLight : Light
@@ -232,6 +234,8 @@ return pRep;
     }
 }
 internal DirectionalLight(IntPtr Handle, [MarshalAs(UnmanagedType.U1)] bool fAddToContainer) : base (Handle, fAddToContainer)  {}
+
+internal DirectionalLight(Document Doc) : base (Doc)  {}
 }
 
 public class SpotLight : DirectionalLight

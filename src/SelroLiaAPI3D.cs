@@ -69,9 +69,14 @@ internal struct PK_BSURF_create_constrained_o_s
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]
-internal struct PK_BSURF_piecewise_sf_s
+internal unsafe struct PK_BSURF_piecewise_sf_s
 {
 	private long data;
+	internal int v_degree;
+	internal int n_u_vertices;
+	internal int n_v_vertices;
+	internal int dim;
+	internal double* coeffs;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 216), NativeCppClass]
@@ -177,9 +182,12 @@ internal partial struct Operation3DBase
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass]
-internal struct PK_BCURVE_piecewise_sf_s
+internal unsafe struct PK_BCURVE_piecewise_sf_s
 {
 	private long data;
+	internal int n_vertices;
+	internal int dim;
+	internal double* coeffs;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 64), NativeCppClass]
@@ -197,9 +205,13 @@ internal unsafe struct PK_BCURVE_sf_s
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 88), UnsafeValueType, NativeCppClass]
-internal struct PK_BCURVE_splinewise_sf_s
+internal unsafe struct PK_BCURVE_splinewise_sf_s
 {
 	private long data;
+	internal int n_points;
+	internal int dim;
+	internal double* points;
+	internal double* knots;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -263,7 +275,7 @@ internal struct MainSceneViewInfo
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 400), UnsafeValueType, NativeCppClass]
-internal struct FragTransformerWithLCS
+internal partial struct FragTransformerWithLCS
 {
 	private long data;
 }
@@ -411,7 +423,7 @@ public struct FragOper
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 400), UnsafeValueType, NativeCppClass]
-internal struct FragTransformerBase
+internal partial struct FragTransformerBase
 {
 	private long data;
 }
@@ -674,7 +686,7 @@ internal struct MetafileLabelInterop
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 392), UnsafeValueType, NativeCppClass]
-internal struct MovingTransformer
+internal partial struct MovingTransformer
 {
 	private long data;
 }
@@ -698,7 +710,7 @@ internal struct ObjectFacetParams
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 488), NativeCppClass, UnsafeValueType]
-internal struct OffsetVectorTransformer
+internal partial struct OffsetVectorTransformer
 {
 	private long data;
 }

@@ -213,6 +213,22 @@ namespace SelroLia.Model.Model3D
             m_nElement = -1;
         }
 
+        unsafe public int Length
+        {
+            get
+            {
+                int result = 0;
+                CViewData * tempproj = proj;
+                if (tempproj != null)
+                {
+                    result = Module1.GetProjectionOutlinesCount(tempproj, linetype);
+                }
+
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
         private int m_nElement;
         private int linecount;
         private ProjectionLineType linetype;
@@ -277,6 +293,22 @@ namespace SelroLia.Model.Model3D
         public virtual void Reset()
         {
             m_nElement = -1;
+        }
+
+        unsafe public int Length
+        {
+            get
+            {
+                int result = 0;
+                CViewData * tempproj = proj;
+                if (tempproj != null)
+                {
+                    result = Module1.GetProjectionAreasCount(tempproj);
+                }
+
+                GC.KeepAlive(this);
+                return result;
+            }
         }
 
         private int m_nElement;

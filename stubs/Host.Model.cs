@@ -2,6 +2,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace SelroLia.Model
 {
@@ -24,6 +26,8 @@ namespace SelroLia.Model
 		public object DraggerManager { get; set; }
 
 		public IDisposable DecorationManager { get; set; }
+
+		internal List<ModelObject> Objects { get; } = new List<ModelObject>();
 	}
 
 	public abstract class ModelObject
@@ -31,12 +35,8 @@ namespace SelroLia.Model
 		private static readonly Dictionary<IntPtr, ModelObject> s_objects = new Dictionary<IntPtr, ModelObject>();
 
 		private readonly Dictionary<(IntPtr, int, int), Parameter> _parameters = new Dictionary<(IntPtr, int, int), Parameter>();
-		private readonly Dictionary<int, ModelObject> _references = new Dictionary<int, ModelObject>();
+		private readonly Dictionary<(int, uint, uint), Reference> _references = new Dictionary<(int, uint, uint), Reference>();
 		private readonly Dictionary<(IntPtr, int, int), object> _parents = new Dictionary<(IntPtr, int, int), object>();
-
-		protected ModelObject()
-		{
-		}
 
 		protected ModelObject(IntPtr handle, bool fAddToContainer)
 		{
@@ -47,7 +47,13 @@ namespace SelroLia.Model
 
 		protected ModelObject(Document document, ObjectType type)
 		{
+			const int nativeObjectSize = 256;
+			Handle = Marshal.AllocHGlobal(nativeObjectSize);
+			Marshal.Copy(new byte[nativeObjectSize], 0, Handle, nativeObjectSize);
+			s_objects[Handle] = this;
 			Document = document;
+			if (document != null)
+				document.Objects.Add(this);
 		}
 
 		public IntPtr Handle { get; protected set; }
@@ -64,6 +70,8 @@ namespace SelroLia.Model
 
 		public Document Document { get; set; }
 
+		public ModelObject Owner { get; internal set; }
+
 		public virtual ObjectType GroupType => default(ObjectType);
 
 		public static ModelObject FromHandle(IntPtr handle)
@@ -73,6 +81,10 @@ namespace SelroLia.Model
 			return result;
 		}
 
+		public void Regenerate(bool full)
+		{
+		}
+
 		public virtual object Clone()
 		{
 			return MemberwiseClone();
@@ -80,14 +92,24 @@ namespace SelroLia.Model
 
 		public virtual void SetReference(int id, Reference reference)
 		{
-			_references[id] = reference?.Object;
+			SetReference(id, reference, new ArrayIndices(0, 0));
+		}
+
+		public virtual void SetReference(int id, Reference reference, ArrayIndices indices)
+		{
+			_references[(id, indices.Index1, indices.Index2)] = reference;
 		}
 
 		public virtual ModelObject GetReference(int id)
 		{
-			ModelObject result;
-			_references.TryGetValue(id, out result);
-			return result;
+			return GetReference(id, new ArrayIndices(0, 0));
+		}
+
+		public virtual ModelObject GetReference(int id, ArrayIndices indices)
+		{
+			Reference result;
+			_references.TryGetValue((id, indices.Index1, indices.Index2), out result);
+			return result != null ? result.Object : null;
 		}
 
 		protected virtual bool Complete()
@@ -196,8 +218,50 @@ namespace SelroLia.Model
 		public uint Index2 { get; set; }
 	}
 
+	public class SelectionContainer
+	{
+		public IntPtr Handle { get; }
+	}
+
+	public class ObjectIdChain
+	{
+	}
+
+	public class FragmentIdChain : IEnumerable<ObjectId>
+	{
+		private readonly List<ObjectId> _ids = new List<ObjectId>();
+
+		public IEnumerator<ObjectId> GetEnumerator() => _ids.GetEnumerator();
+		IEnumerator IEnumerable.GetEnumerator() => _ids.GetEnumerator();
+	}
+
 	public interface IModelObjectWithLayer
 	{
+	}
+
+	public static class InternalInterface
+	{
+		public static IntPtr NativeFieldAddress(IntPtr handle, int field)
+		{
+			return IntPtr.Zero;
+		}
+	}
+
+	public class ObjectId
+	{
+		internal readonly TFObjectID Id;
+
+		internal readonly TFObjectIDVector Path;
+
+		internal ObjectId(TFObjectID id)
+		{
+			Id = id;
+		}
+
+		internal ObjectId(TFObjectIDVector path)
+		{
+			Path = path;
+		}
 	}
 
 	public class Layer : ModelObject
@@ -211,9 +275,10 @@ namespace SelroLia.Model
 	{
 		protected ProxyObject()
 		{
+			SelroLia.ProxyObjectContainer.Instance.Add(this);
 		}
 
-		protected ProxyObject(IntPtr ownerHandle)
+		protected ProxyObject(IntPtr ownerHandle) : this()
 		{
 			OwnerHandle = ownerHandle;
 		}
@@ -277,6 +342,8 @@ namespace SelroLia.Model
 
 		public ModelObjectCollection(Document document, ObjectType type, bool all)
 		{
+			if (document != null)
+				_items.AddRange(document.Objects.OfType<T>());
 		}
 
 		public int Count => _items.Count;

@@ -151,3 +151,123 @@ namespace SelroLia.Model.History
 namespace SelroLia.CAD.Math
 {
 }
+
+namespace SelroLia.Configuration.Library
+{
+}
+
+namespace SelroLia.DataModel.Variables
+{
+}
+
+namespace SelroLia.Expressions
+{
+}
+
+namespace SelroLia.Model.Design3D
+{
+}
+
+namespace SelroLia.Model.Features.Macros
+{
+}
+
+namespace SelroLia.Model.Geometry
+{
+}
+
+namespace SelroLia.Model.Instant3D
+{
+}
+
+namespace SelroLia.Model.Internal.Interfaces
+{
+}
+
+namespace SelroLia.Model.Macro
+{
+}
+
+namespace SelroLia.Model.Macros
+{
+}
+
+namespace SelroLia.Model.Nomenclature
+{
+}
+
+namespace SelroLia.Model.Objects
+{
+}
+
+namespace SelroLia.Model.PreferenredNumbers
+{
+}
+
+namespace SelroLia.Model.Technology
+{
+}
+
+namespace SelroLia.Resources
+{
+}
+
+namespace SelroLia.UI.AssociativeDrawings
+{
+}
+
+namespace SelroLia.UI.Nomenclature
+{
+}
+
+namespace SelroLia.UI.Panels
+{
+}
+
+namespace SelroLia.UserControls.ParamDialog
+{
+}
+
+namespace SelroLia.UserControls.TreeViewUi
+{
+}
+
+namespace SelroLia.Variables
+{
+}
+
+namespace SelroLia.VariablesPanel
+{
+}
+
+namespace ru.curve.relement
+{
+}
+
+namespace SelroLia.CAD.Geom
+{
+}
+
+namespace SelroLia.Model.Database
+{
+}
+
+namespace SelroLia.Exchange.STEP
+{
+}
+
+namespace SelroLia.Model.Import
+{
+}
+
+namespace SelroLia.Model.Param.Bool
+{
+}
+
+namespace SelroLia.Model.Param.Integer
+{
+}
+
+namespace SelroLia.ProjectScene
+{
+}

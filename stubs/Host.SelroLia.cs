@@ -7,7 +7,11 @@ namespace SelroLia
 {
 	public interface IManaged3dApi
 	{
+		bool AddMeasure(UIntPtr ctrl, SelroLia.Model.Measure.Data data);
+
 		object CreateBody(IntPtr pTFObject);
+
+		SelroLia.Configuration.I3DManagedFuncImpl Create3DManagedFuncImpl();
 	}
 
 	public static class Container
@@ -41,10 +45,9 @@ namespace SelroLia
 
 		public static ProxyObjectContainer Instance { get; } = new ProxyObjectContainer();
 
-		public int Add(ProxyObject @object)
+		internal void Add(ProxyObject @object)
 		{
 			_objects.Add(@object);
-			return _objects.Count - 1;
 		}
 
 		public bool DoProxyObjectAction<T>(int index, ProxyObjectAction<T> action, T context)
@@ -53,5 +56,23 @@ namespace SelroLia
 				return false;
 			return action(_objects[index], context);
 		}
+	}
+
+	public class PropertiesWindowForm : System.Windows.Forms.Form
+	{
+	}
+}
+
+namespace SelroLia.Configuration
+{
+	public interface I3DManagedFuncImpl
+	{
+	}
+}
+
+namespace SelroLia.Model.Measure
+{
+	public class Data
+	{
 	}
 }

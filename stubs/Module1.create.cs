@@ -203,4 +203,217 @@ internal unsafe partial class Module1
 	{
 		return 0;
 	}
+
+	internal static int twe(PipeOper* oper, int status)
+	{
+		return 0;
+	}
+
+	internal static void tvh(PipeOper* oper, int status, bool commit)
+	{
+	}
+
+	internal static void tvg(PipeOper* oper, int status, bool commit)
+	{
+	}
+
+	internal static int FragOperGetElevableLCSCount(FragOper* fragment)
+	{
+		return 0;
+	}
+
+	internal static string FragOperGetElevableLCSName(FragOper* fragment, int index)
+	{
+		return null;
+	}
+
+	internal static string FragOperGetDefaultLCS(FragOper* fragment)
+	{
+		return null;
+	}
+
+	internal static ENI_Manager* ujy(SelScnObj* obj)
+	{
+		return null;
+	}
+
+	internal static BlendGen* ukt(BlendGen* gener)
+	{
+		return gener;
+	}
+
+	internal static void uko(BlendGen* gener)
+	{
+	}
+
+	internal static void ulj(FFBlendData* gener)
+	{
+	}
+
+	internal static FFBlendData* FFBlendData_Create(FFBlendData* gener)
+	{
+		return gener;
+	}
+
+	internal static void FF3BlendData_Close(FF3BlendData* gener)
+	{
+	}
+
+	internal static FF3BlendData* FF3BlendData_Create(FF3BlendData* gener)
+	{
+		return gener;
+	}
+
+	internal static void nisl_array_append(SizedBlock50* array, int item)
+	{
+	}
+
+	internal static void array_append(SizedBlock49* array, double item)
+	{
+	}
+
+	internal static LoftGen8* LoftGen8_CreateLoftGenerator(LoftGen8* gener)
+	{
+		return gener;
+	}
+
+	internal static void LoftGen8_CloseLoftGenerator(LoftGen8* gener)
+	{
+	}
+
+	internal static void LoftGen8_set_profile_u(LoftGen8* gener, int profile, int num, bool orient)
+	{
+	}
+
+	internal static void LoftGen8_set_profile_v(LoftGen8* gener, int profile, int num, bool orient)
+	{
+	}
+
+	internal static void LoftGen8_set_first_body(LoftGen8* gener, int body, double scale)
+	{
+	}
+
+	internal static void LoftGen8_set_last_body(LoftGen8* gener, int body, double scale)
+	{
+	}
+
+	internal static void LoftGen8_set_close(LoftGen8* gener, bool close)
+	{
+	}
+
+	internal static void LoftGen8_set_cond_type(LoftGen8* gener, BOUND_COND_TYPE type, bool isFirst, int sheet)
+	{
+	}
+
+	internal static void LoftGen8_set_simpl(LoftGen8* gener, int simplify)
+	{
+	}
+
+	internal static void LoftGen8_set_path(LoftGen8* gener, int path)
+	{
+	}
+
+	internal static void LoftGen8_set_fmodul(LoftGen8* gener, double modul)
+	{
+	}
+
+	internal static void LoftGen8_set_smodul(LoftGen8* gener, double modul)
+	{
+	}
+
+	internal static void LoftGen8_set_sync_vertex(LoftGen8* gener, int vertex, int syncPoint, int profile)
+	{
+	}
+
+	internal static void LoftGen8_set_type(LoftGen8* gener, LOFT_TYPE type)
+	{
+	}
+
+	internal static void LoftGen8_set_thicken(LoftGen8* gener, double frontOffset, double backOffset)
+	{
+	}
+
+	internal static void LoftGen8_set_tolerance(LoftGen8* gener, double tolerance)
+	{
+	}
+
+	internal static int LoftGen8_Run(LoftGen8* gener)
+	{
+		return 0;
+	}
+
+	internal static int BlendGen_Run(BlendGen* gener, int body)
+	{
+		return 0;
+	}
+
+	internal static int FFBlendData_Run(FFBlendData* gener, int body)
+	{
+		return 0;
+	}
+
+	internal static int FF3BlendData_Run(FF3BlendData* gener, int body)
+	{
+		return 0;
+	}
+
+	internal static int ExtrudeGenerator_Run(ENI_Manager* manager, int profile, double x, double y, double z, double length, double backLength)
+	{
+		return 0;
+	}
+
+	internal static int ThickenExtrusionGenerator_Run(ENI_Manager* manager, int sheet, double thickness, double backThickness)
+	{
+		return 0;
+	}
+
+	internal static int BoundedExtrusionGenerator_Run(ENI_Manager* manager, int profile, double x, double y, double z, PK_BODY_extrude_o_s* options, PK_bound_def_s* start, PK_bound_def_s* end)
+	{
+		return 0;
+	}
+
+	internal static int RotateGenerator_Run(ENI_Manager* manager, int profile, double px, double py, double pz, double dx, double dy, double dz, double angle)
+	{
+		return 0;
+	}
+
+	internal static int BooleanGenerator_Run(ENI_Manager* manager, int target, int* tools, int count, int function)
+	{
+		return 0;
+	}
+
+	internal static int SheetFromFaces_Run(ENI_Manager* manager, int* faces, int count)
+	{
+		return 0;
+	}
+
+	internal static int SheetFromTrimmedSurface_Run(ENI_Manager* manager, int surface, int* wires, int count)
+	{
+		return 0;
+	}
+
+	internal static int WireFromCurvesGenerator_Run(ENI_Manager* manager, int* curves, double* intervals, int count)
+	{
+		return 0;
+	}
+
+	internal static int WireFromEdgesGenerator_Run(ENI_Manager* manager, int* edges, int count)
+	{
+		return 0;
+	}
+
+	internal static int SewGenerator_Run(ENI_Manager* manager, int* sheets, int count, double gap)
+	{
+		return 0;
+	}
+
+	internal static int ShellGenerator_Run(ENI_Manager* manager, int body, SizedBlock50* facesWithDist, SizedBlock49* dists, SizedBlock50* facesToPierce, bool isEquid, double defDist)
+	{
+		return 0;
+	}
+
+	internal static int SweepGenerator_Run(ENI_Manager* manager, int profile, int path, PK_BODY_make_swept_body_o_s* options)
+	{
+		return 0;
+	}
 }

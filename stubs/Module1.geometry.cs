@@ -221,11 +221,7 @@ internal unsafe partial class Module1
 
 	internal static GKFacet.Triangle* GetFacetTriangle(NativeLayouts.abi* mesh, int index)
 	{
-		GKFacet.Triangle* triangle = (GKFacet.Triangle*)@new(152UL);
-		byte* p = (byte*)triangle;
-		for (int i = 0; i < 152; i++)
-			p[i] = 0;
-		return triangle;
+		return (GKFacet.Triangle*)@new(152UL);
 	}
 
 	internal static void nfp(MeasureResult* result)
@@ -248,5 +244,57 @@ internal unsafe partial class Module1
 
 	internal static void oyy(int* entity)
 	{
+	}
+
+	internal static void* CAPIGetSceneMap(tf3d.FacetScene* scene)
+	{
+		return null;
+	}
+
+	internal static uint CAPIGetSceneGeomCount(void* map)
+	{
+		return 0;
+	}
+
+	internal static uint CAPIGetSceneGeomId(void* map, uint index)
+	{
+		return 0;
+	}
+
+	internal static tf3d.FacetBody* CAPIGetFacetBody(void* map, uint geomId)
+	{
+		return (tf3d.FacetBody*)@new(8UL);
+	}
+
+	internal static uint CAPIGetBodyId(long body)
+	{
+		return 0;
+	}
+
+	internal static bool CAPIFacetDestroyed(void* map)
+	{
+		return false;
+	}
+
+	internal static void CAPIDestroyScene(tf3d.FacetScene* scene)
+	{
+	}
+
+	internal static void Delete(void* block, int size)
+	{
+	}
+
+	internal static void* CAPIGetMeshManager()
+	{
+		return null;
+	}
+
+	internal static void CAPIMeshManager_Release(void* manager, uint mesh)
+	{
+	}
+
+	internal static float CAPIDefaultRayFar()
+	{
+		return 0.0f;
 	}
 }

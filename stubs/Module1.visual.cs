@@ -450,4 +450,336 @@ internal unsafe partial class Module1
 	internal static void SetUserSceneDocumentObjectsInclusion(UserScene* p0, [MarshalAs(UnmanagedType.U1)] bool p1)
 	{
 	}
+
+	internal static bool* qyb(CViewData* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static bool* qyc(CViewData* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static bool* qyd(CViewData* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static bool* qye(CViewData* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static bool* qyf(CViewData* p0)
+	{
+		bool* value = (bool*)Marshal.AllocHGlobal(sizeof(bool));
+		*value = false;
+		return value;
+	}
+
+	internal static char* qyg(CViewData* p0)
+	{
+		return null;
+	}
+
+	internal static char* qyh(CViewData* p0)
+	{
+		return null;
+	}
+
+	internal static char* qyi(CViewData* p0)
+	{
+		return null;
+	}
+
+	internal static char* qyj(CViewData* p0)
+	{
+		return null;
+	}
+
+	internal static double* qyk(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qym(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyo(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyr(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyt(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyv(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyx(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qyz(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzb(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzd(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzf(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzh(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzj(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static double* qzl(CViewData* p0)
+	{
+		double* value = (double*)Marshal.AllocHGlobal(sizeof(double));
+		*value = 0.0;
+		return value;
+	}
+
+	internal static short* qyl(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyn(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyp(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyq(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qys(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyu(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyw(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qyy(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qza(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qzc(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qze(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qzg(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qzi(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static short* qzk(CViewData* p0)
+	{
+		short* value = (short*)Marshal.AllocHGlobal(sizeof(short));
+		*value = 0;
+		return value;
+	}
+
+	internal static string ihi(char* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool rhj(CTFObject* p0)
+	{
+		return false;
+	}
+
+	internal static Section* rdv(CViewData* p0)
+	{
+		return null;
+	}
+
+	internal static void rdw(CViewData* p0, Section* p1)
+	{
+	}
+
+	internal static void rdy(CViewData* p0, CTFObject* p1, ProjectionElements p2)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool pso(DIMENSION* p0, DimFlag p1)
+	{
+		return false;
+	}
+
+	internal static void psn(DIMENSION* p0, DimFlag p1, [MarshalAs(UnmanagedType.U1)] bool p2)
+	{
+	}
+
+	internal static DIMENSION* CreateProjectionOfDimension(SelectableObject* p0, DIMENSION* p1)
+	{
+		return null;
+	}
+
+	internal static int GetProjectionOutlinesCount(CViewData* p0, ProjectionLineType p1)
+	{
+		return 0;
+	}
+
+	internal static int GetProjectionAreasCount(CViewData* p0)
+	{
+		return 0;
+	}
+
+	internal static image2D* rdq(CViewData* p0, int p1)
+	{
+		return null;
+	}
+
+	internal static AREA* rdo(CViewData* p0, int p1)
+	{
+		return null;
+	}
+
+	internal static CViewData* rbh(image2D* p0)
+	{
+		return null;
+	}
+
+	internal static SelScnObj* rdn(image2D* p0)
+	{
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetDraggerLinePosition(CDragger3D* p0, CTf3DView* p1, int p2, int p3, double p4, double p5, double p6, double p7, double p8, double p9, double* p10)
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool GetDraggerCircleAngle(CDragger3D* p0, CTf3DView* p1, int p2, int p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double* p13)
+	{
+		return false;
+	}
 }

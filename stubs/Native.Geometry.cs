@@ -49,8 +49,20 @@ internal unsafe struct PK_BSURF_sf_s
 	internal double* v_knot;
 }
 
-internal struct PK_BSURF_splinewise_sf_s
+internal unsafe struct PK_BSURF_splinewise_sf_s
 {
+	internal int u_degree;
+	internal int v_degree;
+	internal int n_u_points;
+	internal int n_v_points;
+	internal int dim;
+	internal double* points;
+	internal double* u_knots;
+	internal double* v_knots;
+	internal double* lower_u_derivs;
+	internal double* lower_v_derivs;
+	internal double* upper_u_derivs;
+	internal double* upper_v_derivs;
 }
 
 internal struct TF_mass_property
@@ -60,6 +72,13 @@ internal struct TF_mass_property
 namespace NativeLayouts
 {
 	internal struct abi
+	{
+	}
+}
+
+namespace tf3d
+{
+	internal struct FacetScene
 	{
 	}
 }

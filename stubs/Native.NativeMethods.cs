@@ -86,10 +86,13 @@ namespace SelroLia
 		internal static void* BodyRepresentationGetOwner(CTFBodyRepresentation* representation) { return null; }
 		internal static void SetEditedObject(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
 		internal static void TFLog(TFLogSeverity severity, string message) { }
+		internal static void ApplyChainTransformation(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
+		internal static void DestroyChainEditView(mnp3d.IChainEditView* view) { }
 		internal static ObjectIdChain GetObjectIdChain(CTFObject* obj) { return null; }
 		internal static int GetSelectionCount(CSelectionContainer* container) { return 0; }
 		internal static CTFObject* GetSelectedObject(CSelectionContainer* container, int index) { return null; }
 		internal static void SelectConductorSetItem(SelectionContainer container, ConductorSetBase owner, int index) { }
+		internal static void SelectSubFragment(CSelectionContainer* container, CTFObject* fragment, System.Collections.Generic.List<ObjectId> chain) { }
 		internal static void View3DZoom(CTf3DView* view, double ratio) { }
 		internal static void View3DExecuteCommand(CTf3DView* view, uint command) { }
 		internal static void View3DSetActiveWorkplane(CTf3DView* view, global::Workplane* workplane, bool first, bool second, long extra) { }

@@ -88,3 +88,55 @@ namespace tf3d
 		}
 	}
 }
+
+internal static unsafe class direct
+{
+	internal static int FormulaGetIndex(FORMULA* formula)
+	{
+		return -1;
+	}
+
+	internal static MultiTransformer* ObjectGetMultiTransformer(CTFObject* obj, bool faceTransform)
+	{
+		return null;
+	}
+
+	internal static uint MultiTransformerGetCount(MultiTransformer* transformer)
+	{
+		return 0;
+	}
+
+	internal static TransformerBase* MultiTransformerGetAt(MultiTransformer* transformer, uint index)
+	{
+		return null;
+	}
+
+	internal static bool MultiTransformerGetUseParentExplode(MultiTransformer* transformer)
+	{
+		return false;
+	}
+
+	internal static void MultiTransformerSetUseParentExplode(MultiTransformer* transformer, bool value, bool commit)
+	{
+	}
+
+	internal static void MultiTransformerInsert(MultiTransformer* transformer, TransformerBase* item, int index)
+	{
+	}
+
+	internal static void MultiTransformerRemoveAt(MultiTransformer* transformer, uint index)
+	{
+	}
+
+	internal static void MultiTransformerRemoveAll(MultiTransformer* transformer)
+	{
+	}
+
+	internal static void MultiTransformerMove(MultiTransformer* transformer, uint index, bool up)
+	{
+	}
+
+	internal static void ObjectRelease(CTFObject* obj)
+	{
+	}
+}

@@ -17,6 +17,125 @@ internal struct SingleProfOper
 {
 }
 
+internal enum ObjectsStatus
+{
+	NotCreateSolid,
+	InnerSection,
+	IsClosedRound
+}
+
+public unsafe struct PipeOper
+{
+	internal enum GeomFixType
+	{
+		eoBegin,
+		eoEnd
+	}
+
+	internal enum ConnectionType
+	{
+		cBegin,
+		cMid,
+		cEnd
+	}
+
+	internal void SetProfileCurve(CTFObject* obj, EGeometricType type, EGeometricMethod method)
+	{
+	}
+
+	internal CTFObject* GetProfileCurve()
+	{
+		return null;
+	}
+
+	internal bool IsFragment(ConnectionType type)
+	{
+		return false;
+	}
+
+	internal bool IsRevers()
+	{
+		return false;
+	}
+
+	internal FragOper* GetSatelliteFragment(int index, bool forSet)
+	{
+		return null;
+	}
+
+	internal Point2Dto3D* GetSatelliteNode(int index, bool forSet)
+	{
+		return null;
+	}
+
+	internal LCSystem2Dto3D* GetSatelliteLCS(int index, bool forSet)
+	{
+		return null;
+	}
+
+	internal void FixSatelliteLCS(LCSystem2Dto3D* lcs, Point2Dto3D* node, bool begin)
+	{
+	}
+
+	internal void SetSatelliteFragment(int index, char* fileName)
+	{
+	}
+
+	internal bool pipeSectionOperFunc(Operation3DBase* oper)
+	{
+		return false;
+	}
+
+	internal bool pipeSectionOperFuncByIndex(uint index)
+	{
+		return false;
+	}
+
+	internal bool pipeSectionOperFuncByObj(Operation3DBase* oper)
+	{
+		return false;
+	}
+
+	internal void pipeOperClearAll()
+	{
+	}
+
+	internal uint Count()
+	{
+		return 0;
+	}
+
+	internal int GetPipeStatus(OPER_STATUS status)
+	{
+		return 0;
+	}
+
+	internal void SetPipeStatus(OPER_STATUS status, bool commit)
+	{
+	}
+
+	internal void ResetPipeStatus(OPER_STATUS status, bool commit)
+	{
+	}
+
+	internal void AddFixingOffset(GeomFixType type, double value, short variableIndex)
+	{
+	}
+
+	internal void RemoveFixingOffset(GeomFixType type)
+	{
+	}
+
+	internal double GetFixingValue(GeomFixType type)
+	{
+		return 0.0;
+	}
+
+	internal void SetFixingObject(GeomFixType type, SelScnObj* obj, EGeometricMethod method)
+	{
+	}
+}
+
 internal struct RotateOper
 {
 }

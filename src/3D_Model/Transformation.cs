@@ -3,6 +3,38 @@ using SelroLia.Model.Model3D.Geometry;
 
 namespace SelroLia.Model.Model3D
 {
+    /// <summary> Provides the common parameters of transformation conditions. </summary>
+    public class Transformation : ModelObject
+    {
+        internal Transformation(IntPtr Handle, bool fAddToContainer) :
+            base(Handle, fAddToContainer)
+        {
+        }
+
+        /// <summary> Gets or sets the LCS of the transformation. </summary>
+        public virtual unsafe LCS LCS
+        {
+            get
+            {
+                Transformer* mOb = (Transformer*)(void*)HandleForGet;
+                if (mOb != null && Module1.upt(mOb) != null)
+                {
+                    ModelObject res = ModelObject.FromHandle(new IntPtr(Module1.upt(mOb)));
+                    GC.KeepAlive(this);
+                    return (LCS)res;
+                }
+                GC.KeepAlive(this);
+                return null;
+            }
+            set
+            {
+                Transformer* mOb = (Transformer*)(void*)HandleForSet;
+                mOb->set_LCS((LCSystem2Dto3D*)(void*)value.HandleForGet);
+                GC.KeepAlive(this);
+            }
+        }
+    }
+
     /// <summary> Provides parameters of Vector transformations condition. </summary>
     public class VectorTransformation : Transformation
     {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 2560 )]
 [UnsafeValueType, NativeCppClass]
-internal unsafe struct CViewData
+internal unsafe partial struct CViewData
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -89,7 +89,7 @@ internal unsafe struct CurrentDocumentVersionAccessor
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 64 )]
 [NativeCppClass, UnsafeValueType]
-internal unsafe struct CTempSubFragmentBase
+internal unsafe partial struct CTempSubFragmentBase
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -119,7 +119,7 @@ internal unsafe struct CTempSelObjManager
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 408 )]
 [UnsafeValueType, NativeCppClass]
-internal unsafe struct CTempSelObj
+internal unsafe partial struct CTempSelObj
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -190,7 +190,7 @@ internal unsafe partial struct EuclideanWorkplane
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 1592 )]
 [NativeCppClass, UnsafeValueType]
-public unsafe struct CGarbezo32Doc
+public unsafe partial struct CGarbezo32Doc
 {
 	/// <summary> For internal use only </summary>
 	private long data;
@@ -269,7 +269,7 @@ internal unsafe struct CTempFragmentBySolidFaces
 /// <summary> For internal use only </summary>
 [StructLayout( LayoutKind.Sequential, Pack = 8, Size = 400 )]
 [UnsafeValueType, NativeCppClass]
-internal unsafe struct CTFTransfObj
+internal unsafe partial struct CTFTransfObj
 {
 	/// <summary> For internal use only </summary>
 	private long data;

@@ -44,5 +44,19 @@ namespace SelroLia.Model.Model3D.Geometry
 			}
 		}
 		#endregion Инициализация
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int[] curves = m_pSegments.Select(segment => segment.m_pCurve.ParasolidCurve).ToArray();
+			double[] intervals = m_pSegments.SelectMany(segment => new[] { segment.m_pInterval.Start, segment.m_pInterval.End }).ToArray();
+			int body;
+			fixed (int* pCurves = curves)
+			fixed (double* pIntervals = intervals)
+			{
+				body = Module1.WireFromCurvesGenerator_Run(Manager, pCurves, pIntervals, curves.Length);
+			}
+			return AddRunResult(body);
+		}
 	}
 }

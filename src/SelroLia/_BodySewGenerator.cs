@@ -41,5 +41,18 @@ namespace SelroLia.Model.Model3D.Geometry
 
 			GC.KeepAlive(this);
 		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			Actualize();
+			int[] sheets = m_pSheets.Select(sheet => sheet.BodyHandle).ToArray();
+			int body;
+			fixed (int* pSheets = sheets)
+			{
+				body = Module1.SewGenerator_Run(Manager, pSheets, sheets.Length, m_dGap);
+			}
+			return AddRunResult(body);
+		}
 	}
 }

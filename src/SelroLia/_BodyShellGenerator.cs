@@ -16,6 +16,29 @@ namespace SelroLia.Model.Model3D.Geometry
 		private bool m_isEquid;
 		private double m_defDist;
 
+		public unsafe ShellGenerator(ProxyObject3D @object, Body body, double defDist, bool isEquid)
+			: base(@object)
+		{
+			bool l_ = false;
+			try
+			{
+				m_body = body;
+				m_defDist = defDist;
+				m_isEquid = isEquid;
+				face_with_dist = (SizedBlock50*)Module1.@new((ulong)sizeof(SizedBlock50));
+				face_to_pierce = (SizedBlock50*)Module1.@new((ulong)sizeof(SizedBlock50));
+				dists = (SizedBlock49*)Module1.@new((ulong)sizeof(SizedBlock49));
+				l_ = true;
+			}
+			finally
+			{
+				if (l_ == false)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
 		/// <summary>
 		/// Add a face <paramref name="face"/> to have its own wall thickness <paramref name="dist"/>.
 		/// </summary>
@@ -41,6 +64,13 @@ namespace SelroLia.Model.Model3D.Geometry
 				Module1.nisl_array_append(face_to_pierce, nativeFace);
 			}
 			GC.KeepAlive(this);
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int body = Module1.ShellGenerator_Run(Manager, m_body.BodyHandle, face_with_dist, dists, face_to_pierce, m_isEquid, m_defDist);
+			return AddRunResult(body);
 		}
 	}
 }

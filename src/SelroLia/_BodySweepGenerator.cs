@@ -159,6 +159,16 @@ namespace SelroLia.Model.Model3D.Geometry
 				{
 					return new Association(this, index);
 				}
+				set
+				{
+					if (m_pVertices == null || index >= m_pVertices.Length)
+					{
+						Array.Resize(ref m_pVertices, (int)index + 1);
+						Array.Resize(ref m_pValues, (int)index + 1);
+					}
+					m_pVertices[index] = value.AssociatedVertex;
+					m_pValues[index] = value.AssociatedValue;
+				}
 			}
 
 

@@ -14,6 +14,26 @@ namespace SelroLia.Model.Model3D.Geometry
 		private IntPtr gener;
 		#endregion Внутренние данные
 
+		public unsafe ThreeFaceBlendGenerator(ProxyObject3D @object, Body body)
+			: base(@object)
+		{
+			bool l_ = false;
+			try
+			{
+				m_body = body;
+				FF3BlendData* l_pBlend = (FF3BlendData*)Module1.@new(144UL);
+				gener = l_pBlend != null ? (IntPtr)Module1.FF3BlendData_Create(l_pBlend) : IntPtr.Zero;
+				l_ = true;
+			}
+			finally
+			{
+				if (l_ == false)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
 		
 		unsafe private void CloseThreeFaceBlendGenerator()
 		{
@@ -40,6 +60,13 @@ namespace SelroLia.Model.Model3D.Geometry
 		public BaseTopol Spine
 		{
 			get { return spine; }
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int body = Module1.FF3BlendData_Run((FF3BlendData*)gener.ToPointer(), m_body.BodyHandle);
+			return AddRunResult(body);
 		}
 
 		[HandleProcessCorruptedStateExceptions]

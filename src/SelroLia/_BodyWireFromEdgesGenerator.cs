@@ -25,5 +25,17 @@ namespace SelroLia.Model.Model3D.Geometry
 				}
 			}
 		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int[] edges = m_pEdges.Select(edge => ((BaseTopol)edge).GetNativeTopol()).ToArray();
+			int body;
+			fixed (int* pEdges = edges)
+			{
+				body = Module1.WireFromEdgesGenerator_Run(Manager, pEdges, edges.Length);
+			}
+			return AddRunResult(body);
+		}
 	}
 }

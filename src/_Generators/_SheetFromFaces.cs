@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace SelroLia.Model.Model3D.Geometry
 {
 	/// <summary>
@@ -27,5 +29,17 @@ namespace SelroLia.Model.Model3D.Geometry
 			}
 		}
 		#endregion Инициализация
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int[] faces = m_pFaces.Select(face => ((BaseTopol)face).GetNativeTopol()).ToArray();
+			int body;
+			fixed (int* pFaces = faces)
+			{
+				body = Module1.SheetFromFaces_Run(Manager, pFaces, faces.Length);
+			}
+			return AddRunResult(body);
+		}
 	}
 }

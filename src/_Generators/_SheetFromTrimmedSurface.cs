@@ -67,5 +67,17 @@ namespace SelroLia.Model.Model3D.Geometry
 				}
 			}
 		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int[] wires = m_pLumps.SelectMany(lump => lump.m_pLoops).Select(loop => loop.m_pWire.BodyHandle).ToArray();
+			int body;
+			fixed (int* pWires = wires)
+			{
+				body = Module1.SheetFromTrimmedSurface_Run(Manager, m_pSurface.ParasolidSurface, pWires, wires.Length);
+			}
+			return AddRunResult(body);
+		}
 	}
 }

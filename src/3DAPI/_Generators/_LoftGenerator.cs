@@ -24,6 +24,32 @@ namespace SelroLia.Model.Model3D.Geometry
 		}
 		#endregion
 
+		public unsafe LoftGenerator(ProxyObject3D @object)
+			: base(@object)
+		{
+			bool l_ = false;
+			try
+			{
+				LoftGen8* l_pLoftGenerator = (LoftGen8*)Module1.@new(768UL);
+				gener = l_pLoftGenerator != null ? (IntPtr)Module1.LoftGen8_CreateLoftGenerator(l_pLoftGenerator) : IntPtr.Zero;
+				l_ = true;
+			}
+			finally
+			{
+				if (l_ == false)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int body = Module1.LoftGen8_Run((LoftGen8*)gener.ToPointer());
+			return AddRunResult(body);
+		}
+
 		/// <summary>
 		/// Sets the <paramref name="num"/>-th profile <paramref name="prf"/> in the U direction and its orientation <paramref name="orient"/>.
 		/// </summary>

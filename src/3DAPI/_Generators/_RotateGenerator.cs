@@ -34,5 +34,14 @@ namespace SelroLia.Model.Model3D.Geometry
 
 		}
 		#endregion Инициализация
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			BasePoint3D point = m_pAxis.Point;
+			BaseDirection direction = m_pAxis.Direction;
+			int body = Module1.RotateGenerator_Run(Manager, m_pProfile.BodyHandle, point.X, point.Y, point.Z, direction.X, direction.Y, direction.Z, m_dAngle);
+			return AddRunResult(body);
+		}
 	}
 }

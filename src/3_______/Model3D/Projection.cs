@@ -13,11 +13,34 @@ namespace SelroLia.Model.Model3D
 		{
 			m_pLayers = null;
 		}
+		internal Projection(Document Doc) : base(Doc, ObjectType.Projection)
+		{
+			m_pLayers = null;
+		}
+		internal Projection(Document Doc, bool dontUsedSourcePage, Page page) : this(Doc)
+		{
+			unsafe
+			{
+				CViewData* view = ProjectionSet;
+				if (view != null)
+					view->SetPage(page != null ? (STATUS*)page.HandleForGet : null, dontUsedSourcePage);
+				GC.KeepAlive(this);
+			}
+		}
 		internal unsafe CViewData* ProjectionGet
 		{
 			get
 			{
 				CViewData* view = (CViewData*)HandleForGet.ToPointer();
+				GC.KeepAlive(this);
+				return view;
+			}
+		}
+		internal unsafe CViewData* ProjectionSet
+		{
+			get
+			{
+				CViewData* view = (CViewData*)HandleForSet.ToPointer();
 				GC.KeepAlive(this);
 				return view;
 			}
@@ -121,6 +144,33 @@ namespace SelroLia.Model.Model3D
 			public virtual void Reset() 
 			{ 
 				m_nElement = (-1); 
+			}
+			public unsafe int Length
+			{
+				get
+				{
+					int length = 0;
+					CViewData* view = m_pProjection.ProjectionGet;
+					if (view != null)
+						length = view->GetLayersCount();
+					GC.KeepAlive(this);
+					return length;
+				}
+			}
+			public unsafe Layer this[int index]
+			{
+				get
+				{
+					CViewData* view = m_pProjection.ProjectionGet;
+					if (view != null && index >= 0 && index < Length)
+					{
+						IntPtr pHandle = new IntPtr(view->GetLayer(index));
+						GC.KeepAlive(this);
+						return ModelObject.FromHandle(pHandle) as Layer;
+					}
+					GC.KeepAlive(this);
+					return null;
+				}
 			}
 		}//end LayersArray
 		public LayersArray Layers

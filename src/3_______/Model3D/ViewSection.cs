@@ -262,7 +262,7 @@ namespace SelroLia.Model.Model3D
 							ModelObject pObject = ModelObject.FromHandle(pHandle);
 							GC.KeepAlive(this);
 
-							return (ModelPoint3D)pObject;
+							return (ModelPoint3D)(object)pObject;
 						}
 					}
 					else

@@ -2,7 +2,7 @@ using System;
 
 namespace SelroLia.Model.Model3D
 {
-    public class Pipe : BasePipe
+    public unsafe class Pipe : BasePipe
     {
         protected override BaseProfileProperties getProfileProperties()
         {
@@ -25,6 +25,10 @@ namespace SelroLia.Model.Model3D
 
         public class CircleProfileProperties : SelroLia.Model.Model3D.BasePipe.BaseProfileProperties
         {
+            internal CircleProfileProperties(BasePipe pipe)
+                : base(pipe)
+            {
+            }
 
             public bool CreateOneBody
             {

@@ -2,7 +2,7 @@ using System;
 
 namespace SelroLia.Model.Model3D
 {
-    public  class RectanglePipe:BasePipe 
+    public unsafe class RectanglePipe:BasePipe 
     {
         protected override BaseProfileProperties getProfileProperties()
         {
@@ -45,6 +45,10 @@ namespace SelroLia.Model.Model3D
 
         public class RectangleProfileProperties : SelroLia.Model.Model3D.BasePipe.BaseProfileProperties
         {
+            internal RectangleProfileProperties(BasePipe pipe)
+                : base(pipe)
+            {
+            }
 
             public SelroLia.Model.Parameter Length
             {

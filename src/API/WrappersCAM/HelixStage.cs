@@ -9,6 +9,7 @@ using SelroLia.Model.Units.VolumetricSpeed;
 using SelroLia.Types;
 using SelroLia.Model.Model3D.Cam;
 using SelroLia.Model.Units;
+using tftypes = SelroLia.Types;
 
 #nullable disable
 
@@ -38,7 +39,7 @@ namespace SelroLia.Model.Model3D.Cam
 		/// </summary>
 		unsafe public double GetRadiusAs(SelroLia.Model.Units.Unit unit)
 		{
-			double result = getNative(false)->GetRadiusAs((tftypes.Unit*)unit.GetNativeObj());
+			double result = getNative(false)->GetRadiusAs((global::tftypes.Unit*)unit.GetNativeObj());
 
 			GC.KeepAlive(this);
 
@@ -50,7 +51,7 @@ namespace SelroLia.Model.Model3D.Cam
 		/// </summary>
 		unsafe public void SetRadiusAs(double radius, SelroLia.Model.Units.Unit unit)
 		{
-			getNative(true)->SetRadiusAs(radius, (tftypes.Unit*)unit.GetNativeObj());
+			getNative(true)->SetRadiusAs(radius, (global::tftypes.Unit*)unit.GetNativeObj());
 
 			GC.KeepAlive(this);
 		}

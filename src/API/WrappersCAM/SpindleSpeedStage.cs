@@ -9,6 +9,7 @@ using SelroLia.Model.Units.VolumetricSpeed;
 using SelroLia.Types;
 using SelroLia.Model.Model3D.Cam;
 using SelroLia.Model.Units;
+using tftypes = SelroLia.Types;
 
 #nullable disable
 
@@ -38,7 +39,7 @@ namespace SelroLia.Model.Model3D.Cam
 		/// </summary>
 		unsafe public double GetSpindleSpeedAs(SelroLia.Model.Units.Unit unit)
 		{
-			double result = getNative(false)->GetSpindleSpeedAs((tftypes.Unit*)unit.GetNativeObj());
+			double result = getNative(false)->GetSpindleSpeedAs((global::tftypes.Unit*)unit.GetNativeObj());
 
 			GC.KeepAlive(this);
 
@@ -50,7 +51,7 @@ namespace SelroLia.Model.Model3D.Cam
 		/// </summary>
 		unsafe public void SetSpindleSpeedAs(double speed, SelroLia.Model.Units.Unit unit)
 		{
-			getNative(true)->SetSpindleSpeedAs(speed, (tftypes.Unit*)unit.GetNativeObj());
+			getNative(true)->SetSpindleSpeedAs(speed, (global::tftypes.Unit*)unit.GetNativeObj());
 
 			GC.KeepAlive(this);
 		}

@@ -12,6 +12,10 @@ namespace SelroLia.Model.Model3D
             return new ArrowProjection(document, true, page);
         }
 
+        internal ArrowProjection(Document document, bool dontUsedSourcePage, Page page)
+            : base(document, dontUsedSourcePage, page)
+        { }
+
         internal ArrowProjection(IntPtr Handle) : base(Handle) { }
     }
 }

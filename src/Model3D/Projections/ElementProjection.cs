@@ -12,6 +12,10 @@ namespace SelroLia.Model.Model3D
             return new ElementProjection(document, true, page);
         }
 
+        internal ElementProjection(Document document, bool dontUsedSourcePage, Page page)
+            : base(document, dontUsedSourcePage, page)
+        { }
+
         internal ElementProjection(IntPtr Handle) : base(Handle) { }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace SelroLia.Model.Model3D
             {
                 get
                 {
-                    uint ret = tf3d.CAPIGetBodyId(*(long*)GetBody());
+                    uint ret = Module1.CAPIGetBodyId(*(long*)GetBody());
                     GC.KeepAlive(this);
                     return ret;
                 }
@@ -139,7 +139,7 @@ namespace SelroLia.Model.Model3D
 
             unsafe internal tf3d.FacetBody* GetBody()
             {
-                return tf3d.CAPIGetFacetBody(tf3d.CAPIGetSceneMap(_scene.GetNativeScene()), _geomId);
+                return Module1.CAPIGetFacetBody(Module1.CAPIGetSceneMap(_scene.GetNativeScene()), _geomId);
             }
         }
 
@@ -152,7 +152,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                bool ret = (_scene != null && !tf3d.CAPIFacetDestroyed(tf3d.CAPIGetSceneMap(_scene)));
+                bool ret = (_scene != null && !Module1.CAPIFacetDestroyed(Module1.CAPIGetSceneMap(_scene)));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -173,17 +173,17 @@ namespace SelroLia.Model.Model3D
         {
             if (_scene != null)
             {
-                tf3d.CAPIDestroyScene(_scene);
+                Module1.CAPIDestroyScene(_scene);
 
-                tf3d.Delete((void*)_scene, 8);
+                Module1.Delete((void*)_scene, 8);
                 _scene = null;
             }
 
             if (_newMeshes != null)
             {
-                var mm = tf3d.CAPIGetMeshManager();
+                var mm = Module1.CAPIGetMeshManager();
                 foreach (var i in _newMeshes)
-                    tf3d.CAPIMeshManager_Release(mm, i);
+                    Module1.CAPIMeshManager_Release(mm, i);
 
                 _newMeshes = null;
             }
@@ -266,7 +266,7 @@ namespace SelroLia.Model.Model3D
             DirectionX = 0.0f;
             DirectionY = 0.0f;
             DirectionZ = 0.0f;
-            Far = tf3d.CAPIDefaultRayFar();
+            Far = Module1.CAPIDefaultRayFar();
         }
     }
 

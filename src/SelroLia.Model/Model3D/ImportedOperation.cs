@@ -23,6 +23,18 @@ namespace SelroLia.Model.Model3D
 		{
 			return CreateExternalShell( document, operations, ( int ) ImportedOperations.WrapShell, alpha, offset, derivedMass );
 		}
+
+		private static ImportedOperation CreateExternalShell( Document document, List<Operation> operations, int type, double alpha, double offset, [MarshalAs( UnmanagedType.U1 )] bool derivedMass )
+		{
+			IntPtr[] handles = new IntPtr[ operations.Count ];
+			for ( int i = 0; i < handles.Length; i++ )
+				handles[ i ] = operations[ i ].HandleForGet;
+			fixed ( IntPtr* pHandles = handles )
+			{
+				ImportOper* pOper = Module1.ImportOper_CreateExternalShell( ( CGarbezo32Doc * ) document.Handle, ( CTFObject ** ) pHandles, handles.Length, type, alpha, offset, derivedMass );
+				return ModelObject.FromHandle( ( System.IntPtr ) pOper ) as ImportedOperation;
+			}
+		}
 		#endregion
 
 		#region Открытые и внутренние свойства.

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using SelroLia.Model.Model3D.Beam.FixtureSet;
+using static SelroLia.Model.Model3D.Beam.FixtureSet;
 
 #nullable enable
 

@@ -4,6 +4,8 @@ namespace SelroLia.Model.Model3D
 {
 	public class Scenario : Object3D
 	{
+		private ScenarioStages m_stages;
+
 		internal Scenario(IntPtr Handle) : base(Handle, false)
 		{
 			m_stages = new ScenarioStages(this);

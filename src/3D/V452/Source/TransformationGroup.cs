@@ -7,8 +7,27 @@ using SelroLia.Model.Model3D.Geometry;
 
 namespace SelroLia.Model.Model3D
 {
+	public class TransformationGroup : TransformationGroupBase
+	{
+		internal TransformationGroup(TransformationGroupContainer container, int index) : base(container, index)
+		{
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal override bool IsValidImpl()
+		{
+			return m_TransfContainer.IsValidBaseTransfIndex(m_index);
+		}
+
+		internal unsafe override GeomFixChain* GetChain([MarshalAs(UnmanagedType.U1)] bool forSet)
+		{
+			return m_TransfContainer.GetBaseTransfChain(m_index, forSet);
+		}
+	}
+
 	public partial class TransformationGroupContainer
 	{
+		private Object3D m_Owner;
 		private bool m_bConvertIfNeeded;
 		public Object3D Owner { get { return m_Owner; } }
 
@@ -170,6 +189,143 @@ namespace SelroLia.Model.Model3D
 					Module1.uta(chain, param.Value, shIndex);
 				}
 			}
+			GC.KeepAlive(this);
+		}
+
+		internal unsafe CTFObjectTransfContainer* GetContainer([MarshalAs(UnmanagedType.U1)] bool forSet)
+		{
+			SelScnObj* ownerObject = (SelScnObj*)(void*)(forSet ? this.m_Owner.HandleForSet : this.m_Owner.HandleForGet);
+			CTFObjectTransfContainer* Result = Module1.GetObjectTransfContainer(ownerObject, forSet, m_bConvertIfNeeded);
+			GC.KeepAlive(this);
+			return Result;
+		}
+		internal unsafe int GetBaseTransfCount()
+		{
+			CTFObjectTransfContainer* container = this.GetContainer((false));
+			int count = (container != null) ? Module1.TransfContainerGetBaseCount(container) : 0;
+			GC.KeepAlive(this);
+			return count;
+		}
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool IsValidBaseTransfIndex(int index)
+		{
+			return index >= 0 && index < this.GetBaseTransfCount();
+		}
+		internal unsafe GeomFixChain* GetBaseTransfChain(int index, [MarshalAs(UnmanagedType.U1)] bool forSet)
+		{
+			CTFObjectTransfContainer* container = this.GetContainer(forSet);
+			GeomFixChain* chain = (container != null) ? Module1.TransfContainerGetBaseChain(container, index) : null;
+			GC.KeepAlive(this);
+			return chain;
+		}
+		internal unsafe Parameter GetSuppressedForChain(GeomFixChain* chain)
+		{
+			if (chain != null)
+			{
+				IntPtr document = new IntPtr(this.GetDocument());
+				Parameter result = AuxGetParam.aux_Get_Parameter(document, Module1.GetGeomFixChainSuppressed(chain), Module1.GetGeomFixChainSuppressedIndex(chain));
+				GC.KeepAlive(this);
+				return result;
+			}
+			return null;
+		}
+		internal unsafe void SetNameForGroup(int index, string name)
+		{
+			GeomFixChain* chain = this.GetBaseTransfChain(index, true);
+			if (chain != null)
+			{
+				Module1.SetGeomFixChainName(chain, name);
+			}
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddMoveTransf(int index, TransformationCoordinate direction, Parameter offset)
+		{
+			GeomFixChain* chain = this.GetBaseTransfChain(index, true);
+			if (chain == null)
+				throw new IndexOutOfRangeException("wrong index for transformation group");
+
+			Module1.AddMoveGeomFix(this.GetDocument(), chain, GetCoord(direction), offset.Value, AuxGetParam.aux_Get_Index_Of_Parameter(offset));
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddRotateTransf(int index, TransformationCoordinate direction, Parameter angle)
+		{
+			GeomFixChain* chain = this.GetBaseTransfChain(index, true);
+			if (chain == null)
+				throw new IndexOutOfRangeException("wrong index for transformation group");
+
+			Module1.AddRotateGeomFix(this.GetDocument(), chain, GetCoord(direction), angle.Value, AuxGetParam.aux_Get_Index_Of_Parameter(angle));
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddMoveToSurfaceTransf(int index, TransformationCoordinate axis, ModelSurface surface)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "surface is null", surface, &chain, &obj, &method))
+				Module1.AddMoveToSurfaceGeomFix(this.GetDocument(), chain, GetCoord(axis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddMoveToCurveTransf(int index, TransformationCoordinate axis, ModelCurve curve)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "curve is null", curve, &chain, &obj, &method))
+				Module1.AddMoveToCurveGeomFix(this.GetDocument(), chain, GetCoord(axis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddMoveToNodeTransf(int index, TransformationCoordinate axis, ModelPoint3D point)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "point is null", point, &chain, &obj, &method))
+				Module1.AddMoveToNodeGeomFix(this.GetDocument(), chain, GetCoord(axis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddDirectAxisToPointTransf(int index, TransformationCoordinate axis, ModelPoint3D point)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "point is null", point, &chain, &obj, &method))
+				Module1.AddDirectAxisToPointGeomFix(this.GetDocument(), chain, GetCoord(axis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddDirectAxisByAxisToPointTransf(int index, TransformationCoordinate stationaryAxis, TransformationCoordinate rotatingAxis, ModelPoint3D point)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "point is null", point, &chain, &obj, &method))
+				Module1.AddDirectAxisByAxisToPointGeomFix(this.GetDocument(), chain, GetCoord(stationaryAxis), GetCoord(rotatingAxis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddDirectAxisByAxisToDirectionTransf(int index, TransformationCoordinate stationaryAxis, TransformationCoordinate rotatingAxis, ModelDirection direction)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "direction is null", direction, &chain, &obj, &method))
+				Module1.AddDirectAxisByAxisToDirectionGeomFix(this.GetDocument(), chain, GetCoord(stationaryAxis), GetCoord(rotatingAxis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddSetAxisDirectionTransf(int index, TransformationCoordinate axis, ModelDirection direction)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "direction is null", direction, &chain, &obj, &method))
+				Module1.AddSetAxisDirectionGeomFix(this.GetDocument(), chain, GetCoord(axis), obj, method);
+			GC.KeepAlive(this);
+		}
+		internal unsafe void AddSetAxisTransf(int index, TransformationCoordinate axisType, ModelAxis axis)
+		{
+			GeomFixChain* chain = null;
+			SelScnObj* obj = null;
+			EGeometricMethod method;
+			if (PrepareGeometricFixData(index, "axis is null", axis, &chain, &obj, &method))
+				Module1.AddSetAxisGeomFix(this.GetDocument(), chain, GetCoord(axisType), obj, method);
 			GC.KeepAlive(this);
 		}
 

@@ -1,11 +1,144 @@
 using System;
 using System.Collections.Generic;
+using SelroLia.Configuration;
 
 namespace SelroLia.Model.Model3D
 {
     public partial class Operation
     {
         private GeometryData m_pGeometry;
+
+        /// <summary>
+        /// Цвет тела операции
+        /// </summary>
+        public unsafe Parameter Color
+        {
+            get
+            {
+                short index = Module1.OperationGetColorIndex(OperationGet);
+                double value = Module1.OperationGetColor(OperationGet);
+                Parameter result = AuxGetParam.aux_Get_Parameter((IntPtr)Module1.ObjTFGetIFExpressionEx((CTFObject*)OperationGet), value, index);
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.OperationSetColor(OperationSet, value.Value, AuxGetParam.aux_Get_Index_Of_Parameter(value));
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Уровень тела операции
+        /// </summary>
+        public unsafe Parameter Level
+        {
+            get
+            {
+                short index = Module1.OperationGetLevelIndex(OperationGet);
+                double value = Module1.OperationGetLevel(OperationGet);
+                Parameter result = AuxGetParam.aux_Get_Parameter((IntPtr)Module1.ObjTFGetIFExpressionEx((CTFObject*)OperationGet), value, index);
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.OperationSetLevel(OperationSet, value.Value, AuxGetParam.aux_Get_Index_Of_Parameter(value));
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Слой тела операции
+        /// </summary>
+        public unsafe Layer Layer
+        {
+            get
+            {
+                Layer result = ModelObject.FromHandle((IntPtr)Module1.OperationGetLayer(OperationGet)) as Layer;
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.OperationSetLayer(OperationSet, value != null ? (void*)value.HandleForGet : null);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Отображение тела операции в каркасном виде
+        /// </summary>
+        public unsafe bool Wireframe
+        {
+            get
+            {
+                bool result = Module1.OperationGetWireframe(OperationGet);
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.OperationSetWireframe(OperationSet, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Материал тела операции
+        /// </summary>
+        public unsafe MaterialParameter Material
+        {
+            get
+            {
+                Material material = ModelObject.FromHandle((IntPtr)Module1.OperationGetMaterial(OperationGet, false)) as Material;
+                GC.KeepAlive(this);
+                return material != null ? new MaterialParameter(material) : null;
+            }
+            set
+            {
+                Material material = value != null ? value.Material : null;
+                Module1.OperationSetMaterial(OperationSet, false, material != null ? (void*)material.HandleForGet : null);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Материал покрытия тела операции
+        /// </summary>
+        public unsafe MaterialParameter CoatingMaterial
+        {
+            get
+            {
+                Material material = ModelObject.FromHandle((IntPtr)Module1.OperationGetMaterial(OperationGet, true)) as Material;
+                GC.KeepAlive(this);
+                return material != null ? new MaterialParameter(material) : null;
+            }
+            set
+            {
+                Material material = value != null ? value.Material : null;
+                Module1.OperationSetMaterial(OperationSet, true, material != null ? (void*)material.HandleForGet : null);
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Тип фасетного представления тела операции
+        /// </summary>
+        public unsafe FacetType Facet
+        {
+            get
+            {
+                FacetType result = (FacetType)Module1.OperationGetFacet(OperationGet);
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.OperationSetFacet(OperationSet, (int)value);
+                GC.KeepAlive(this);
+            }
+        }
 
         private static unsafe bool RayTestImpl(
             Operation operation,

@@ -102,8 +102,14 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         /// Плотность трехмерной сетки в теле (в единица измерения длины на единицу длины)
         /// </summary>
-        public Parameter MeshDensity
+        public unsafe Parameter MeshDensity
         {
+            get
+            {
+                Parameter result = AuxGetParam.aux_Get_Parameter(IntPtr.Zero, Module1.OperationGetMeshDensity(OperationGet), -1);
+                GC.KeepAlive(this);
+                return result;
+            }
             set
             {
             }

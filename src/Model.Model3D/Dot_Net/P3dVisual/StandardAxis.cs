@@ -4,8 +4,8 @@ namespace SelroLia.Model.Model3D
 {
     public enum StandardAxis
     {
-        X,
-        Y,
-        Z
+        AxisX,
+        AxisY,
+        AxisZ
     }
 }

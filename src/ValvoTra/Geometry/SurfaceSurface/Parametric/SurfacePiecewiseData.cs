@@ -155,6 +155,10 @@ namespace SelroLia.Model.Model3D.Geometry {
                 else
                   return null;
               }
+              set {
+                if (index < Length && value != null)
+                  this.SetControlPoint(index, value.Coord, value.Weight);
+              }
             }
 
             internal SegmentRow(Segment segment, uint index) {
@@ -191,7 +195,7 @@ namespace SelroLia.Model.Model3D.Geometry {
 
             public virtual void Reset() => this.m_nElement = -1;
 
-            public class ControlPoint : ICloneable {
+            public partial class ControlPoint : ICloneable {
               private SegmentRow m_pSegmentRow;
               private uint m_nIndex;
               private BasePoint3D m_pPoint;

@@ -53,6 +53,13 @@ namespace SelroLia.Model.Model3D
 				}
 			}
 		}
+
+		internal unsafe String GetName()
+		{
+			String name = Module1.AssemblyComponent_GetName(AssemblyComponentGet);
+			GC.KeepAlive(this);
+			return name;
+		}
 	}
 
 }

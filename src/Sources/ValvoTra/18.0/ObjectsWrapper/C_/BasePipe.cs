@@ -216,6 +216,12 @@ namespace SelroLia.Model.Model3D
 		/// <summary>Профильная кривая</summary>
 		public unsafe Path3D Path
 		{
+			get
+			{
+				Path3D result = FromHandle(new IntPtr(PipeOperGet->GetProfileCurve())) as Path3D;
+				GC.KeepAlive(this);
+				return result;
+			}
 			set
 			{
 				if( value != null )
@@ -792,7 +798,7 @@ namespace SelroLia.Model.Model3D
                 }
             }
 
-            private BasePipe m_bPipe;
+            private protected BasePipe m_bPipe;
         }
     } // class BasePipe
 } // namespace SelroLia.Model.Model3D

@@ -59,6 +59,35 @@ public partial class CircleDragger : Dragger
 		return false;
 	}
 
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe override bool UpdatePosition(View3D view, int x, int y)
+	{
+		double angle = m_pos;
+		CTf3DView* pView = (CTf3DView*)view.Handle.ToPointer();
+		BaseAxis? axis = m_axis;
+		if (axis == null || !Module1.GetDraggerCircleAngle(GetAsDragger3D(), pView, x, y, axis.Point.X, axis.Point.Y, axis.Point.Z, axis.Direction.X, axis.Direction.Y, axis.Direction.Z, m_x, m_y, m_z, &angle))
+		{
+			GC.KeepAlive(this);
+			return false;
+		}
+		double value = angle * 180.0 / System.Math.PI;
+		if (m_step > 0.0)
+		{
+			value = range(value, m_step);
+		}
+		if (MinimalValueEnabled && value < MinimalValue)
+		{
+			value = MinimalValue;
+		}
+		if (MaximalValueEnabled && value > MaximalValue)
+		{
+			value = MaximalValue;
+		}
+		m_pos = value * System.Math.PI / 180.0;
+		GC.KeepAlive(this);
+		return true;
+	}
+
 	public override void Release()
 	{
 	}

@@ -112,6 +112,31 @@ public partial class LineDragger : Dragger
 		return false;
 	}
 
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe override bool UpdatePosition(View3D view, int x, int y)
+	{
+		double pos = m_pos;
+		CTf3DView* pView = (CTf3DView*)view.Handle.ToPointer();
+		if (m_direction == null || !Module1.GetDraggerLinePosition(GetAsDragger3D(), pView, x, y, m_x, m_y, m_z, m_direction.X, m_direction.Y, m_direction.Z, &pos))
+		{
+			GC.KeepAlive(this);
+			return false;
+		}
+		m_pos = pos;
+		double ranged_pos = (Step > 0.0) ? range(pos, Step) : pos;
+		if (MinimalValueEnabled && ranged_pos < MinimalValue)
+		{
+			ranged_pos = MinimalValue;
+		}
+		if (MaximalValueEnabled && ranged_pos > MaximalValue)
+		{
+			ranged_pos = MaximalValue;
+		}
+		m_ranged_pos = ranged_pos;
+		GC.KeepAlive(this);
+		return true;
+	}
+
 	public override void Release()
 	{
 	}

@@ -71,6 +71,31 @@ public partial class RadiusDragger : Dragger
 		return result;
 	}
 
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe override bool UpdatePosition(View3D view, int x, int y)
+	{
+		double pos = m_pos;
+		CTf3DView* pView = (CTf3DView*)view.Handle.ToPointer();
+		if (m_direction == null || m_origin == null || !Module1.GetDraggerLinePosition(GetAsDragger3D(), pView, x, y, m_origin.X, m_origin.Y, m_origin.Z, m_direction.X, m_direction.Y, m_direction.Z, &pos))
+		{
+			GC.KeepAlive(this);
+			return false;
+		}
+		m_pos = pos;
+		double ranged_pos = (Step > 0.0) ? range(pos, Step) : pos;
+		if (MinimalValueEnabled && ranged_pos < MinimalValue)
+		{
+			ranged_pos = MinimalValue;
+		}
+		if (MaximalValueEnabled && ranged_pos > MaximalValue)
+		{
+			ranged_pos = MaximalValue;
+		}
+		m_ranged_pos = ranged_pos;
+		GC.KeepAlive(this);
+		return true;
+	}
+
 	public override void Release()
 	{
 	}

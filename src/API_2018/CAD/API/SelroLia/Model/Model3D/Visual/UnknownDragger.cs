@@ -9,6 +9,16 @@ internal partial class UnknownDragger : Dragger
 	{
 	}
 
+	public override bool Activate(View3D view, int x, int y, float tolerance)
+	{
+		return false;
+	}
+
+	public override bool UpdatePosition(View3D view, int x, int y)
+	{
+		return false;
+	}
+
 	public override void Release()
 	{
 	}

@@ -1,0 +1,10 @@
+namespace SelroLia.Model.Model3D
+{
+	public enum TransformationLCSType
+	{
+		Undefined,
+		Global,
+		CenterOfBoundBox,
+		Fragment
+	}
+}

@@ -1,0 +1,10 @@
+using static SelroLia.Model.Model3D.Beam.FixtureSet;
+
+namespace h
+{
+    internal partial class ConnectedOperandsEnumerator
+    {
+        private ConnectedOperands _operands;
+        private int _index;
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SelroLia.Model.Model3D.Geometry
+{
+	public partial class SweepGenerator
+	{
+		public unsafe SweepGenerator(ProxyObject3D @object, Body profile, Body path, Vertex start)
+			: base(@object)
+		{
+			bool l_ = false;
+			try
+			{
+				m_pProfile = profile;
+				m_pPath = path;
+				m_pStart = start;
+				m_pIgnorableVertices = null;
+				m_pTwist = null;
+				m_pScale = null;
+				m_pOptions = (PK_BODY_make_swept_body_o_s*)Module1.@new(256UL);
+				l_ = true;
+			}
+			finally
+			{
+				if (l_ == false)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override unsafe bool Run()
+		{
+			int body = Module1.SweepGenerator_Run(Manager, m_pProfile.BodyHandle, m_pPath.BodyHandle, m_pOptions);
+			return AddRunResult(body);
+		}
+
+		unsafe private void CloseSweepGenerator()
+		{
+			if (m_pOptions != null)
+			{
+				Module1.delete(m_pOptions, 256UL);
+				m_pOptions = null;
+			}
+			GC.KeepAlive(this);
+		}
+
+		private void FinalizeSweepGenerator()
+		{
+			CloseSweepGenerator();
+		}
+
+		public partial class IgnorableVertices
+		{
+			public Vertex this[UInt32 index]
+			{
+				get
+				{
+					return m_pIgnorableVertices[index];
+				}
+			}
+
+			public UInt32 Length
+			{
+				get
+				{
+					return m_pIgnorableVertices == null ? 0u : (UInt32)m_pIgnorableVertices.Length;
+				}
+			}
+
+			public virtual bool MoveNext()
+			{
+				int next = ++m_nElement;
+				return next >= 0 && (UInt32)next < this.Length;
+			}
+		}
+
+		public partial class Law
+		{
+			internal LawTypeSet m_LawType;
+
+			public LawTypeSet LawType
+			{
+				get
+				{
+					return m_LawType;
+				}
+				set
+				{
+					m_LawType = value;
+				}
+			}
+
+			public partial class Discrete
+			{
+				internal double[] m_pValues;
+
+				public UInt32 Length
+				{
+					get
+					{
+						return m_pVertices == null ? 0u : (UInt32)m_pVertices.Length;
+					}
+				}
+
+				public partial class Association
+				{
+					internal Vertex AssociatedVertex
+					{
+						get
+						{
+							return m_pVertex;
+						}
+					}
+
+					internal double AssociatedValue
+					{
+						get
+						{
+							return m_dValue;
+						}
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace SelroLia.Model.Model3D
+{
+	public enum ScenarioPlaybackType : uint
+	{
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using SelroLia;
+using Xunit;
+
+namespace SelroLiaAPI3D.Tests
+{
+	// The host loads the assembly and calls Managed3dApi.Initialize(); then it calls the API through Container.Api3d.
+	public class StartTests
+	{
+		[Fact]
+		public void InitializeRegistersTheApiOnce()
+		{
+			Managed3dApi.Initialize();
+			IManaged3dApi api = Container.Api3d;
+			Assert.IsType<Managed3dApi>(api);
+
+			Managed3dApi.Initialize();
+			Assert.Same(api, Container.Api3d);
+		}
+
+		[Fact]
+		public void CreateBodyOfNoRepresentationIsNull()
+		{
+			Managed3dApi.Initialize();
+			Assert.Null(Container.Api3d.CreateBody(IntPtr.Zero));
+		}
+	}
+}
