@@ -58,17 +58,17 @@ public unsafe struct PipeOper
 		return false;
 	}
 
-	internal FragOper* GetSatelliteFragment(int index, bool forSet)
+	internal FragOper* GetSatelliteFragment(int index)
 	{
 		return null;
 	}
 
-	internal Point2Dto3D* GetSatelliteNode(int index, bool forSet)
+	internal Point2Dto3D* GetSatelliteNode(int index)
 	{
 		return null;
 	}
 
-	internal LCSystem2Dto3D* GetSatelliteLCS(int index, bool forSet)
+	internal LCSystem2Dto3D* GetSatelliteLCS(int index)
 	{
 		return null;
 	}

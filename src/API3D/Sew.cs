@@ -50,7 +50,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				SewingOper* result = (SewingOper*)this.HandleForGet;
+				SewingOper* result = (SewingOper*)this.HandleForSet;
 				GC.KeepAlive(this);
 				return result;
 			}

@@ -20,7 +20,7 @@ namespace SelroLia.Model.Model3D.Cam
 
 		#region Methods
 
-		protected unsafe SelroLia.Cam.Stage* getNative(bool forSet = false)
+		private protected unsafe SelroLia.Cam.Stage* getNative(bool forSet = false)
 		{
 			if (_stage == null)
 				throw new ObjectDisposedException("Stage");

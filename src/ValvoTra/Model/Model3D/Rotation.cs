@@ -176,7 +176,7 @@ namespace SelroLia.Model.Model3D
         {
             get
             {
-                var value = (RotateOper*)HandleForGet.ToPointer();
+                var value = (RotateOper*)HandleForSet.ToPointer();
                 GC.KeepAlive(this);
                 return value;
             }

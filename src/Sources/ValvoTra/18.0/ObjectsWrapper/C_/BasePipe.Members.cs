@@ -34,21 +34,21 @@ namespace SelroLia.Model.Model3D
 
 		internal unsafe FragOper* GetSatelliteFragment(int index, [MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
-			FragOper* result = forSet ? PipeOperSet->GetSatelliteFragment(index, true) : PipeOperGet->GetSatelliteFragment(index, false);
+			FragOper* result = (forSet ? PipeOperSet : PipeOperGet)->GetSatelliteFragment(index);
 			GC.KeepAlive(this);
 			return result;
 		}
 
 		internal unsafe Point2Dto3D* GetSatelliteNode(int index, [MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
-			Point2Dto3D* result = forSet ? PipeOperSet->GetSatelliteNode(index, true) : PipeOperGet->GetSatelliteNode(index, false);
+			Point2Dto3D* result = (forSet ? PipeOperSet : PipeOperGet)->GetSatelliteNode(index);
 			GC.KeepAlive(this);
 			return result;
 		}
 
 		internal unsafe LCSystem2Dto3D* GetSatelliteLCS(int index, [MarshalAs(UnmanagedType.U1)] bool forSet)
 		{
-			LCSystem2Dto3D* result = forSet ? PipeOperSet->GetSatelliteLCS(index, true) : PipeOperGet->GetSatelliteLCS(index, false);
+			LCSystem2Dto3D* result = (forSet ? PipeOperSet : PipeOperGet)->GetSatelliteLCS(index);
 			GC.KeepAlive(this);
 			return result;
 		}
