@@ -71,6 +71,14 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators {
 
         internal unsafe mnp3d.WireSetManipHandler* _handler = null;
 
+        public unsafe WireSetManipulator() : this(Module1.CreateWireSetManipHandler()) {
+        }
+
+        private unsafe WireSetManipulator(mnp3d.WireSetManipHandler* handler) : base(Module1.GetWireSetManipHandlerManip(handler)) {
+            _handler = handler;
+            Module1.SetWireSetManipHandlerOwner(handler, this);
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
             if (A_0) {
