@@ -123,7 +123,7 @@ namespace SelroLia.Model.Model3D
 		private static void DeleteMaterialLibrary(TFLibraryMaterialFile* library) { }
 		private static void* LibMaterialGetName(TFLibraryMaterialBase* library) { return null; }
 		private static int LibMaterialGetCount(TFLibraryMaterialBase* library) { return 0; }
-		private static Material3DBase* LibMaterialGetMaterial(TFLibraryMaterialBase* library, int index) { return null; }
+		private static Material3DBase* LibMaterialGetMaterial(TFLibraryMaterialBase* library, int index) { return (Material3DBase*)MaterialNatives.Block(sizeof(Material3DBase)); }
 		private static void LibMaterialRemove(TFLibraryMaterialBase* library, int index) { }
 	}
 

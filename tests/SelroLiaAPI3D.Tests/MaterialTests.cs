@@ -1,3 +1,5 @@
+using System;
+using SelroLia.Model;
 using SelroLia.Model.Model3D;
 using Xunit;
 
@@ -5,14 +7,24 @@ namespace SelroLiaAPI3D.Tests
 {
 	public class MaterialTests
 	{
+		// A material parameter made from a name is that name; one made from a variable has no name until one is given.
 		[Fact]
-		public void MaterialParameterFromANameKeepsTheNameAndHasNoParameters()
+		public void MaterialParameterIsNamedByItsNameElseByNothing()
 		{
-			MaterialParameter parameter = "Steel";
-			Assert.Equal("Steel", parameter.Name);
-			Assert.Null(parameter.Material);
-			Assert.Null(parameter.Variable);
-			Assert.Null(parameter.Parameters);
+			MaterialParameter byName = "Steel";
+			Assert.Equal("Steel", byName.Name);
+			Assert.Null(byName.Variable);
+			Assert.Null(byName.Parameters);
+
+			var variable = new Variable(new IntPtr(1), false);
+			MaterialParameter byVariable = variable;
+			Assert.Same(variable, byVariable.Variable);
+			Assert.Null(byVariable.Material);
+			Assert.Null(byVariable.Name);
+			Assert.Null(byVariable.Parameters);
+
+			byVariable.Name = "Aluminium";
+			Assert.Equal("Aluminium", byVariable.Name);
 		}
 	}
 }

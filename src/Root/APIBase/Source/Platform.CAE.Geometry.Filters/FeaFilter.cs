@@ -25,6 +25,14 @@ namespace SelroLia.Model.Model3D
         private bool m_OnlyClipPlane;
         private SelroLia.Model.Model3D.Geometry.BasePlane _plane;
 
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public FeaClipPlaneFilter(SelroLia.Model.Model3D.Geometry.BasePlane plane)
+        {
+            _plane = plane;
+        }
+
         internal override unsafe SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *createFilter(SelroLia.Model.Model3D.Interop.tfcae.filter_ptr *p0, SelroLia.Model.Model3D.Interop.tfcae.FEA_Task *A_0)
         {
             return Module1.CreateClipPlaneFilter(p0, A_0, m_OnlyClipPlane, _plane);
