@@ -84,6 +84,7 @@ namespace SelroLia
 		internal static void DestroyRecord(OpaqueRecordPe* record) { }
 		internal static void DeleteBody(int body) { }
 		internal static void* BodyRepresentationGetOwner(CTFBodyRepresentation* representation) { return null; }
+		internal static mnp3d.IChainEditorHost* CreateChainEditorHost(SelroLia.Command.Object3dTransformationForm form, SelScnObj* obj) { return null; }
 		internal static void SetEditedObject(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
 		internal static void TFLog(TFLogSeverity severity, string message) { }
 		internal static void ApplyChainTransformation(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }

@@ -7,6 +7,13 @@ namespace SelroLia.Command
     {
         private Object3D _object;
 
+        public Object3dTransformationForm(Object3D object3d)
+        {
+            _object = object3d;
+            _editorHost = NativeMethods.CreateChainEditorHost(this, GetModelObject(true));
+            GC.KeepAlive(this);
+        }
+
         internal void ApplyTransformation(Object3D object3d)
         {
             NativeMethods.ApplyChainTransformation((mnp3d.TFModalDialogChainEditorHost*)_editorHost, (SelScnObj*)object3d.HandleForSet.ToPointer());

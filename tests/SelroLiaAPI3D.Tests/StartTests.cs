@@ -24,5 +24,19 @@ namespace SelroLiaAPI3D.Tests
 			Managed3dApi.Initialize();
 			Assert.Null(Container.Api3d.CreateBody(IntPtr.Zero));
 		}
+
+		[Fact]
+		public void AddMeasureOfNoDataIsRefused()
+		{
+			Managed3dApi.Initialize();
+			Assert.False(Container.Api3d.AddMeasure(UIntPtr.Zero, null));
+		}
+
+		[Fact]
+		public void Create3DManagedFuncImplGivesTheHostAnImplementation()
+		{
+			Managed3dApi.Initialize();
+			Assert.IsAssignableFrom<SelroLia.Configuration.I3DManagedFuncImpl>(Container.Api3d.Create3DManagedFuncImpl());
+		}
 	}
 }
