@@ -2,6 +2,9 @@ using System;
 using SelroLia;
 using Xunit;
 
+// The host runs the API on one thread; so do the tests (the stand-in's registries are not thread-safe).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SelroLiaAPI3D.Tests
 {
 	// The host loads the assembly and calls Managed3dApi.Initialize(); then it calls the API through Container.Api3d.
