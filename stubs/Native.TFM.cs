@@ -28,9 +28,6 @@ namespace TFMParam
 	{
 		X,
 		Y,
-		Z,
-		Coordinates_X,
-		Coordinates_Y,
-		Coordinates_Z
+		Z
 	}
 }
