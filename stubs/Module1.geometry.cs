@@ -120,11 +120,6 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static int AskCurveParam(int curve, double* range, bool* periodic)
-	{
-		return 0;
-	}
-
 	internal static int PK_SWEPT_ask(int surface, PK_SWEPT_sf_s* data)
 	{
 		return 0;
