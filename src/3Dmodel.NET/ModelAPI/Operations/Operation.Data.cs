@@ -87,39 +87,33 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         /// Материал тела операции
         /// </summary>
-        public unsafe MaterialParameter Material
+        public MaterialParameter Material
         {
-            get
-            {
-                Material material = ModelObject.FromHandle((IntPtr)Module1.OperationGetMaterial(OperationGet, false)) as Material;
-                GC.KeepAlive(this);
-                return material != null ? new MaterialParameter(material) : null;
-            }
-            set
-            {
-                Material material = value != null ? value.Material : null;
-                Module1.OperationSetMaterial(OperationSet, false, material != null ? (void*)material.HandleForGet : null);
-                GC.KeepAlive(this);
-            }
+            get { return GetMaterial(false); }
+            set { SetMaterial(false, value); }
         }
 
         /// <summary>
         /// Материал покрытия тела операции
         /// </summary>
-        public unsafe MaterialParameter CoatingMaterial
+        public MaterialParameter CoatingMaterial
         {
-            get
-            {
-                Material material = ModelObject.FromHandle((IntPtr)Module1.OperationGetMaterial(OperationGet, true)) as Material;
-                GC.KeepAlive(this);
-                return material != null ? new MaterialParameter(material) : null;
-            }
-            set
-            {
-                Material material = value != null ? value.Material : null;
-                Module1.OperationSetMaterial(OperationSet, true, material != null ? (void*)material.HandleForGet : null);
-                GC.KeepAlive(this);
-            }
+            get { return GetMaterial(true); }
+            set { SetMaterial(true, value); }
+        }
+
+        private unsafe MaterialParameter GetMaterial(bool coating)
+        {
+            Material material = ModelObject.FromHandle((IntPtr)Module1.OperationGetMaterial(OperationGet, coating)) as Material;
+            GC.KeepAlive(this);
+            return material != null ? new MaterialParameter(material) : null;
+        }
+
+        private unsafe void SetMaterial(bool coating, MaterialParameter value)
+        {
+            Material material = value != null ? value.Material : null;
+            Module1.OperationSetMaterial(OperationSet, coating, material != null ? (void*)material.HandleForGet : null);
+            GC.KeepAlive(this);
         }
 
         /// <summary>
