@@ -236,6 +236,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
 
         private EventHandler<AngularSizeManipulator.AngleCommitedEventArgs> m_AngleCommited;
 
+        public unsafe AngularSizeManipulator() : base(global::Module1.CreateAngularSizeManip())
+        {
+            this.SetOwner();
+        }
+
         private void Cleanup()
         {
         }

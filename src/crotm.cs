@@ -20,6 +20,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
                 handler(value0, value1);
         }
 
+        public unsafe RotationManipulator() : base(Module1.CreateRotationManip())
+        {
+            SetOwner();
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
         {

@@ -84,6 +84,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
         }
 
 
+        public unsafe WireManipulator() : base(Module1.CreateWireManip())
+        {
+            SetOwner();
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
         {

@@ -4,6 +4,61 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
+	internal static mnp3d.ManipAction* CreateManipAction()
+	{
+		return (mnp3d.ManipAction*)@new(104);
+	}
+
+	internal static mnp3d.IApiManip* CreateCoordManip(mnp3d.ManipAction* p0)
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateObjectTransformManip(mnp3d.ManipAction* p0)
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreatePointOnPathManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreatePointRotationManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateWireManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateLinearSizeManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateAngularSizeManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateTranslationManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static mnp3d.IApiManip* CreateRotationManip()
+	{
+		return (mnp3d.IApiManip*)@new(8);
+	}
+
+	internal static rf* GetApiManipOwner(mnp3d.IApiManip* p0)
+	{
+		return (rf*)p0;
+	}
+
 	internal static void DestroyApiManip(mnp3d.IApiManip* p0)
 	{
 	}

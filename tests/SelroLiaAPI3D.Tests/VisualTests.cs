@@ -194,5 +194,18 @@ namespace SelroLiaAPI3D.Tests
 			copy.Lights.AddDirectionalLight(new View3D.DirectionalLight());
 			Assert.True(copy != parameters);
 		}
+
+		[Fact]
+		public unsafe void ManipulatorHasItsNativeManipulatorAndDisposesOnce()
+		{
+			SelroLia.Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			var native = typeof(Manipulator).GetField("m_pManip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			var manipulator = new CoordSystemManipulator();
+			Assert.True(System.Reflection.Pointer.Unbox(native.GetValue(manipulator)) != null);
+			manipulator.Dispose();
+			manipulator.Dispose();
+			Assert.True(System.Reflection.Pointer.Unbox(native.GetValue(manipulator)) == null);
+		}
 	}
 }

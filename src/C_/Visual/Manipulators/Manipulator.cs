@@ -70,12 +70,18 @@ public partial class Manipulator : IDisposable
 		return (mnp3d.WireManip*)this.GetManip();
 	}
 
+	private protected unsafe void SetOwner()
+	{
+		*(long*)global::Module1.GetApiManipOwner(this.m_pManip) = (long)((IntPtr)GCHandle.Alloc(this)).ToPointer();
+	}
+
 	private unsafe void ReleaseNative()
 	{
 		mnp3d.IApiManip* pManip = this.m_pManip;
 		if (pManip != null)
 		{
 			this.m_pManip = null;
+			global::Module1.FreeGcHandle(global::Module1.GetApiManipOwner(pManip));
 			global::Module1.DestroyApiManip(pManip);
 		}
 	}

@@ -12,6 +12,16 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
  
         #endregion
  
+        public unsafe ObjectTransformManipulator() : this(global::Module1.CreateManipAction())
+        {
+        }
+ 
+        private unsafe ObjectTransformManipulator(mnp3d.ManipAction* action) : base(global::Module1.CreateObjectTransformManip(action))
+        {
+            m_action = action;
+            SetOwner();
+        }
+ 
         private void ReleaseData()
         {
             ReleaseDataInternal();

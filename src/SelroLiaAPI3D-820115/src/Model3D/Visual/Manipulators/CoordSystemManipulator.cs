@@ -10,6 +10,16 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
     {
         internal unsafe mnp3d.ManipAction* _action;
 
+        public unsafe CoordSystemManipulator() : this(Module1.CreateManipAction())
+        {
+        }
+
+        private unsafe CoordSystemManipulator(mnp3d.ManipAction* action) : base(Module1.CreateCoordManip(action))
+        {
+            _action = action;
+            SetOwner();
+        }
+
         /// <summary>
         /// Enables or disables the linear step of the manipulator and sets its value.
         /// </summary>

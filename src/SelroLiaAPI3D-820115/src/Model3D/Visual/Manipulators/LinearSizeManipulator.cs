@@ -31,6 +31,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
             }
         }
 
+        public unsafe LinearSizeManipulator() : base(Module1.CreateLinearSizeManip())
+        {
+            SetOwner();
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {

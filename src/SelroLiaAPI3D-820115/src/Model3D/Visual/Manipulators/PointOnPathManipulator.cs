@@ -166,6 +166,11 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators
             }
         }
 
+        public unsafe PointOnPathManipulator() : base(Module1.CreatePointOnPathManip())
+        {
+            SetOwner();
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {
