@@ -225,6 +225,12 @@ namespace SelroLia.Model
 
 	public class ObjectIdChain
 	{
+		private readonly List<ObjectId> _ids;
+
+		internal ObjectIdChain(List<ObjectId> ids)
+		{
+			_ids = ids;
+		}
 	}
 
 	public class FragmentIdChain : IEnumerable<ObjectId>

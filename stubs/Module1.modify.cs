@@ -366,7 +366,7 @@ internal unsafe partial class Module1
 
 	internal static BlendAttrib* sua(BlendOper* oper)
 	{
-		return null;
+		return (BlendAttrib*)@new((ulong)sizeof(BlendAttrib));
 	}
 
 	internal static bool sto(BlendOper* oper)
@@ -387,17 +387,17 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetRadius(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetRadiusParameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetSetbackStart(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetSetbackStartParameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetSetbackEnd(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetSetbackEndParameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
@@ -407,42 +407,42 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetPosition(BlendAttrib* attrib, int index)
+	internal static tfaux.RealParameter* BlendAttrib_GetPositionParameter(BlendAttrib* attrib, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetRadius1(BlendAttrib* attrib, int index)
+	internal static tfaux.RealParameter* BlendAttrib_GetRadius1Parameter(BlendAttrib* attrib, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetRadius2(BlendAttrib* attrib, int index)
+	internal static tfaux.RealParameter* BlendAttrib_GetRadius2Parameter(BlendAttrib* attrib, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetRho(BlendAttrib* attrib, int index)
+	internal static tfaux.RealParameter* BlendAttrib_GetRhoParameter(BlendAttrib* attrib, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetOffset1(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetOffset1Parameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetOffset2(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetOffset2Parameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetWidth(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetWidthParameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter BlendAttrib_GetAngle(BlendAttrib* attrib)
+	internal static tfaux.RealParameter* BlendAttrib_GetAngleParameter(BlendAttrib* attrib)
 	{
 		return null;
 	}
@@ -462,17 +462,17 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Parameter Arr3D_Base_GetExclusionRow(Arr3D_Base* oper, int index)
+	internal static tfaux.RealParameter* Arr3D_Base_GetExclusionRowParameter(Arr3D_Base* oper, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter Arr3D_Base_GetExclusionColumn(Arr3D_Base* oper, int index)
+	internal static tfaux.RealParameter* Arr3D_Base_GetExclusionColumnParameter(Arr3D_Base* oper, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter Arr3D_Base_GetExclusionThird(Arr3D_Base* oper, int index)
+	internal static tfaux.RealParameter* Arr3D_Base_GetExclusionThirdParameter(Arr3D_Base* oper, int index)
 	{
 		return null;
 	}
@@ -538,11 +538,11 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void SweepOper_AssignIndependentVariableInTwistLaw(SweepOper* oper, int index, SelroLia.Model.Parameter x)
+	internal static void SweepOper_SetTwistLawIndependent(SweepOper* oper, int index, double value, int varIndex)
 	{
 	}
 
-	internal static void SweepOper_AssignDependentVariableInTwistLaw(SweepOper* oper, int index, SelroLia.Model.Parameter y)
+	internal static void SweepOper_SetTwistLawDependent(SweepOper* oper, int index, double value, int varIndex)
 	{
 	}
 
@@ -555,12 +555,12 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Parameter SweepOper_GetIndependentVariableFromTwistLaw(SweepOper* oper, int index)
+	internal static tfaux.RealParameter* SweepOper_GetTwistLawIndependent(SweepOper* oper, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter SweepOper_GetDependentVariableFromTwistLaw(SweepOper* oper, int index)
+	internal static tfaux.RealParameter* SweepOper_GetTwistLawDependent(SweepOper* oper, int index)
 	{
 		return null;
 	}
@@ -569,11 +569,11 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void SweepOper_AssignIndependentVariableInScaleLaw(SweepOper* oper, int index, SelroLia.Model.Parameter x)
+	internal static void SweepOper_SetScaleLawIndependent(SweepOper* oper, int index, double value, int varIndex)
 	{
 	}
 
-	internal static void SweepOper_AssignDependentVariableInScaleLaw(SweepOper* oper, int index, SelroLia.Model.Parameter y)
+	internal static void SweepOper_SetScaleLawDependent(SweepOper* oper, int index, double value, int varIndex)
 	{
 	}
 
@@ -586,12 +586,12 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Parameter SweepOper_GetIndependentVariableFromScaleLaw(SweepOper* oper, int index)
+	internal static tfaux.RealParameter* SweepOper_GetScaleLawIndependent(SweepOper* oper, int index)
 	{
 		return null;
 	}
 
-	internal static SelroLia.Model.Parameter SweepOper_GetDependentVariableFromScaleLaw(SweepOper* oper, int index)
+	internal static tfaux.RealParameter* SweepOper_GetScaleLawDependent(SweepOper* oper, int index)
 	{
 		return null;
 	}

@@ -6,7 +6,7 @@ using SelroLia.Model.Model3D.ConductorModel;
 
 namespace SelroLia
 {
-	internal static unsafe class NativeMethods
+	internal static unsafe partial class NativeMethods
 	{
 		internal struct FillHole
 		{
@@ -14,6 +14,9 @@ namespace SelroLia
 
 		internal struct Keyseat
 		{
+			internal tfaux.RealParameter* GetRealParameter(int index, Property.RealParameterType type) { return null; }
+			internal void SetRealParameter(int index, Property.RealParameterType type, double value, int varIndex, void* units, bool regenerate) { }
+
 			internal struct Property
 			{
 				internal enum RealParameterType
@@ -65,9 +68,6 @@ namespace SelroLia
 		internal static bool GetFillHoleAttach(FillHole* operation) { return false; }
 		internal static void SetFillHoleAttach(FillHole* operation, bool attach, bool regenerate) { }
 
-		internal static Parameter GetKeyseatRealParameter(Keyseat* keyseat, int index, Keyseat.Property.RealParameterType type) { return null; }
-		internal static void SetKeyseatRealParameter(Keyseat* keyseat, int index, Keyseat.Property.RealParameterType type, Parameter value, void* units, bool regenerate) { }
-
 		internal static TFPath3dPipe.TFPointGeomFixChain* GetPointGeomFixChain(TFPath3dPipe.TFGeomFixChainManager* manager, int index) { return null; }
 		internal static void SetSurface(TFPath3dPipe.TFPointGeomFixChain* chain, SelScnObj* owner, EGeometricMethod method, EGeometricType type) { }
 		internal static void SetPosition(TFPath3dPipe.TFPointGeomFixChain* chain, SelScnObj* owner, EGeometricMethod method, EGeometricType type) { }
@@ -89,11 +89,12 @@ namespace SelroLia
 		internal static void TFLog(TFLogSeverity severity, string message) { }
 		internal static void ApplyChainTransformation(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
 		internal static void DestroyChainEditView(mnp3d.IChainEditView* view) { }
-		internal static ObjectIdChain GetObjectIdChain(CTFObject* obj) { return null; }
+		internal static int GetObjectIdChainCount(CTFObject* obj) { return 0; }
+		internal static TFObjectID* GetObjectIdChainElement(CTFObject* obj, int index) { return (TFObjectID*)Module1.@new((ulong)sizeof(TFObjectID)); }
 		internal static int GetSelectionCount(CSelectionContainer* container) { return 0; }
 		internal static CTFObject* GetSelectedObject(CSelectionContainer* container, int index) { return null; }
 		internal static void SelectConductorSetItem(SelectionContainer container, ConductorSetBase owner, int index) { }
-		internal static void SelectSubFragment(CSelectionContainer* container, CTFObject* fragment, System.Collections.Generic.List<ObjectId> chain) { }
+		internal static void SelectSubFragmentPath(CSelectionContainer* container, CTFObject* fragment, TFObjectID* path, int count) { }
 		internal static void View3DZoom(CTf3DView* view, double ratio) { }
 		internal static void View3DExecuteCommand(CTf3DView* view, uint command) { }
 		internal static void View3DSetActiveWorkplane(CTf3DView* view, global::Workplane* workplane, bool first, bool second, long extra) { }

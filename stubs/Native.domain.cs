@@ -63,8 +63,17 @@ internal struct SheetPartOper
 {
 }
 
-internal struct SplinedDetail
+internal unsafe struct SplinedDetail
 {
+	internal tfaux.RealParameter* GetRealParameter(Property.RealParameterType type)
+	{
+		return null;
+	}
+
+	internal void SetRealParameter(Property.RealParameterType type, double value, int varIndex, tftypes.Unit* unit, bool update)
+	{
+	}
+
 	internal struct Property
 	{
 		internal enum RealParameterType
@@ -72,18 +81,6 @@ internal struct SplinedDetail
 			PROP_OFFSET,
 			PROP_ANGLE
 		}
-	}
-}
-
-internal static unsafe class SplinedDetailProperties
-{
-	internal static SelroLia.Model.Parameter DocBuFCT_GetParameterProperty(SplinedDetail* detail, SplinedDetail.Property.RealParameterType type)
-	{
-		return null;
-	}
-
-	internal static void DocBuFCT_SetParameterProperty(SplinedDetail* detail, SplinedDetail.Property.RealParameterType type, SelroLia.Model.Parameter value, tftypes.Unit* unit, bool update)
-	{
 	}
 }
 

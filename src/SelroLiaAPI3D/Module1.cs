@@ -470,6 +470,10 @@ internal partial class Module1 {
         return SelroLia.Model.Model3D.AuxGetParam.aux_Get_Parameter(objectHandle, value, kind);
     }
 
+    internal static unsafe SelroLia.Model.Parameter GetRealParameter(System.IntPtr objectHandle, tfaux.RealParameter* param) {
+        return SelroLia.Model.Model3D.AuxGetParam.aux_Get_Parameter(objectHandle, lho(param, null), (short)lhn(param));
+    }
+
     internal static unsafe void ReleaseTmObject(NativeLayouts.tm* self) {
         lfr((ATL.cn*)self);
     }

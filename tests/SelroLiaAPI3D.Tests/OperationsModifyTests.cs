@@ -1,5 +1,7 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using SelroLia;
 using SelroLia.Model;
 using SelroLia.Model.Model3D;
 using Xunit;
@@ -84,6 +86,21 @@ namespace SelroLiaAPI3D.Tests
 			var withRho = new FaceBlending.PositionData(position, radius, radius, rho);
 			Assert.Same(rho, withRho.Rho);
 			Assert.Equal(0.0, withRho.Depth.Value);
+		}
+
+		[Fact]
+		public void EdgeBlendCommonAttributeHasItsRadius()
+		{
+			Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			// The host makes the edge blend's wrapper (its internal constructor) and the plug-in finds it by its handle.
+			IntPtr handle = NewNativeObject();
+			Activator.CreateInstance(typeof(EdgeBlending), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { handle, true }, null);
+			var blend = (EdgeBlending)ModelObject.FromHandle(handle);
+			blend.Document = document;
+
+			var attrib = (EdgeBlending.ConstantBlendAttribute)blend.CommonAttrib;
+			Assert.NotNull(attrib.Radius);
 		}
 	}
 }
