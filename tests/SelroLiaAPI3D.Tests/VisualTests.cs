@@ -199,7 +199,6 @@ namespace SelroLiaAPI3D.Tests
 		public unsafe void ManipulatorHasItsNativeManipulatorAndDisposesOnce()
 		{
 			SelroLia.Managed3dApi.Initialize();
-			var document = new Document(IntPtr.Zero);
 			var native = typeof(Manipulator).GetField("m_pManip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 			var manipulator = new CoordSystemManipulator();
 			Assert.True(System.Reflection.Pointer.Unbox(native.GetValue(manipulator)) != null);
