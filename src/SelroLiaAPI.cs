@@ -275,8 +275,8 @@ public unsafe Parameter SpotAngle
     get
     {
 double dValue = 0;
-short nIndexOfParam = Module1.CLightSource_iGetIndOfDropOffRateN(CLightSourceGet);
-dValue = Module1.CLightSource_fGetDropOffRateN(CLightSourceGet);
+short nIndexOfParam = Module1.CLightSource_iGetIndOfSpotAngleN(CLightSourceGet);
+dValue = Module1.CLightSource_fGetSpotAngleN(CLightSourceGet);
 Parameter p = AuxGetParam.aux_Get_Parameter((IntPtr)(Module1.ObjTFGetIFExpressionEx((CTFObject*)CLightSourceGet)), dValue, nIndexOfParam);
 
 GC.KeepAlive(this);
@@ -284,7 +284,7 @@ return p;
     }
     set
     {
-Module1.CLightSource_SetDropOffRate(CLightSourceSet, value.Value, AuxGetParam.aux_Get_Index_Of_Parameter(value));
+Module1.CLightSource_SetSpotAngle(CLightSourceSet, value.Value, AuxGetParam.aux_Get_Index_Of_Parameter(value));
 
 GC.KeepAlive(this);
     }

@@ -486,6 +486,20 @@ internal unsafe partial class Module1
 	{
 	}
 
+	internal static short CLightSource_iGetIndOfSpotAngleN(CLightSource* light)
+	{
+		return 0;
+	}
+
+	internal static double CLightSource_fGetSpotAngleN(CLightSource* light)
+	{
+		return 0;
+	}
+
+	internal static void CLightSource_SetSpotAngle(CLightSource* light, double value, short index)
+	{
+	}
+
 	internal static void* ObjTFGetIFExpressionEx(CTFObject* obj)
 	{
 		return null;
@@ -635,6 +649,10 @@ internal unsafe partial class Module1
 	}
 
 	internal static void OperationSetMaterial(Operation3DBase* operation, bool coating, void* material)
+	{
+	}
+
+	internal static void OperationSetMaterialName(Operation3DBase* operation, bool coating, string name, short varIndex)
 	{
 	}
 

@@ -416,4 +416,16 @@ internal unsafe partial class Module1
 	{
 		return 0;
 	}
+
+	internal static void SweepGenerator_SetStart(PK_BODY_make_swept_body_o_s* options, int vertex)
+	{
+	}
+
+	internal static void SweepGenerator_SetIgnorable(PK_BODY_make_swept_body_o_s* options, int* vertices, int count)
+	{
+	}
+
+	internal static void SweepGenerator_SetLaw(PK_BODY_make_swept_body_o_s* options, bool twist, int lawType, int* vertices, double* values, int count)
+	{
+	}
 }

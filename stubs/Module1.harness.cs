@@ -28,6 +28,7 @@ internal unsafe partial class Module1
 	internal static void* GetSocketPinsForEdit(tfecad.SocketInfo* socket) { return null; }
 	internal static void* GetSocketConnectionsForEdit(tfecad.SocketInfo* socket) { return null; }
 	internal static ulong GetPinListCount(void* pins) { return 0; }
+	internal static tfecad.PinInfo* GetPinListItem(void* pins, int index) { return null; }
 	internal static void ClearPinList(void* pins) { }
 	internal static void ClearConnectionList(void* connections) { }
 

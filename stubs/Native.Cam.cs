@@ -49,6 +49,23 @@ namespace SelroLia.Cam
 
 	internal struct Stage
 	{
+		internal StageType get_Type()
+		{
+			return default(StageType);
+		}
+	}
+
+	internal enum StageType
+	{
+		Move = 1,
+		MoveFrom3D,
+		Helix,
+		Mode,
+		SpindleSpeed,
+		Section,
+		SectionBegin,
+		SectionEnd,
+		ToolAxis
 	}
 
 	internal struct MoveFrom3DStage

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace SelroLia.Model.Model3D.Geometry
@@ -32,8 +33,34 @@ namespace SelroLia.Model.Model3D.Geometry
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override unsafe bool Run()
 		{
+			Module1.SweepGenerator_SetStart(m_pOptions, m_pStart != null ? m_pStart.GetNativeTopol() : 0);
+			int[] ignorable = Handles(m_pIgnorableVertices != null ? m_pIgnorableVertices.m_pIgnorableVertices : null);
+			fixed (int* pIgnorable = ignorable)
+			{
+				Module1.SweepGenerator_SetIgnorable(m_pOptions, pIgnorable, ignorable.Length);
+			}
+			SetLaw(m_pTwist);
+			SetLaw(m_pScale);
 			int body = Module1.SweepGenerator_Run(Manager, m_pProfile.BodyHandle, m_pPath.BodyHandle, m_pOptions);
 			return AddRunResult(body);
+		}
+
+		private static int[] Handles(Vertex[] vertices)
+		{
+			return vertices == null ? new int[0] : vertices.Select(vertex => vertex != null ? vertex.GetNativeTopol() : 0).ToArray();
+		}
+
+		private unsafe void SetLaw(Law law)
+		{
+			if (law == null)
+				return;
+			Law.Discrete set = law.LawSet;
+			int[] vertices = Handles(set != null ? set.m_pVertices : null);
+			fixed (int* pVertices = vertices)
+			fixed (double* pValues = set != null ? set.m_pValues : null)
+			{
+				Module1.SweepGenerator_SetLaw(m_pOptions, law.m_bTwist, (int)law.LawType, pVertices, pValues, vertices.Length);
+			}
 		}
 
 		unsafe private void CloseSweepGenerator()
@@ -57,7 +84,15 @@ namespace SelroLia.Model.Model3D.Geometry
 			{
 				get
 				{
-					return m_pIgnorableVertices[index];
+					return index < Length ? m_pIgnorableVertices[index] : null;
+				}
+				set
+				{
+					if (m_pIgnorableVertices == null || index >= m_pIgnorableVertices.Length)
+					{
+						Array.Resize(ref m_pIgnorableVertices, (int)index + 1);
+					}
+					m_pIgnorableVertices[index] = value;
 				}
 			}
 

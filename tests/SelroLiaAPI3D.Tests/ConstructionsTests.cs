@@ -126,5 +126,20 @@ namespace SelroLiaAPI3D.Tests
 			profile.SectionIsolinePoint = null;
 			Assert.Null(profile.SectionIsolinePoint);
 		}
+
+		[Fact]
+		public void IntersectionNodeSecondPlaneKeepsOffTheSecondSheet()
+		{
+			SelroLia.Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			var node = new IntersectionNode3D(document);
+			ModelSheet sheet = new BoundedExtrusion(document).Geometry.Sheet;
+
+			node.SecondSheet = sheet;
+			node.SecondPlane = null;
+
+			Assert.Same(sheet, node.SecondSheet);
+			Assert.Null(node.SecondPlane);
+		}
 	}
 }

@@ -87,5 +87,18 @@ namespace SelroLiaAPI3D.Tests
 			Assert.Throws<IndexOutOfRangeException>(() => transformations.GetBaseTransfGroupAt(-1));
 			Assert.Equal(TransformationLCSType.Undefined, transformations.SourceCSType);
 		}
+
+		[Fact]
+		public void SweepWithNoIgnorableVerticesReadsNoneAndRuns()
+		{
+			SelroLia.Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			var sweep = new SweepGenerator(new PluginObject(new CoordinateNode3D(document).Handle), new Body(7, false), new Body(8, false), null);
+			sweep.Twist.LawType = SweepGenerator.Law.LawTypeSet.Discrete;
+			sweep.Twist.LawSet[1] = new SweepGenerator.Law.Discrete.Association(null, 0.5);
+
+			Assert.Null(sweep.Ignorable[0]);
+			Assert.False(sweep.Run());
+		}
 	}
 }

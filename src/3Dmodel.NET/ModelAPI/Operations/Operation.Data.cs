@@ -112,7 +112,10 @@ namespace SelroLia.Model.Model3D
         private unsafe void SetMaterial(bool coating, MaterialParameter value)
         {
             Material material = value != null ? value.Material : null;
-            Module1.OperationSetMaterial(OperationSet, coating, material != null ? (void*)material.HandleForGet : null);
+            if (material == null && value != null)
+                Module1.OperationSetMaterialName(OperationSet, coating, value.Name, value.VarIndex);
+            else
+                Module1.OperationSetMaterial(OperationSet, coating, material != null ? (void*)material.HandleForGet : null);
             GC.KeepAlive(this);
         }
 

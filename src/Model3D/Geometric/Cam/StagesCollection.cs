@@ -56,7 +56,21 @@ namespace SelroLia.Model.Model3D.Cam
 			{
 				get
 				{
-					var r = new Stage(_owner, _stages->get_Current());
+					SelroLia.Cam.Stage* stage = _stages->get_Current();
+					Stage r;
+					switch (stage->get_Type())
+					{
+						case StageType.Move: r = new MoveStage(_owner, stage); break;
+						case StageType.MoveFrom3D: r = new MoveFrom3DStage(_owner, stage); break;
+						case StageType.Helix: r = new HelixStage(_owner, stage); break;
+						case StageType.Mode: r = new ModeStage(_owner, stage); break;
+						case StageType.SpindleSpeed: r = new SpindleSpeedStage(_owner, stage); break;
+						case StageType.Section: r = new SectionStage(_owner, stage); break;
+						case StageType.SectionBegin: r = new SectionBeginStage(_owner, stage); break;
+						case StageType.SectionEnd: r = new SectionEndStage(_owner, stage); break;
+						case StageType.ToolAxis: r = new ToolAxisStage(_owner, stage); break;
+						default: r = new Stage(_owner, stage); break;
+					}
 					GC.KeepAlive(this);
 					return r;
 				}

@@ -139,7 +139,7 @@ namespace SelroLia.Model.Model3D
 
 			set
 			{
-				SetParentGeometry(new IntPtr((int)(ParentType.ParametricGeometry_Sheet_Second)), (value == null) ? null : value.Geometry.Surface, new IntPtr((int)ReferenceType.Default));
+				SetParent(new IntPtr((int)(ParentType.ParentPlane_Second)), value);
 				GC.KeepAlive(this);
 			}
 		}

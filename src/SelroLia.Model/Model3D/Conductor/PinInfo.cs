@@ -124,11 +124,15 @@ namespace SelroLia.Model.Model3D.ConductorModel
 
         internal unsafe tfecad.PinInfo* Get()
         {
+            if (this.IsFromSocket())
+                return global::Module1.GetPinListItem(global::Module1.GetSocketPins(this.Socket.Get()), this._indexInSocket);
             return global::Module1.GetHarnessPinInfo(this._owner.HarnessGet, this._index);
         }
 
         internal unsafe tfecad.PinInfo* Set()
         {
+            if (this.IsFromSocket())
+                return global::Module1.GetPinListItem(global::Module1.GetSocketPinsForEdit(this.Socket.Set()), this._indexInSocket);
             this._owner.CheckEdit();
             return global::Module1.GetHarnessPinInfo(this._owner.HarnessSet, this._index);
         }

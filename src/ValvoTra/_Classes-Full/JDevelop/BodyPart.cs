@@ -48,7 +48,7 @@ namespace SelroLia.Model.Model3D
     public bool Wireframe { get { bool result = _base != null ? _base.Wireframe : false; GC.KeepAlive(this); return result; } [param: MarshalAs(UnmanagedType.I1)] set { if (_base != null) _base.Wireframe = value; GC.KeepAlive(this); } }
 
     public MaterialParameter Material { get { MaterialParameter result = _base != null ? _base.Material : null; GC.KeepAlive(this); return result; } set { if (_base != null) _base.Material = value; GC.KeepAlive(this); } }
-    public MaterialParameter CoatingMaterial { get { MaterialParameter result = _base != null ? _base.Material : null; GC.KeepAlive(this); return result; } set { if (_base != null) _base.CoatingMaterial = value; GC.KeepAlive(this); } }
+    public MaterialParameter CoatingMaterial { get { MaterialParameter result = _base != null ? _base.CoatingMaterial : null; GC.KeepAlive(this); return result; } set { if (_base != null) _base.CoatingMaterial = value; GC.KeepAlive(this); } }
     public Parameter MeshDensity { get { Parameter result = _base != null ? _base.MeshDensity : null; GC.KeepAlive(this); return result; } set { if (_base != null) _base.MeshDensity = value; GC.KeepAlive(this); } }
     public FacetType Facet
     {

@@ -35,7 +35,7 @@ namespace SelroLia.Model.Model3D.Geometry {
           PK_BCURVE_sf_s* pData = this.m_pSpline.m_pData;
           double* vertex = pData->vertex + index * (uint)pData->vertex_dim;
           double weight = pData->is_rational != 0 ? vertex[3] : 1.0;
-          ControlPoint point = new ControlPoint((BasePoint3D)new Point3D(vertex[0] / weight, vertex[1] / weight, vertex[2] / weight), weight);
+          ControlPoint point = new ControlPoint(this, index, (BasePoint3D)new Point3D(vertex[0] / weight, vertex[1] / weight, vertex[2] / weight), weight);
           GC.KeepAlive((object)this);
           return point;
         }
@@ -81,7 +81,7 @@ namespace SelroLia.Model.Model3D.Geometry {
           if (index >= this.Length)
             return (Knot)null;
           PK_BCURVE_sf_s* pData = this.m_pSpline.m_pData;
-          Knot knot = new Knot(pData->knot[index], (uint)pData->knot_mult[index]);
+          Knot knot = new Knot(this, index, pData->knot[index], (uint)pData->knot_mult[index]);
           GC.KeepAlive((object)this);
           return knot;
         }

@@ -107,6 +107,11 @@ namespace SelroLia.Model.Model3D.Geometry {
           this.m_dWeight = weight;
         }
 
+        internal ControlPoint(ControlPoints points, uint index, BasePoint3D point, double weight) : this(point, weight) {
+          this.m_pControlPoints = points;
+          this.m_nIndex = index;
+        }
+
         public static implicit operator ControlPoint(BasePoint3D point) => new ControlPoint(point, 1.0);
 
         public virtual object Clone() {
@@ -161,6 +166,11 @@ namespace SelroLia.Model.Model3D.Geometry {
           this.m_nIndex = uint.MaxValue;
           this.m_dValue = value;
           this.m_nMultiplicity = multiplicity;
+        }
+
+        internal Knot(KnotSequence knots, uint index, double value, uint multiplicity) : this(value, multiplicity) {
+          this.m_pKnotSequence = knots;
+          this.m_nIndex = index;
         }
 
         public static implicit operator Knot(double value) => new Knot(value, 1U);
