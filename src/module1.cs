@@ -554,6 +554,28 @@ internal unsafe partial class Module1
 		lej(value);
 	}
 
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void lej(object value)
+	{
+		ValueType handle = GetPendingValue();
+		if (handle == null)
+		{
+			ValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+			return;
+		}
+		GCHandle gCHandle = (GCHandle)handle;
+		gCHandle.Target = value;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static object lek()
+	{
+		ValueType handle = GetPendingValue();
+		return handle != null ? ((GCHandle)handle).Target : null;
+	}
+
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SecurityCritical]

@@ -1,11 +1,16 @@
 // Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: the circuit links of the electrical model and their splices (SelroLia.Model.Circuits), and the namespace of the host's exceptions.
 
+using System;
 using System.Collections.Generic;
 
 namespace SelroLia.Model.Circuits
 {
-	public class LinkBase
+	public class LinkBase : ModelObject
 	{
+		public LinkBase(IntPtr handle, bool fAddToContainer) : base(handle, fAddToContainer)
+		{
+		}
+
 		public SplicesController Splices { get; } = new SplicesController();
 	}
 

@@ -17,6 +17,12 @@ namespace SelroLia.Model
 
 	public class FragmentVariableValue
 	{
+		public FragmentVariableValue(IntPtr handle)
+		{
+			Handle = handle;
+		}
+
+		public IntPtr Handle { get; }
 	}
 
 	public class FragmentVariableValues

@@ -1,5 +1,4 @@
 // Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: Module1 natives of the CAE area.
-using System.Collections.Generic;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.Model3D.Geometry;
 using Interop = SelroLia.Model.Model3D.Interop;
@@ -87,8 +86,9 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static void MeshOperGetEdge(MeshOper* p0, uint index, List<uint> vertices)
+	internal static uint* MeshOperGetEdgeVertices(MeshOper* p0, uint index, uint* count)
 	{
+		return null;
 	}
 
 	internal static uint MeshOperGetFacesCount(MeshOper* p0)
@@ -96,16 +96,27 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static void MeshOperGetFace(MeshOper* p0, uint index, List<uint> vertices, List<uint> edges)
-	{
-	}
-
-	internal static List<BasePoint3D> MeshOperGetVerticesByRestraint(MeshOper* p0, tfcae.CTFBase* restraint)
+	internal static uint* MeshOperGetFaceVertices(MeshOper* p0, uint index, uint* count)
 	{
 		return null;
 	}
 
-	internal static List<List<int>> MeshOperGetIndicesByRestraint(MeshOper* p0, tfcae.CTFBase* restraint)
+	internal static uint* MeshOperGetFaceEdges(MeshOper* p0, uint index, uint* count)
+	{
+		return null;
+	}
+
+	internal static uint* MeshOperGetRestraintVertices(MeshOper* p0, tfcae.CTFBase* restraint, uint* count)
+	{
+		return null;
+	}
+
+	internal static int MeshOperGetRestraintObjectsCount(MeshOper* p0, tfcae.CTFBase* restraint)
+	{
+		return 0;
+	}
+
+	internal static int* MeshOperGetRestraintObjectIndices(MeshOper* p0, tfcae.CTFBase* restraint, int objectIndex, int* count)
 	{
 		return null;
 	}
@@ -118,8 +129,19 @@ internal unsafe partial class Module1
 		type = MeshModel.FiniteElementType.Undefined;
 	}
 
-	internal static void MeshOperStructGetPart(MeshOperStruct* p0, int partIndex, List<uint> vertices, List<uint> edges, List<uint> faces)
+	internal static uint* MeshOperStructGetPartVertices(MeshOperStruct* p0, int partIndex, uint* count)
 	{
+		return null;
+	}
+
+	internal static uint* MeshOperStructGetPartEdges(MeshOperStruct* p0, int partIndex, uint* count)
+	{
+		return null;
+	}
+
+	internal static uint* MeshOperStructGetPartFaces(MeshOperStruct* p0, int partIndex, uint* count)
+	{
+		return null;
 	}
 
 	internal static Interop.tfcae.filter_ptr* CreateClipPlaneFilter(Interop.tfcae.filter_ptr* p0, Interop.tfcae.FEA_Task* task, bool onlyClipPlane, BasePlane plane)

@@ -23,21 +23,6 @@ internal unsafe partial class Module1
 		return (global::SelroLia.Cam.Stock*)p0.HandleForGet;
 	}
 
-	internal static T imi<T>(CTFObject* p0) where T : class
-	{
-		return null;
-	}
-
-	internal static T ijw<T>(CTFObject* p0) where T : class
-	{
-		return null;
-	}
-
-	internal static SelroLia.Model.Model3D.Geometry.BasePoint3D iju(TFM.SSE.Vector3d* p0)
-	{
-		return null;
-	}
-
 	internal static void lml(global::SelroLia.Cam.CamData* p0)
 	{
 	}

@@ -94,15 +94,6 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void lej(object p0)
-	{
-	}
-
-	internal static object lek()
-	{
-		return null;
-	}
-
 	internal static void lel()
 	{
 	}

@@ -28,7 +28,7 @@ internal unsafe partial class Module1
 		return false;
 	}
 
-	internal static string kqi(SelroLia.Model.ModelObject owner, SelroLia.Model.ModelObject reference)
+	internal static ATL.NativeTextHandle* GetReferenceOriginalName(SelScnObj* owner, SelScnObj* reference)
 	{
 		return null;
 	}
@@ -384,9 +384,9 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static SelroLia.Model.FragmentVariableValue GetFragOperVariableValue(FragOper* fragment, string name, bool forSet, bool onlyExternal)
+	internal static void* FragOperGetVariable(FragOper* fragment, string name, bool forSet, bool onlyExternal)
 	{
-		return null;
+		return @new(8UL);
 	}
 
 	internal static bool FragOperUpdateVariablesFromDocument(FragOper* fragment, bool regenerate)
@@ -555,7 +555,7 @@ internal unsafe partial class Module1
 	}
 
 	// Managed3dApi
-	internal static bool MeasureControlAddData3D(void* ctrl, SelroLia.Model.Measure.Data data)
+	internal static bool MeasureControlAddData(void* ctrl, void* data)
 	{
 		return false;
 	}

@@ -145,14 +145,14 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static SelroLia.Model.Model3D.Geometry.IntersectSurfaceData IntersectSurface(IntPtr face, SelroLia.Model.Model3D.Geometry.BaseSurface surface, bool haveBox, SelroLia.Model.Model3D.Geometry.BaseBox box, bool haveUVBox1, SelroLia.Model.Model3D.Geometry.UVBox uvbox1, bool haveUVBox2, SelroLia.Model.Model3D.Geometry.UVBox uvbox2, bool havePoint, SelroLia.Model.Model3D.Geometry.BasePoint3D point)
+	internal static int AskFaceSurfaceIntersection(int face, int surface, double* box, double* uvbox1, double* uvbox2, double* point, int* n_vectors, PK_VECTOR_s** vectors, int* n_curves, int** curves, PK_INTERVAL_s** bounds, int** types)
 	{
-		return null;
+		return 0;
 	}
 
-	internal static SelroLia.Model.Model3D.Geometry.FaceCurveIntersectionData IntersectCurve(IntPtr face, SelroLia.Model.Model3D.Geometry.BaseCurve curve, double intervalStart, double intervalEnd)
+	internal static int AskFaceCurveIntersection(int face, int curve, double intervalStart, double intervalEnd, int* n_vectors, PK_VECTOR_s** vectors, UvPoint** uvs, double** ts, int** types)
 	{
-		return null;
+		return 0;
 	}
 
 	internal static void oww(TFM.Quaternion* destination, TFM.Quaternion* source)

@@ -1,7 +1,5 @@
 // Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: the natives of the harness kernel (conductor sets, sockets, pins, splices, the wire-set manipulator).
 
-using SelroLia.Model.Circuits;
-
 internal unsafe partial class Module1
 {
 	internal static tfecad.SocketInfo* GetHarnessSocketInfo(CTFHarness* harness, int index) { return null; }
@@ -37,7 +35,7 @@ internal unsafe partial class Module1
 	internal static void SetPinPort(tfecad.PinInfo* pin, int value) { }
 
 	internal static int GetSpliceIndexInLink(tfecad.SpliceInfo* splice) { return 0; }
-	internal static LinkBase GetSpliceLink(tfecad.SpliceInfo* splice) { return null; }
+	internal static void* GetSpliceLinkObject(tfecad.SpliceInfo* splice) { return null; }
 
 	internal static CTFHarness.Type GetCableProduct(tfecad.CableProductInfo* product) { return default(CTFHarness.Type); }
 
