@@ -32,11 +32,11 @@ namespace SelroLia.Model
 
 	public abstract class ModelObject
 	{
-		private static readonly Dictionary<IntPtr, ModelObject> s_objects = new Dictionary<IntPtr, ModelObject>();
+		private protected static readonly Dictionary<IntPtr, ModelObject> s_objects = new Dictionary<IntPtr, ModelObject>();
+		private static readonly Dictionary<(IntPtr, Type), ModelObject> s_handedOn = new Dictionary<(IntPtr, Type), ModelObject>();
 
-		private readonly Dictionary<(IntPtr, int, int), Parameter> _parameters = new Dictionary<(IntPtr, int, int), Parameter>();
 		private readonly Dictionary<(int, uint, uint), Reference> _references = new Dictionary<(int, uint, uint), Reference>();
-		private readonly Dictionary<(IntPtr, int, int), object> _parents = new Dictionary<(IntPtr, int, int), object>();
+		private readonly Dictionary<(IntPtr, int, int), object> _slots = new Dictionary<(IntPtr, int, int), object>();
 
 		protected ModelObject(IntPtr handle, bool fAddToContainer)
 		{
@@ -79,6 +79,15 @@ namespace SelroLia.Model
 			ModelObject result;
 			s_objects.TryGetValue(handle, out result);
 			return result;
+		}
+
+		// The host's object that a native object hands on (a 3D fragment's 2D fragment, a work surface's page): made once for it, then kept.
+		internal static IntPtr HandOn<T>(IntPtr native, Func<T> make) where T : ModelObject
+		{
+			ModelObject result;
+			if (!s_handedOn.TryGetValue((native, typeof(T)), out result))
+				s_handedOn[(native, typeof(T))] = result = make();
+			return result.Handle;
 		}
 
 		public void Regenerate(bool full)
@@ -137,10 +146,9 @@ namespace SelroLia.Model
 
 		internal Parameter GetParameter(IntPtr handle, double defaultValue, int index1, int index2)
 		{
-			Parameter result;
-			if (!_parameters.TryGetValue((handle, index1, index2), out result))
-				result = new Parameter(defaultValue);
-			return result;
+			object result;
+			_slots.TryGetValue((handle, index1, index2), out result);
+			return result as Parameter ?? new Parameter(defaultValue);
 		}
 
 		internal void SetParameter(IntPtr handle, Parameter parameter)
@@ -150,41 +158,41 @@ namespace SelroLia.Model
 
 		internal void SetParameter(IntPtr handle, Parameter parameter, int index1, int index2)
 		{
-			_parameters[(handle, index1, index2)] = parameter;
+			_slots[(handle, index1, index2)] = parameter;
 		}
 
 		internal void SetParent(IntPtr handle, ModelObject parent, int index1, int index2, IntPtr flags)
 		{
-			_parents[(handle, index1, index2)] = parent;
+			_slots[(handle, index1, index2)] = parent;
 		}
 
 		internal ModelObject GetParent(IntPtr handle, int index1, int index2)
 		{
 			object result;
-			_parents.TryGetValue((handle, index1, index2), out result);
-			return result as ModelObject;
+			_slots.TryGetValue((handle, index1, index2), out result);
+			return result as ModelObject ?? (result as SelroLia.Model.Model3D.Geometry.Geometry)?.Owner;
 		}
 
 		internal void ClearParent(IntPtr handle, int index1, int index2)
 		{
-			_parents.Remove((handle, index1, index2));
+			_slots.Remove((handle, index1, index2));
 		}
 
 		internal void SetParentGeometry(IntPtr handle, SelroLia.Model.Model3D.Geometry.Geometry geometry, int index1, int index2, IntPtr flags)
 		{
-			_parents[(handle, index1, index2)] = geometry;
+			_slots[(handle, index1, index2)] = geometry;
 		}
 
 		internal SelroLia.Model.Model3D.Geometry.Geometry GetParentGeometry(IntPtr handle, int index1, int index2)
 		{
 			object result;
-			_parents.TryGetValue((handle, index1, index2), out result);
+			_slots.TryGetValue((handle, index1, index2), out result);
 			return result as SelroLia.Model.Model3D.Geometry.Geometry;
 		}
 
 		internal void ClearParentGeometry(IntPtr handle, int index1, int index2)
 		{
-			_parents.Remove((handle, index1, index2));
+			_slots.Remove((handle, index1, index2));
 		}
 
 		public class Reference
@@ -319,6 +327,12 @@ namespace SelroLia.Model
 		}
 
 		public int VarIndex { get; set; }
+
+		// The host's variable of a document's variable index (the stand-in keeps one table of variables).
+		internal static Variable FromIndex(IntPtr document, int index)
+		{
+			return s_objects.Values.OfType<Variable>().FirstOrDefault(variable => variable.VarIndex == index);
+		}
 	}
 
 	public class Page : ModelObject

@@ -100,11 +100,11 @@ namespace SelroLia.Model.Model2D
 	{
 		private readonly Dictionary<string, IncludeInBom> _includeInBom = new Dictionary<string, IncludeInBom>();
 
-		public Fragment(FileLink link) : base(IntPtr.Zero, false)
+		public unsafe Fragment(FileLink link) : base(new IntPtr(SelroLia.Model.Internal.Memory.New((uint)sizeof(FRAGMENT))), true)
 		{
 		}
 
-		public Fragment(Document document, string fileName) : base(IntPtr.Zero, false)
+		public unsafe Fragment(Document document, string fileName) : base(new IntPtr(SelroLia.Model.Internal.Memory.New((uint)sizeof(FRAGMENT))), true)
 		{
 			Document = document;
 		}

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
 
 	internal static STATUS* GetWorkSurfacePage(SelScnObj* surface)
 	{
-		return null;
+		return (STATUS*)SelroLia.Model.ModelObject.HandOn((IntPtr)surface, () => new SelroLia.Model.Page(new IntPtr(SelroLia.Model.Internal.Memory.New((uint)sizeof(STATUS))), true));
 	}
 
 	internal static void SetWorkSurfacePage(SelScnObj* surface, STATUS* page)

@@ -286,12 +286,12 @@ internal unsafe partial class Module1
 	// Fragment3D
 	internal static FRAGMENT* ConvertFragment3DBaseToFRAGMENT(Fragment3DBase* fragment)
 	{
-		return (FRAGMENT*)fragment;
+		return (FRAGMENT*)SelroLia.Model.ModelObject.HandOn((IntPtr)fragment, () => new SelroLia.Model.Model2D.Fragment((SelroLia.Model.Document)null, null));
 	}
 
 	internal static FRAGMENT* Fragment3D__asFrag(Fragment3DBase* fragment)
 	{
-		return (FRAGMENT*)fragment;
+		return ConvertFragment3DBaseToFRAGMENT(fragment);
 	}
 
 	internal static void* ConvertFragmentToTfFragment3DBase(Fragment3DBase* fragment)
@@ -419,7 +419,9 @@ internal unsafe partial class Module1
 
 	internal static FragOper* CreateFragOperForFragment(FRAGMENT* fragment)
 	{
-		return null;
+		FragOper* oper = (FragOper*)SelroLia.Model.Internal.Memory.New((uint)sizeof(FragOper));
+		SelroLia.Model.ModelObject.HandOn((IntPtr)oper, () => (SelroLia.Model.Model2D.Fragment)SelroLia.Model.ModelObject.FromHandle((IntPtr)fragment));
+		return oper;
 	}
 
 	// Lights
@@ -590,7 +592,7 @@ internal unsafe partial class Module1
 
 	internal static short OperationGetColorIndex(Operation3DBase* operation)
 	{
-		return -1;
+		return 0;
 	}
 
 	internal static void OperationSetColor(Operation3DBase* operation, double value, short index)
@@ -604,7 +606,7 @@ internal unsafe partial class Module1
 
 	internal static short OperationGetLevelIndex(Operation3DBase* operation)
 	{
-		return -1;
+		return 0;
 	}
 
 	internal static void OperationSetLevel(Operation3DBase* operation, double value, short index)

@@ -28,11 +28,6 @@ internal unsafe partial class Module1
 		return 0;
 	}
 
-	internal static bool IsInRange(int value, int min, int max)
-	{
-		return value >= min && value <= max;
-	}
-
 	internal static string MarshalString(char* text)
 	{
 		return text != null ? new string(text) : null;

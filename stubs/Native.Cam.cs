@@ -405,12 +405,12 @@ namespace SelroLia.Cam
 
 		internal static ILog* get_Log(PostProcessorContext* context)
 		{
-			return null;
+			return (ILog*)SelroLia.Model.Internal.Memory.New((uint)sizeof(ILog));
 		}
 
 		internal static IProgress* get_Progress(PostProcessorContext* context)
 		{
-			return null;
+			return (IProgress*)SelroLia.Model.Internal.Memory.New((uint)sizeof(IProgress));
 		}
 
 		internal static MachiningProject* get_Project(PostProcessorContext* context)

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using SelroLia;
 using SelroLia.Model;
+using SelroLia.Model.Model2D;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.Model3D.Geometry;
 using Xunit;
@@ -116,6 +120,46 @@ namespace SelroLiaAPI3D.Tests
 			Assert.Same(operation, proxy.Owner);
 			Assert.True(proxy.CanBeSuppressed);
 			Assert.Null(new PlugInOperation().Operation);
+		}
+
+		[Fact]
+		public void AClearedSlotStaysClearedAndAnArrayCountsItsItemsReadAfresh()
+		{
+			Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			var profile = new CylinderDevelopmentProfile(document);
+			profile.SectionIsolineAngle = new Parameter(30.0);
+			profile.SectionIsolinePoint = new CoordinateNode3D(document).Geometry.Point; // clears the angle
+			Assert.Equal(0.0, profile.SectionIsolineAngle.Value);
+
+			// A linear array as the host hands it in.
+			var array = (LinearArrayOperation)Activator.CreateInstance(typeof(LinearArrayOperation), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { Marshal.AllocHGlobal(256), true }, null);
+			array.Restrictions.Add(new SketchProfile(document).Geometry.Surface);
+			Assert.Equal(1, array.Restrictions.Length);
+		}
+
+		[Fact]
+		public void AParameterBoundToAVariableReadsBackBound()
+		{
+			Managed3dApi.Initialize();
+			var extrusion = new BoundedExtrusion(new Document(IntPtr.Zero));
+			var variable = new Variable(Marshal.AllocHGlobal(256), true);
+
+			extrusion.Color = new Parameter(variable);
+			Assert.NotNull(extrusion.Color.Variable);
+		}
+
+		[Fact]
+		public void AFragmentMadeFromAFileRunsItsMembers()
+		{
+			Managed3dApi.Initialize();
+			var document = new Document(IntPtr.Zero);
+			var type = typeof(Operation).Assembly.GetType("SelroLia.Model.Model3D.InternalFragment3D");
+			object fragment = type.GetMethod("CreateInternalFragment3D", new[] { typeof(string), typeof(Document) }).Invoke(null, new object[] { "part.grb", document });
+
+			type.GetProperty("AttributesFromSource").SetValue(fragment, true);
+			var variables = (FragmentVariables)type.GetMethod("GetVariables", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fragment, null);
+			Assert.Same(document, ((Fragment)variables.Owner).Document);
 		}
 	}
 }

@@ -53,7 +53,13 @@ namespace SelroLia.Model.Model3D
 
 		public static Parameter aux_Get_Parameter(IntPtr handle, double value, Int16 index)
 		{
-			return new Parameter(value);
+			var parameter = new Parameter(value);
+			if (index >= 0)
+			{
+				parameter.Variable = Variable.FromIndex(handle, index);
+			}
+
+			return parameter;
 		}
 	}
 
