@@ -160,6 +160,7 @@ namespace SelroLiaAPI3D.Tests
 			type.GetProperty("AttributesFromSource").SetValue(fragment, true);
 			var variables = (FragmentVariables)type.GetMethod("GetVariables", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fragment, null);
 			Assert.Same(document, ((Fragment)variables.Owner).Document);
+			Assert.NotNull(type.GetMethod("GetVariableValue").Invoke(fragment, new object[] { "length", false }));
 		}
 	}
 }

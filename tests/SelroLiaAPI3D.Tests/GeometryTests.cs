@@ -180,5 +180,19 @@ namespace SelroLiaAPI3D.Tests
 			Assert.Equal(0, surface.ParasolidSurface);
 			Assert.Equal(0, body.BodyHandle);
 		}
+
+		[Fact]
+		public void AFaceIntersectsASurfaceAndACurve()
+		{
+			SelroLia.Managed3dApi.Initialize();
+			// A face of a body, as the host hands it in.
+			var face = (Face)Activator.CreateInstance(typeof(Face), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { new IntPtr(3), new Body(7, false) }, null);
+
+			IntersectSurfaceData surfaceData = face.IntersectSurface(new Surface(6, false), false, null, false, null, false, null, false, null);
+			FaceCurveIntersectionData curveData = face.IntersectCurve(new Curve(5, false), 0.0, 1.0);
+
+			Assert.NotNull(surfaceData);
+			Assert.NotNull(curveData);
+		}
 	}
 }
