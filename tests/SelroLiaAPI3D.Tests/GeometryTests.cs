@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using SelroLia.Model;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.Model3D.Geometry;
@@ -193,6 +195,33 @@ namespace SelroLiaAPI3D.Tests
 
 			Assert.NotNull(surfaceData);
 			Assert.NotNull(curveData);
+		}
+
+		[Fact]
+		public unsafe void ASplinesControlPointAndKnotWriteBackToItsRecord()
+		{
+			SelroLia.Managed3dApi.Initialize();
+			SplineData spline = new SplineCurve().Data;
+			// The kernel fills the record with one control point and one knot.
+			var read = new System.Reflection.Emit.DynamicMethod("record", typeof(IntPtr), new[] { typeof(SplineData) }, typeof(SplineData).Module, true);
+			System.Reflection.Emit.ILGenerator il = read.GetILGenerator();
+			il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+			il.Emit(System.Reflection.Emit.OpCodes.Ldfld, typeof(SplineData).GetField("m_pData", BindingFlags.Instance | BindingFlags.NonPublic));
+			il.Emit(System.Reflection.Emit.OpCodes.Ret);
+			byte* record = (byte*)(IntPtr)read.Invoke(null, new object[] { spline });
+			System.Type type = typeof(SplineData).Assembly.GetType("PK_BCURVE_sf_s");
+			*(int*)(record + (int)Marshal.OffsetOf(type, "n_vertices")) = 1;
+			*(int*)(record + (int)Marshal.OffsetOf(type, "vertex_dim")) = 3;
+			*(int*)(record + (int)Marshal.OffsetOf(type, "n_knots")) = 1;
+			*(IntPtr*)(record + (int)Marshal.OffsetOf(type, "vertex")) = Marshal.AllocHGlobal(3 * sizeof(double));
+			*(IntPtr*)(record + (int)Marshal.OffsetOf(type, "knot")) = Marshal.AllocHGlobal(sizeof(double));
+			*(IntPtr*)(record + (int)Marshal.OffsetOf(type, "knot_mult")) = Marshal.AllocHGlobal(sizeof(int));
+
+			spline.Points[0].Coord = new Point3D(1, 2, 3);
+			spline.Knots[0].Multiplicity = 2;
+
+			Assert.Equal(3.0, spline.Points[0].Coord.Z);
+			Assert.Equal(2u, spline.Knots[0].Multiplicity);
 		}
 	}
 }
