@@ -1,6 +1,5 @@
 // Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: Module1 natives of the CAE area.
 using SelroLia.Model.Model3D;
-using SelroLia.Model.Model3D.Geometry;
 using Interop = SelroLia.Model.Model3D.Interop;
 
 internal unsafe partial class Module1
@@ -121,12 +120,24 @@ internal unsafe partial class Module1
 		return null;
 	}
 
-	internal static void MeshOperStructGetElement(MeshOperStruct* p0, int index, out uint[] vertices, out uint[] edges, out uint[] faces, out MeshModel.FiniteElementType type)
+	internal static uint* MeshOperStructGetElementVertices(MeshOperStruct* p0, int index, uint* count)
 	{
-		vertices = new uint[0];
-		edges = new uint[0];
-		faces = new uint[0];
-		type = MeshModel.FiniteElementType.Undefined;
+		return null;
+	}
+
+	internal static uint* MeshOperStructGetElementEdges(MeshOperStruct* p0, int index, uint* count)
+	{
+		return null;
+	}
+
+	internal static uint* MeshOperStructGetElementFaces(MeshOperStruct* p0, int index, uint* count)
+	{
+		return null;
+	}
+
+	internal static int MeshOperStructGetElementType(MeshOperStruct* p0, int index)
+	{
+		return 0;
 	}
 
 	internal static uint* MeshOperStructGetPartVertices(MeshOperStruct* p0, int partIndex, uint* count)
@@ -144,7 +155,7 @@ internal unsafe partial class Module1
 		return null;
 	}
 
-	internal static Interop.tfcae.filter_ptr* CreateClipPlaneFilter(Interop.tfcae.filter_ptr* p0, Interop.tfcae.FEA_Task* task, bool onlyClipPlane, BasePlane plane)
+	internal static Interop.tfcae.filter_ptr* CreateClipPlaneFilter(Interop.tfcae.filter_ptr* p0, Interop.tfcae.FEA_Task* task, bool onlyClipPlane, double* plane)
 	{
 		return p0;
 	}

@@ -1,28 +1,7 @@
 // Part of the stand-in for SelroLia CAD (the host), which is not rebuilt: Module1 natives of the CAM area.
-using SelroLia.Model.Model3D.Cam;
 
 internal unsafe partial class Module1
 {
-	internal static global::SelroLia.Cam.Fixture* img(Fixture p0, bool p1)
-	{
-		return (global::SelroLia.Cam.Fixture*)p0.HandleForGet;
-	}
-
-	internal static global::SelroLia.Cam.Machining* imj(Machining p0, bool p1)
-	{
-		return (global::SelroLia.Cam.Machining*)p0.HandleForGet;
-	}
-
-	internal static global::SelroLia.Cam.Part* imq(Part p0, bool p1)
-	{
-		return (global::SelroLia.Cam.Part*)p0.HandleForGet;
-	}
-
-	internal static global::SelroLia.Cam.Stock* ine(Stock p0, bool p1)
-	{
-		return (global::SelroLia.Cam.Stock*)p0.HandleForGet;
-	}
-
 	internal static void lml(global::SelroLia.Cam.CamData* p0)
 	{
 	}

@@ -43,8 +43,7 @@ internal unsafe partial class Module1
 	internal static void ohc(LogicalHarnessProp* prop, CTFHarness* harness) { }
 
 	internal static mnp3d.WireSetManipHandler* CreateWireSetManipHandler() { return (mnp3d.WireSetManipHandler*)@new(56); }
-	internal static mnp3d.IApiManip* GetWireSetManipHandlerManip(mnp3d.WireSetManipHandler* handler) { return null; }
-	internal static void SetWireSetManipHandlerOwner(mnp3d.WireSetManipHandler* handler, SelroLia.Model.Model3D.Visual.Manipulators.WireSetManipulator owner) { }
+	internal static mnp3d.IApiManip* GetWireSetManipHandlerManip(mnp3d.WireSetManipHandler* handler) { return (mnp3d.IApiManip*)handler; }
 	internal static void mhn(mnp3d.WireSetManipHandler* handler) { }
 	internal static void mhj(mnp3d.WireSetManipHandler* handler, CTFHarness* wireSet) { }
 	internal static void mhi(mnp3d.WireSetManipHandler* handler, int segmentIndex, int pointIndex) { }

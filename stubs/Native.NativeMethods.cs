@@ -84,7 +84,7 @@ namespace SelroLia
 		internal static void DestroyRecord(OpaqueRecordPe* record) { }
 		internal static void DeleteBody(int body) { }
 		internal static void* BodyRepresentationGetOwner(CTFBodyRepresentation* representation) { return null; }
-		internal static mnp3d.IChainEditorHost* CreateChainEditorHost(SelroLia.Command.Object3dTransformationForm form, SelScnObj* obj) { return null; }
+		internal static mnp3d.IChainEditorHost* CreateChainEditorHost(SelScnObj* obj) { return (mnp3d.IChainEditorHost*)Module1.@new(8); }
 		internal static void SetEditedObject(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
 		internal static void TFLog(TFLogSeverity severity, string message) { }
 		internal static void ApplyChainTransformation(mnp3d.TFModalDialogChainEditorHost* host, SelScnObj* obj) { }
@@ -93,7 +93,7 @@ namespace SelroLia
 		internal static TFObjectID* GetObjectIdChainElement(CTFObject* obj, int index) { return (TFObjectID*)Module1.@new((ulong)sizeof(TFObjectID)); }
 		internal static int GetSelectionCount(CSelectionContainer* container) { return 0; }
 		internal static CTFObject* GetSelectedObject(CSelectionContainer* container, int index) { return null; }
-		internal static void SelectConductorSetItem(SelectionContainer container, ConductorSetBase owner, int index) { }
+		internal static void SelectConductorSetItem(CSelectionContainer* container, CTFHarness* owner, int index) { }
 		internal static void SelectSubFragmentPath(CSelectionContainer* container, CTFObject* fragment, TFObjectID* path, int count) { }
 		internal static void View3DZoom(CTf3DView* view, double ratio) { }
 		internal static void View3DExecuteCommand(CTf3DView* view, uint command) { }

@@ -10,7 +10,7 @@ namespace SelroLia.Command
         public Object3dTransformationForm(Object3D object3d)
         {
             _object = object3d;
-            _editorHost = NativeMethods.CreateChainEditorHost(this, GetModelObject(true));
+            _editorHost = NativeMethods.CreateChainEditorHost(GetModelObject(true));
             GC.KeepAlive(this);
         }
 

@@ -55,6 +55,25 @@ internal unsafe partial class Module1
 		return indices;
 	}
 
+	private static uint[] MeshIndices(uint* items, uint count)
+	{
+		List<uint> list = new List<uint>();
+		AddMeshIndices(list, items, count);
+		return list.ToArray();
+	}
+
+	internal static void MeshOperStructGetElement(MeshOperStruct* meshStruct, int index, out uint[] vertices, out uint[] edges, out uint[] faces, out SelroLia.Model.Model3D.MeshModel.FiniteElementType type)
+	{
+		uint count = 0;
+		uint* items = MeshOperStructGetElementVertices(meshStruct, index, &count);
+		vertices = MeshIndices(items, count);
+		items = MeshOperStructGetElementEdges(meshStruct, index, &count);
+		edges = MeshIndices(items, count);
+		items = MeshOperStructGetElementFaces(meshStruct, index, &count);
+		faces = MeshIndices(items, count);
+		type = (SelroLia.Model.Model3D.MeshModel.FiniteElementType)MeshOperStructGetElementType(meshStruct, index);
+	}
+
 	internal static void MeshOperStructGetPart(MeshOperStruct* meshStruct, int partIndex, List<uint> vertices, List<uint> edges, List<uint> faces)
 	{
 		uint count = 0;

@@ -76,7 +76,7 @@ namespace SelroLia.Model.Model3D.Visual.Manipulators {
 
         private unsafe WireSetManipulator(mnp3d.WireSetManipHandler* handler) : base(Module1.GetWireSetManipHandlerManip(handler)) {
             _handler = handler;
-            Module1.SetWireSetManipHandlerOwner(handler, this);
+            SetOwner();
         }
 
         [HandleProcessCorruptedStateExceptions]

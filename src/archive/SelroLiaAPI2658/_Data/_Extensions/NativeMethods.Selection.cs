@@ -21,5 +21,11 @@ namespace SelroLia
 				path[i] = chain[i].Id;
 			SelectSubFragmentPath(container, fragment, path, chain.Count);
 		}
+
+		internal static void SelectConductorSetItem(SelectionContainer container, SelroLia.Model.Model3D.ConductorSetBase owner, int index)
+		{
+			SelectConductorSetItem((CSelectionContainer*)container.Handle, (CTFHarness*)owner.HandleForGet, index);
+			System.GC.KeepAlive(owner);
+		}
 	}
 }
