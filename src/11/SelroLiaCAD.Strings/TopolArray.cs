@@ -592,7 +592,13 @@ namespace SelroLia.Model.Model3D
         /// <include file="TopolArray.xml" path="doc/method[@name=&quot;GetEnumerator&quot;]/*"/>
         public virtual IEnumerator GetEnumerator()
         {
-            return this;
+            return EnumerateTopolItems();
+        }
+
+        private IEnumerator EnumerateTopolItems()
+        {
+            for (int i = 0; i < m_nElements; i++)
+                yield return this[i];
         }
 
         /// <include file="TopolArray.xml" path="doc/property[@name=&quot;Current&quot;]/*"/>
