@@ -19,6 +19,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			{
 				Module1.LoftGen8_CloseLoftGenerator(l_pLoftGenerator);
 				Module1.delete(l_pLoftGenerator, 768UL);
+				gener = IntPtr.Zero;
 			}
 			GC.KeepAlive(this);
 		}
@@ -129,7 +130,7 @@ namespace SelroLia.Model.Model3D.Geometry
 					bound = BOUND_COND_TYPE.BOUND_COND_clamped_curvature;
 					break;
 			}
-			Module1.LoftGen8_set_cond_type((LoftGen8*)gener.ToPointer(), bound, isFirst, sheet.BodyHandle);
+			Module1.LoftGen8_set_cond_type((LoftGen8*)gener.ToPointer(), bound, isFirst, sheet != null ? sheet.BodyHandle : default);
 			GC.KeepAlive(this);
 		}
 
