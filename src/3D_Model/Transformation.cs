@@ -69,7 +69,7 @@ namespace SelroLia.Model.Model3D
             }
             set
             {
-                OffsetVectorTransformer* mOb = (OffsetVectorTransformer*)(void*)HandleForGet;
+                OffsetVectorTransformer* mOb = (OffsetVectorTransformer*)(void*)HandleForSet;
                 Int16 ZN = AuxGetParam.aux_Get_Index_Of_Parameter(value);
                 double val = value.Value;
                 mOb->set_Offset(val, ZN);
