@@ -231,6 +231,7 @@ namespace SelroLia.Model.Model3D
 			//-----------------------------
 			public virtual System.Collections.IEnumerator GetEnumerator()
 			{ 
+				Reset();
 				return (System.Collections.IEnumerator)this; 
 			}
 			public virtual object Current
