@@ -129,6 +129,7 @@ namespace SelroLia.Cam
 		Line,
 		GLine,
 		InclinedPlane,
+		InclinedPlaneWithApproach,
 		CircularFeedToDepth,
 		DepthParametrizedByRadius,
 		DepthParametrizedByMaterial,

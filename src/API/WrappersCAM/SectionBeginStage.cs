@@ -57,6 +57,9 @@ namespace SelroLia.Model.Model3D.Cam
 					case SelroLia.Cam.StageSectionType.InclinedPlane:
 						{result = StageSectionType.InclinedPlane;}break;
 					
+					case SelroLia.Cam.StageSectionType.InclinedPlaneWithApproach:
+						{result = StageSectionType.InclinedPlaneWithApproach;}break;
+					
 					case SelroLia.Cam.StageSectionType.CircularFeedToDepth:
 						{result = StageSectionType.CircularFeedToDepth;}break;
 					
@@ -91,6 +94,9 @@ namespace SelroLia.Model.Model3D.Cam
 
 					case StageSectionType.InclinedPlane:
 						{sectionType = SelroLia.Cam.StageSectionType.InclinedPlane;}break;
+
+					case StageSectionType.InclinedPlaneWithApproach:
+						{sectionType = SelroLia.Cam.StageSectionType.InclinedPlaneWithApproach;}break;
 
 					case StageSectionType.CircularFeedToDepth:
 						{sectionType = SelroLia.Cam.StageSectionType.CircularFeedToDepth;}break;

@@ -11,6 +11,8 @@ namespace SelroLia.Model.Model3D.Cam
 		GLine,
 		///<summary>Наклонная плоскость</summary>
 		InclinedPlane,
+		///<summary>Наклонная плоскость с подходом</summary>
+		InclinedPlaneWithApproach,
 		///<summary>Обработка с окружной подачей на уровне глубины</summary>
 		CircularFeedToDepth,
 		///<summary>Обработка с максимальной глубиной для одного слоя</summary>
