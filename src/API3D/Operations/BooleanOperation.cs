@@ -119,6 +119,7 @@ namespace SelroLia.Model.Model3D
 			
             public virtual IEnumerator GetEnumerator()
             {
+                this.Reset();
                 return this;
             }
 
@@ -275,7 +276,7 @@ namespace SelroLia.Model.Model3D
                 
                 public virtual object Clone()
                 {
-                    return new OperandsArray.Operand(this.m_pOperation, this.m_bKeepVisible);
+                    return new OperandsArray.Operand(this.Operation, this.KeepVisible);
                 }
 
                 private Operation m_pOperation;
