@@ -96,7 +96,7 @@ public partial class LineDragger : Dragger
 	public override bool Activate(View3D view, int x, int y, float tolerance)
 	{
 		FloatVector closestPoint = default(FloatVector);
-		if (FindClosestPoint(view, x, y, tolerance, ref closestPoint) != null)
+		if (m_direction != null && FindClosestPoint(view, x, y, tolerance, ref closestPoint) != null)
 		{
 			float x2 = closestPoint.x;
 			double pos = m_pos;
