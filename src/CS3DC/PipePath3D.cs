@@ -455,7 +455,7 @@ namespace SelroLia.Model.Model3D
                 Point pPoint_;
                 SegmentPipePathType Type = Owner.Type;
                 GC.KeepAlive(this);
-                pPoint_ = Owner.InsertPoint_after(pPoint.Owner);
+                pPoint_ = Owner.InsertPoint_before(pPoint.Owner);
                 return CreateBasePointObject(pPoint_, Type);
             }
 

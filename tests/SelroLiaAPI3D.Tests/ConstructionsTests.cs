@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using SelroLia.Model;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.Model3D.Geometry;
@@ -125,6 +127,20 @@ namespace SelroLiaAPI3D.Tests
 			profile.SectionIsolinePoint = point;
 			profile.SectionIsolinePoint = null;
 			Assert.Null(profile.SectionIsolinePoint);
+		}
+
+		[Fact]
+		public void PipePathPointInsertedBeforeAPointStandsBeforeIt()
+		{
+			// The host hands the pipe path in through its internal constructor.
+			var path = (PipePath3D)Activator.CreateInstance(typeof(PipePath3D), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { Marshal.AllocHGlobal(256) }, null);
+			var segment = path.AddBackSegment<PipePath3D.SegmentPolyline>(SegmentPipePathType.Polyline);
+			segment.AddEndPoint();
+			PipePath3D.PointPolyline last = segment.AddEndPoint();
+
+			PipePath3D.PointPolyline inserted = segment.InsertBeforePoint(last);
+			Assert.True(inserted.Equal(segment.GetPoint(1)));
+			Assert.True(last.Equal(segment.GetPoint(2)));
 		}
 
 		[Fact]
