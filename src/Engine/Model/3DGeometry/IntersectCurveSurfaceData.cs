@@ -95,6 +95,7 @@ namespace SelroLia.Model.Model3D.Geometry
 
 		private void OnDispose()
 		{
+			OnFinalize();
 		}
 
 		private unsafe void OnFinalize()
@@ -115,6 +116,7 @@ namespace SelroLia.Model.Model3D.Geometry
 		/// <returns>Перечислитель, предназначенный для перебора IntersectCurveSurfaceData.</returns>
 		public IEnumerator GetEnumerator()
 		{
+			Reset();
 			return this;
 		}
 
