@@ -26,6 +26,7 @@ namespace SelroLia.Model.Model3D.Geometry
 
 			private void OnDispose()
 			{
+				OnFinalize();
 			}
 
 			internal unsafe PointData(int n_vectors, global::PK_VECTOR_s* vectors)
@@ -50,6 +51,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора PointData.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -167,6 +169,7 @@ namespace SelroLia.Model.Model3D.Geometry
 
 			private void OnDispose()
 			{
+				OnFinalize();
 			}
 
 			internal unsafe CurveData(int n_curves, int* curves, PK_INTERVAL_s* bounds, int* types)
@@ -195,6 +198,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора CurveData.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
