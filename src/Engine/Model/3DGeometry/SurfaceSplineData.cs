@@ -163,6 +163,7 @@ namespace SelroLia.Model.Model3D.Geometry
 				/// <returns>Перечислитель, предназначенный для перебора ControlPoints.</returns>
 				public virtual IEnumerator GetEnumerator()
 				{
+					Reset();
 					return this;
 				}
 
@@ -227,6 +228,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора ControlsNet.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -356,6 +358,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
