@@ -27,6 +27,7 @@ namespace SelroLia.Model.Model3D.Geometry
 				/// <returns>Перечислитель, предназначенный для перебора ControlsNet.</returns>
 				public virtual IEnumerator GetEnumerator()
 				{
+					Reset();
 					return this;
 				}
 
@@ -94,6 +95,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора ControlsNet.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -136,6 +138,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора ControlsNet.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -242,6 +245,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// <returns>Перечислитель, предназначенный для перебора ControlsNet.</returns>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
