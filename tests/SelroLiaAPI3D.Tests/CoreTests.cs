@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using SelroLia;
@@ -134,8 +135,11 @@ namespace SelroLiaAPI3D.Tests
 
 			// A linear array as the host hands it in.
 			var array = (LinearArrayOperation)Activator.CreateInstance(typeof(LinearArrayOperation), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { Marshal.AllocHGlobal(256), true }, null);
-			array.Restrictions.Add(new SketchProfile(document).Geometry.Surface);
-			Assert.Equal(1, array.Restrictions.Length);
+			SheetsArray restrictions = array.Restrictions;
+			restrictions.Add(new SketchProfile(document).Geometry.Surface);
+			Assert.Equal(1, restrictions.Length);
+			Assert.Single(restrictions.Cast<object>());
+			Assert.Single(restrictions.Cast<object>()); // a second pass gives the items again
 		}
 
 		[Fact]

@@ -210,7 +210,10 @@ namespace SelroLia.Model.Model3D.Geometry
         
         public virtual IEnumerator GetEnumerator()
         {
-            return this;
+            for (int i = 0; i < this.m_nElements; i++)
+            {
+                yield return this[i];
+            }
         }
         
         public virtual object Current
