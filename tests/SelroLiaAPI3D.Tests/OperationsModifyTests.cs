@@ -86,6 +86,16 @@ namespace SelroLiaAPI3D.Tests
 			var withRho = new FaceBlending.PositionData(position, radius, radius, rho);
 			Assert.Same(rho, withRho.Rho);
 			Assert.Equal(0.0, withRho.Depth.Value);
+
+			// Sections stay sorted by position, from 0 at the first to 100 at the last.
+			var variable = new FaceBlending.VariableRadiusAttribute();
+			variable.AddPosition(new FaceBlending.PositionData(0.0, radius));
+			variable.AddPosition(new FaceBlending.PositionData(100.0, radius));
+			Assert.Equal(1, variable.AddPosition(new FaceBlending.PositionData(50.0, radius)));
+			Assert.Equal(2, variable.AddPosition(new FaceBlending.PositionData(70.0, radius)));
+			Assert.Equal(1, variable.SetPosition(2, new FaceBlending.PositionData(30.0, radius)));
+			Assert.Equal(3, variable.SetPosition(3, new FaceBlending.PositionData(20.0, radius)));
+			Assert.Equal(100.0, variable.GetPosition(3).Position.Value);
 		}
 
 		[Fact]

@@ -795,9 +795,8 @@ namespace SelroLia.Model.Model3D
                 {
                     do 
                     {
-                        if ((((PositionData) (positionDataArray_[index])).Position.Value) <= data.Position.Value)
+                        if ((((PositionData) (positionDataArray_[index])).Position.Value) > data.Position.Value)
                         {
-                            ++index;
                             break;
                         }
                         ++index;
@@ -837,18 +836,20 @@ namespace SelroLia.Model.Model3D
             /// <returns>Новый индекс модифицированного сечения.</returns>
             public int SetPosition(int positionIndex, PositionData data)
             {
-                if (positionIndex >= 0 && positionIndex < positionDataArray_.Count - 1)
+                if (positionIndex >= 0 && positionIndex < positionDataArray_.Count)
                 {
                     if (positionIndex == 0)
                         data.Position = new Parameter(0);
                     else if (positionIndex == (positionDataArray_.Count - 1))
                         data.Position = new Parameter(100);
 
+                    positionDataArray_.RemoveAt(positionIndex);
+
                     int newPositionIndex = 0;
 
                     if (0 != positionDataArray_.Count) 
                     {
-                        while (!(((PositionData) (positionDataArray_[newPositionIndex])).Position.Value <= data.Position.Value))
+                        while (!(((PositionData) (positionDataArray_[newPositionIndex])).Position.Value > data.Position.Value))
                         {
                             ++newPositionIndex;
 
@@ -857,7 +858,6 @@ namespace SelroLia.Model.Model3D
                         }
                     }
 
-                    positionDataArray_.RemoveAt(positionIndex);
                     positionDataArray_.Insert(newPositionIndex, data);
 
                     GC.KeepAlive(this);
