@@ -117,6 +117,7 @@ namespace SelroLia
                       {
                         public virtual System.Collections.IEnumerator GetEnumerator ()
                           {
+                            Reset();
                             return this;
                           }
 
@@ -333,6 +334,7 @@ namespace SelroLia
                               {
                                 Module1.uko (pGener);
                                 Module1.delete (pGener, 280UL);
+                                gener = IntPtr.Zero;
                               }
                             GC.KeepAlive(this);
                           }
@@ -611,6 +613,7 @@ namespace SelroLia
                           {
                             Module1.ulj (pGen);
                             Module1.delete (pGen, 680ul); 
+                            gener = IntPtr.Zero;
                           }
                         GC.KeepAlive(this);
                       }
