@@ -195,7 +195,8 @@ namespace SelroLia
                         unsafe
                           {
                             sbyte* pName = (sbyte*)(void*)Marshal.StringToHGlobalAnsi (name);
-                            Decoration returnValue = Decoration.NewFromHandle ((IntPtr)Module1.uvz (Cont, pName), false);
+                            var pChild = Module1.uvz (Cont, pName);
+                            Decoration returnValue = pChild != null ? Decoration.NewFromHandle ((IntPtr)pChild, false) : null;
                       
                             Marshal.FreeHGlobal ((IntPtr)pName);
 
