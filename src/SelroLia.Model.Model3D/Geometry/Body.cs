@@ -250,7 +250,13 @@ namespace SelroLia.Model.Model3D.Geometry
 		public virtual IEnumerator GetEnumerator()
 		{
 			m_nElement = -1;
-			return this;
+			return EnumerateBodies();
+		}
+
+		private IEnumerator EnumerateBodies()
+		{
+			for (int i = 0; i < Length; i++)
+				yield return this[i];
 		}
 
 		public virtual object Current
