@@ -11,6 +11,7 @@ namespace SelroLia.Model.Model3D
                     if (result != null)
                     {
                         Module1.nfp(result);
+                        _object = null;
                         Module1.ncu((void*)result);
                     }
                     GC.KeepAlive(this);
