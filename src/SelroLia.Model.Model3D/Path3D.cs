@@ -1041,6 +1041,7 @@ namespace SelroLia.Model.Model3D
 			/// <returns>IEnumerator.</returns>
 			public virtual System.Collections.IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
