@@ -16,6 +16,7 @@ namespace SelroLia.Model.Model3D
             {
                 NativeMethods.DestroyUserGraphic(_graphic);
                 NativeMethods.delete(_graphic, 48);
+                _graphic = null;
             }
 
             GC.KeepAlive(this);
