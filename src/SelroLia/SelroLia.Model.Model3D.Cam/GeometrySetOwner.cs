@@ -34,7 +34,7 @@ namespace SelroLia.Model.Model3D.Cam
             }
             set
             {
-                global::Module1.lvn(GetGeometrySetOwner(false), IGeometrySetOwner.SourceType.Primary, (global::SelroLia.Cam.SharedGeometrySet*)(void*)(nint)value.HandleForGet);
+                global::Module1.lvn(GetGeometrySetOwner(true), IGeometrySetOwner.SourceType.Primary, (global::SelroLia.Cam.SharedGeometrySet*)(void*)(nint)value.HandleForGet);
                 GC.KeepAlive(this);
             }
         }
@@ -52,7 +52,7 @@ namespace SelroLia.Model.Model3D.Cam
             }
             set
             {
-                global::Module1.lvn(GetGeometrySetOwner(false), IGeometrySetOwner.SourceType.Secondary, (global::SelroLia.Cam.SharedGeometrySet*)(void*)(nint)value.HandleForGet);
+                global::Module1.lvn(GetGeometrySetOwner(true), IGeometrySetOwner.SourceType.Secondary, (global::SelroLia.Cam.SharedGeometrySet*)(void*)(nint)value.HandleForGet);
                 GC.KeepAlive(this);
             }
         }
