@@ -29,6 +29,7 @@ namespace SelroLia.Model.Model3D.Geometry
 
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -149,6 +150,11 @@ namespace SelroLia.Model.Model3D.Geometry
 
 				public virtual object Clone()
 				{
+					var p = m_pDiscrete;
+					if (p != null)
+					{
+						m_dValue = p.m_pValues[m_nIndex];
+					}
 					return new Association(Vertex, m_dValue);
 				}
 			}
@@ -175,6 +181,7 @@ namespace SelroLia.Model.Model3D.Geometry
 
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
