@@ -54,7 +54,7 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public virtual IEnumerator GetEnumerator()
     {
-      return (IEnumerator) this;
+      return (IEnumerator) new ExclusionCollection(this.m_pObject);
     }
 
     public virtual object Current
