@@ -56,7 +56,8 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public IEnumerator GetEnumerator()
     {
-      return (IEnumerator) this;
+      for (int index = 0; index < this.Count; ++index)
+        yield return this[index];
     }
 
     public object Current
