@@ -250,7 +250,7 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public virtual IEnumerator GetEnumerator()
     {
-      return (IEnumerator) this;
+      return (IEnumerator) new ThreadStepCollection(this.m_diam_id);
     }
 
     public virtual object Current
@@ -417,7 +417,7 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public virtual IEnumerator GetEnumerator()
     {
-      return (IEnumerator) this;
+      return (IEnumerator) new ThreadDiameterCollection(this.m_std_id);
     }
 
     public virtual object Current
@@ -574,7 +574,7 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public virtual IEnumerator GetEnumerator()
     {
-      return (IEnumerator) this;
+      return (IEnumerator) new ThreadStandardCollection(this.m_pObject);
     }
 
     public virtual object Current
