@@ -231,7 +231,7 @@ namespace SelroLia.Model.Model3D
 			{
 				get
 				{
-					IntPtr nInformation = new IntPtr(125);
+					IntPtr nInformation = new IntPtr(13);
 					ModelPlane result = new ModelPlane(this.m_pNode, nInformation);
 					GC.KeepAlive(this);
 					return result;
