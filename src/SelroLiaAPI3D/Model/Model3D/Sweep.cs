@@ -28,27 +28,27 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				if (!(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 1u))
+				if ((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 1u))
 				{
 					GC.KeepAlive(this);
 					return Thickness.Side;
 				}
-				if ((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 2u))
+				if (!(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 2u))
 				{
 					GC.KeepAlive(this);
 					return Thickness.Outward;
 				}
-				if ((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 4u))
+				if (!(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 4u))
 				{
 					GC.KeepAlive(this);
 					return Thickness.Inward;
 				}
-				if ((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 8u))
+				if (!(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 8u))
 				{
 					GC.KeepAlive(this);
 					return Thickness.Symmetrical;
 				}
-				if ((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 16u))
+				if (!(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 16u))
 				{
 					GC.KeepAlive(this);
 					return Thickness.DoubleSided;
@@ -269,7 +269,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				Fitting result = (((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 1024u)) ? Fitting.Blend : Fitting.Border);
+				Fitting result = (((bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropAllTypesParent, 1024u)) ? Fitting.Border : Fitting.Blend);
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -312,7 +312,7 @@ namespace SelroLia.Model.Model3D
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = (bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropReverseParent, 1u);
+				bool result = !(bool)Simple3dApi.ObjIsBottomStatus_1((CTFObject*)SingleProfOperGet, ParentType.PropReverseParent, 1u);
 				GC.KeepAlive(this);
 				return result;
 			}
