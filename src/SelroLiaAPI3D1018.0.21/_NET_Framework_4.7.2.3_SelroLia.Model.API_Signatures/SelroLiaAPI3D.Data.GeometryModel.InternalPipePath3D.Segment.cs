@@ -410,7 +410,7 @@ namespace SelroLia.Model.Model3D.InternalPipePath3D {
             }
             TFPath3dPipe.TFGeomFixChainManager* manager = Segment.PipePath.GetGeomFixManager();
             if (manager != null) {
-                NativeMethods.IsIntegratedPosition(NativeMethods.GetPointGeomFixChain(manager, m_Index));
+                return NativeMethods.IsIntegratedPosition(NativeMethods.GetPointGeomFixChain(manager, m_Index));
             }
             return false;
         }
