@@ -203,7 +203,7 @@ namespace SelroLia.Model.Model3D
       
 			public virtual IEnumerator GetEnumerator()
 			{
-				return this;
+				return new ContourArray( this.m_pOperation );
 			}
 
 			public virtual object Current
@@ -303,7 +303,7 @@ namespace SelroLia.Model.Model3D
 
 			public virtual IEnumerator GetEnumerator()
 			{
-				return this;
+				return new EdgesArray( this.m_pOperation, this.m_nContour );
 			}
 
 			public virtual Object Current
