@@ -430,6 +430,11 @@ unsafe partial struct F2TaperOper
 	{
 	}
 
+	internal taper_concave get_taper_concave()
+	{
+		return default(taper_concave);
+	}
+
 	internal void set_taper_concave(taper_concave concave)
 	{
 	}

@@ -260,7 +260,7 @@ namespace SelroLia.Model.Model3D
 			get
 			{
 				ConcaveType t = ConcaveType.None;
-				switch ((F2TaperOper.taper_concave)F2TaperOperGet->get_taper_corner())
+				switch ((F2TaperOper.taper_concave)F2TaperOperGet->get_taper_concave())
 				{
 				case F2TaperOper.taper_concave.TAPER_NOCONCAVE: t = ConcaveType.None; break;
 				case F2TaperOper.taper_concave.TAPER_CONCAVE_ROUND: t = ConcaveType.Radius; break;
