@@ -47,7 +47,8 @@ public partial class ThreadFacesArray : IEnumerator, IEnumerable
 
     public virtual IEnumerator GetEnumerator()
     {
-      return this;
+      for( int i = 0; i < Count; i++ )
+        yield return this[ i ];
     }
     public virtual object Current
     {
@@ -823,6 +824,7 @@ public sealed partial class UDF : IDisposable
     }
     public IEnumerator GetEnumerator()
     {
+        Reset();
         return this;
     }
   }
