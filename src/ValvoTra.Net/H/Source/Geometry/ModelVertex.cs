@@ -657,7 +657,10 @@ public class TableFunction: IEnumerator, IEnumerable
 
 	public virtual IEnumerator GetEnumerator()
 	{
-		return this;
+		for (int i = 0; i < raise_m_SizeOfTableFunction(); i++)
+		{
+			yield return new Dependence(this, i);
+		}
 	}
 
 	public virtual object Current
