@@ -39,7 +39,7 @@ namespace SelroLia.Model.Model3D.Geometry {
 
     private void ReleaseManaged() {}
 
-    public IEnumerator GetEnumerator() => this;
+    public IEnumerator GetEnumerator() { Reset(); return this; }
 
     public object Current => (object)this[(uint)this.m_nElement];
 
@@ -61,6 +61,7 @@ namespace SelroLia.Model.Model3D.Geometry {
     protected void Dispose(bool bUnmanaged) {
       if (bUnmanaged) {
         this.ReleaseManaged();
+        this.FreeArrays();
       } else {
         this.FreeArrays();
       }
