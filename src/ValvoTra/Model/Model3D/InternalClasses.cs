@@ -34,7 +34,7 @@ namespace SelroLia.Model.Model3D
         public unsafe Alignment Orientation
         {
             get { var _s = tf3d.Model1.getSweepData(SweepOperGet); if (_s != null) { GC.KeepAlive(this); return *(byte*)_s == 0 ? Alignment.Normal : Alignment.Parallel; } return Alignment.Normal; }
-            set { var _s = tf3d.Model1.getSweepData(SweepOperGet); if (_s != null) { if (value == Alignment.Normal) *(sbyte*)_s = 0; else if (value == Alignment.Parallel) *(sbyte*)_s = 1; } GC.KeepAlive(this); }
+            set { var _s = tf3d.Model1.getSweepData(SweepOperSet); if (_s != null) { if (value == Alignment.Normal) *(sbyte*)_s = 0; else if (value == Alignment.Parallel) *(sbyte*)_s = 1; } GC.KeepAlive(this); }
         }
 
         public unsafe bool Simplify
