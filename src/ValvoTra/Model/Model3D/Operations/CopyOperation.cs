@@ -175,7 +175,7 @@ namespace SelroLia.Model.Model3D
 		{
 			set
 			{
-				EGeometricMethod gm = (EGeometricMethod)((Int32)value.Method);
+				EGeometricMethod gm = value == null ? default(EGeometricMethod) : (EGeometricMethod)((Int32)value.Method);
 				ReflectOperationSet->SetSurface(value == null ? null : 
 					(SelScnObj *)value.Reference.HandleForGet, gm);
 				GC.KeepAlive(this);
