@@ -135,6 +135,7 @@ namespace SelroLia.Model.Model3D
             ///<summary>Returns IEnumerator object</summary>
             public virtual IEnumerator GetEnumerator()
             {
+                Reset();
                 return (IEnumerator)this;
             }
 
