@@ -35,7 +35,11 @@ namespace SelroLia.Model.Model3D.Geometry
 
     private void Release()
     {
-      Module1.delete(m_Triangle, 152UL);
+      if (m_Triangle != null)
+      {
+        Module1.delete(m_Triangle, 152UL);
+        m_Triangle = null;
+      }
       GC.KeepAlive(this);
     }
 
