@@ -39,6 +39,7 @@ namespace SelroLia.Model.Model3D
 			{
 				NativeMethods.DestroyValueHolder(((NativeLayouts.Blob8Long130*)(holder)));
 				NativeMethods.delete(((void*)(holder)), 8UL);
+				this.pointHolder = null;
 			}
 			System.GC.KeepAlive(this);
 		}
