@@ -40,6 +40,7 @@ namespace SelroLia.Model.Model3D
 			{
 				NativeMethods.DestroyFactoryHolder(((NativeLayouts.Blob8Long129*)(holder)));
 				NativeMethods.delete(((void*)(holder)), 8UL);
+				this.factoryHolder = null;
 			}
 			System.GC.KeepAlive(this);
 		}
