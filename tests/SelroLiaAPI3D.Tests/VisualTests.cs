@@ -193,6 +193,9 @@ namespace SelroLiaAPI3D.Tests
 			copy[0] = 4f;
 			copy.Lights.AddDirectionalLight(new View3D.DirectionalLight());
 			Assert.True(copy != parameters);
+
+			Assert.False(parameters == null);
+			Assert.Null(((View3D.Parameters)new View3D.Parameters().Clone()).Lights);
 		}
 
 		[Fact]

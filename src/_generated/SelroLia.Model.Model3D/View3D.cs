@@ -643,6 +643,10 @@ namespace SelroLia.Model.Model3D
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 			public static bool operator ==(Parameters first, Parameters second)
 			{
+				if ((((object)(first)) == null) || (((object)(second)) == null))
+				{
+					return (((object)(first)) == ((object)(second)));
+				}
 				bool ret;
 				if ((first.CameraType == second.CameraType) 
 							&& (((float)(first.PerspectiveAngle)) == ((float)(second.PerspectiveAngle))) 
@@ -724,7 +728,10 @@ namespace SelroLia.Model.Model3D
 				copy.ShowConstructions = this.ShowConstructions;
 				copy.AutoResize = this.AutoResize;
 				copy.ShowLCS = this.ShowLCS;
-				copy.Lights = ((SelroLia.Model.Model3D.View3D.LightParameters)(this.Lights.Clone()));
+				if ((this.Lights != null))
+				{
+					copy.Lights = ((SelroLia.Model.Model3D.View3D.LightParameters)(this.Lights.Clone()));
+				}
 				System.GC.KeepAlive(this);
 				return copy;
 			}
