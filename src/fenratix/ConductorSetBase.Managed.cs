@@ -138,6 +138,7 @@ namespace SelroLia.Model.Model3D
 				
 			set
 			{
+				CheckEdit ();
 				CTFHarness* harness = HarnessSet;
 				switch ( value )
 				{
