@@ -171,6 +171,7 @@ namespace SelroLia.Model.Model3D
 
         public virtual IEnumerator GetEnumerator()
         {
+            Reset();
             return this;
         }
 
@@ -253,6 +254,7 @@ namespace SelroLia.Model.Model3D
 
         public virtual IEnumerator GetEnumerator()
         {
+            Reset();
             return this;
         }
 

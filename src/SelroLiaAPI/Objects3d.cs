@@ -39,6 +39,7 @@ namespace SelroLia.Model.Model3D
     /// </returns>
     public virtual IEnumerator GetEnumerator()
     {
+      Reset();
       return (IEnumerator) this;
     }
 

@@ -616,6 +616,7 @@ namespace SelroLia.Model.Model3D
             /// </summary>
             public virtual IEnumerator GetEnumerator()
             {
+                Reset();
                 return this;
             }
             #endregion

@@ -18,6 +18,7 @@ namespace SelroLia.Model.Model3D
 			// Реализация метода интерфейса "IEnumerable".
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 

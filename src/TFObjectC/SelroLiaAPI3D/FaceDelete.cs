@@ -45,7 +45,7 @@ namespace SelroLia.Model.Model3D
 		public partial class DeleteFacesArray : IEnumerator, IEnumerable
 		{
 			internal DeleteFacesArray(FaceDelete @object) { m_pOperation = @object; m_nElement = -1; }
-			public virtual IEnumerator GetEnumerator() { return this; }
+			public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
 			/// <summary>
 			/// Возвращает удаляемый в текущей операции объект.

@@ -33,7 +33,7 @@ namespace SelroLia.Model.Model3D
 		public partial class SeparateFacesArray : IEnumerator, IEnumerable
 		{
 			internal SeparateFacesArray(FaceSeparate oper) { m_pOperation = oper; m_nElement = -1; }
-			public virtual IEnumerator GetEnumerator() { return this; }
+			public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
 			/// <summary>
 			/// Возвращает разделяемую в текущей операции поверхность.

@@ -52,7 +52,7 @@ namespace SelroLia.Model.Model3D
 		public partial class TransformFacesArray : IEnumerator, IEnumerable
 		{
 			internal TransformFacesArray(FaceTransform oper) { m_pOperation = oper; m_nElement = -1; }
-			public virtual IEnumerator GetEnumerator() { return this; }
+			public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
 			/// <summary>
 			/// Возвращает перемещаемую в текущей операции поверхность.

@@ -54,7 +54,7 @@ namespace SelroLia.Model.Model3D
 		public partial class ImprintTargetFacesArray : IEnumerator, IEnumerable
 		{
 			internal ImprintTargetFacesArray(Imprint @object) { m_pOperation = @object; m_nElement = -1; }
-			public virtual IEnumerator GetEnumerator() { return this; }
+			public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
 			/// <summary>
 			/// Возвращает грань, через которую обычно проходит линия разъема, в операции переноса.

@@ -88,6 +88,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// </summary>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 
@@ -153,6 +154,7 @@ namespace SelroLia.Model.Model3D.Geometry
 				/// </summary>
 				public virtual IEnumerator GetEnumerator()
 				{
+					Reset();
 					return this;
 				}
 

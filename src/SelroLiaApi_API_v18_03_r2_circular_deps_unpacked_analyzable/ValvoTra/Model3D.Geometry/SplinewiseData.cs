@@ -92,6 +92,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			/// </summary>
 			public virtual IEnumerator GetEnumerator()
 			{
+				Reset();
 				return this;
 			}
 

@@ -232,6 +232,7 @@ namespace SelroLia.Model.Model3D
 		/// </summary>
 		public virtual IEnumerator GetEnumerator()
 		{
+			Reset();
 			return this;
 		}
 

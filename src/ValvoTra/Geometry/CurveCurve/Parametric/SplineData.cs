@@ -66,7 +66,7 @@ namespace SelroLia.Model.Model3D.Geometry {
       internal SplineData m_pSpline;
       internal uint m_nMemory;
 
-      public virtual IEnumerator GetEnumerator() => this;
+      public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
       public virtual object Current => (object)this[(uint)this.m_nElement];
 
@@ -127,7 +127,7 @@ namespace SelroLia.Model.Model3D.Geometry {
       internal SplineData m_pSpline;
       internal uint m_nMemory;
 
-      public virtual IEnumerator GetEnumerator() => this;
+      public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
       public virtual object Current => (object)this[(uint)this.m_nElement];
 

@@ -56,7 +56,7 @@ namespace SelroLia.Model.Model3D.Geometry {
         this.m_pSpline = spline;
       }
 
-      public virtual IEnumerator GetEnumerator() => this;
+      public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
       public virtual object Current => new SegmentsRow(this, m_nElement);
 
@@ -75,7 +75,7 @@ namespace SelroLia.Model.Model3D.Geometry {
           this.m_nIndex = (uint)index;
         }
 
-        public virtual IEnumerator GetEnumerator() => this;
+        public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
         public virtual object Current => new Segment(this, (uint)m_nElement);
 
@@ -115,7 +115,7 @@ namespace SelroLia.Model.Model3D.Geometry {
             this.m_pSegmentsRow = spline;
           }
 
-          public virtual IEnumerator GetEnumerator() => this;
+          public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
           public virtual object Current {
             get {
@@ -167,7 +167,7 @@ namespace SelroLia.Model.Model3D.Geometry {
               this.m_pSegment = segment;
             }
 
-            public virtual IEnumerator GetEnumerator() => this;
+            public virtual IEnumerator GetEnumerator() { Reset(); return this; }
 
             public virtual object Current {
               get {
