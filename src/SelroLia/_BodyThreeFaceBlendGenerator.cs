@@ -42,6 +42,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			{
 				Module1.FF3BlendData_Close(l_pBlend);
 				Module1.delete(l_pBlend, 144UL);
+				gener = IntPtr.Zero;
 			}
 			GC.KeepAlive(this);
 		}
