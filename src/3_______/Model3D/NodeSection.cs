@@ -75,27 +75,27 @@ namespace SelroLia.Model.Model3D
 			{
 				if (Index >= 0 && Index < Length)
 				{
-					m_pSection.SectionGet->InsertNode(Index, (KNOT*)node.HandleForGet.ToPointer());
+					m_pSection.SectionSet->InsertNode(Index, (KNOT*)node.HandleForGet.ToPointer());
 					GC.KeepAlive(this);
 				}
 			}
 
 			public unsafe void Add(Node node)
 			{
-				m_pSection.SectionGet->AddNode((KNOT*)node.HandleForGet.ToPointer());
+				m_pSection.SectionSet->AddNode((KNOT*)node.HandleForGet.ToPointer());
 				GC.KeepAlive(this);
 			}
 			public unsafe void Delete(int Index)
 			{
 				if (Index >= 0 && Index < Length)
 				{
-					m_pSection.SectionGet->DeleteNode(Index);
+					m_pSection.SectionSet->DeleteNode(Index);
 					GC.KeepAlive(this);
 				}
 			}
 			public unsafe void DeleteAll()
 			{
-				m_pSection.SectionGet->DeleteAllNodes();
+				m_pSection.SectionSet->DeleteAllNodes();
 				GC.KeepAlive(this);
 			}
 			//------------------------------
@@ -151,7 +151,7 @@ namespace SelroLia.Model.Model3D
 				{
 					if (index >= 0 && index < Length)
 					{
-						m_pSection.SectionGet->SetNode(index, (KNOT*)value.HandleForGet.ToPointer());
+						m_pSection.SectionSet->SetNode(index, (KNOT*)value.HandleForGet.ToPointer());
 					}
 					GC.KeepAlive(this);
 				}
