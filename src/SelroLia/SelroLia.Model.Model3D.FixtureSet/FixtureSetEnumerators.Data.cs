@@ -1,6 +1,6 @@
 using static SelroLia.Model.Model3D.Beam.FixtureSet;
 
-namespace h
+namespace SelroLia.Model.Model3D.Beam
 {
     internal partial class ConnectedOperandsEnumerator
     {

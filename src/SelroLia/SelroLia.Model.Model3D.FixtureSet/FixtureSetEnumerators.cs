@@ -6,7 +6,7 @@ using static SelroLia.Model.Model3D.Beam.FixtureSet;
 
 #nullable enable
 
-namespace h
+namespace SelroLia.Model.Model3D.Beam
 {
     internal partial class ConnectedOperandsEnumerator : IEnumerator<Operand>
     {

@@ -279,7 +279,7 @@ namespace SelroLia.Model.Model3D.Beam
 			/// <returns>Перечислитель</returns>
 			public virtual IEnumerator GetEnumeratorBase()
 			{
-				return new h.ConnectedOperandsEnumerator(this);
+				return new ConnectedOperandsEnumerator(this);
 			}
 
 			IEnumerator System.Collections.IEnumerable.GetEnumerator()
@@ -293,7 +293,7 @@ namespace SelroLia.Model.Model3D.Beam
 			/// <returns>Перечислитель</returns>
 			public virtual IEnumerator<Operand> GetEnumerator()
 			{
-				return new h.ConnectedOperandsEnumerator(this);
+				return new ConnectedOperandsEnumerator(this);
 			}
 		}
 		#endregion
