@@ -551,12 +551,12 @@ internal unsafe partial class Module1
 	internal static void SetPendingValue(object value)
 	{
 		ValueHandle = null;
-		lej(value);
+		SetLockObject(value);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void lej(object value)
+	internal static void SetLockObject(object value)
 	{
 		ValueType handle = GetPendingValue();
 		if (handle == null)
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static object lek()
+	internal static object GetLockObject()
 	{
 		ValueType handle = GetPendingValue();
 		return handle != null ? ((GCHandle)handle).Target : null;
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
 	[SecurityCritical]
 	internal static bool HasLockObject()
 	{
-		return lek() != null;
+		return GetLockObject() != null;
 	}
 
 	[SecurityCritical]
@@ -611,14 +611,14 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterMonitor()
 	{
-		Monitor.Enter(lek());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitMonitor()
 	{
-		Monitor.Exit(lek());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

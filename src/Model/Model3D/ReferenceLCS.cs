@@ -14,7 +14,7 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         /// Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - ReferenceNode3D
         /// </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceLCS(nint Handle) : base(Handle, false)
         {

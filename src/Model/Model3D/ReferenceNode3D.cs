@@ -13,7 +13,7 @@ namespace SelroLia.Model.Model3D
         /// <summary>
         ///  Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Node3D 
         /// </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceNode3D(nint Handle) : base(Handle)
         {

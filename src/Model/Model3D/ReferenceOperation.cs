@@ -12,7 +12,7 @@ namespace SelroLia.Model.Model3D
     public class ReferenceOperation : Operation
     {
         /// <summary> Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Operation </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceOperation(nint Handle) : base(Handle, false)
         {

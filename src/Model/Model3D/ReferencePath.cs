@@ -11,7 +11,7 @@ namespace SelroLia.Model.Model3D
     public class ReferencePath : Path3D
     {
         /// <summary> Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Path </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferencePath(nint Handle) : base(Handle)
         {

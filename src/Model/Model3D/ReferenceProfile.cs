@@ -11,7 +11,7 @@ namespace SelroLia.Model.Model3D
     public class ReferenceProfile : Profile
     {
         /// <summary> Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Profile </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceProfile(nint Handle) : base(Handle)
         {

@@ -12,7 +12,7 @@ namespace SelroLia.Model.Model3D
     public class ReferenceWeld3D : Weld3D
     {
         /// <summary> Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Weld3D </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceWeld3D(nint Handle) : base(Handle)
         {

@@ -12,7 +12,7 @@ namespace SelroLia.Model.Model3D
     public class ReferenceWorkplane : Workplane
     {
         /// <summary> Имя оригинального (прототипного) объекта. Не путать с названием экземпляра - Workplane </summary>
-        public string OriginalName => Module1.kqi(Owner, this);
+        public string OriginalName => Module1.GetReferenceOriginalName(Owner, this);
 
         internal ReferenceWorkplane(nint Handle) : base(Handle)
         {

@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D.Cam
         internal Fixture(nint Handle) : base(Handle, false)
         {
         }
-        internal unsafe global::SelroLia.Cam.Fixture* GetNative(bool forSet) => global::Module1.img(this, forSet);
+        internal unsafe global::SelroLia.Cam.Fixture* GetNative(bool forSet) => global::Module1.GetFixtureNative(this, forSet);
         internal unsafe global::CGarbezo32Doc* GetNativeDocument()
         {
             var _ = global::Module1.lhq((global::CTFObject*)GetNative(false)); GC.KeepAlive(this); return _;

@@ -77,7 +77,7 @@ namespace SelroLia.Model.Model3D.Cam
 		{
 			get
 			{
-				BasePoint3D point3d = Module1.iju((TFM.SSE.Vector3d*)GetNative(false));
+				BasePoint3D point3d = Module1.PointFromVector((TFM.SSE.Vector3d*)GetNative(false));
 				GC.KeepAlive(this);
 				return point3d;
 			}

@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D.Cam
         {
         }
 
-        internal unsafe global::SelroLia.Cam.Machining* GetNative(bool forSet) => global::Module1.imj(this, forSet);
+        internal unsafe global::SelroLia.Cam.Machining* GetNative(bool forSet) => global::Module1.GetMachiningNative(this, forSet);
 
         /// <summary>
         /// Получает проект обработки является владельцем данной операции.

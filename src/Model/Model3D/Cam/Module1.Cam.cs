@@ -7,7 +7,7 @@ internal unsafe partial class Module1
 		return SelroLia.Model.Model3D.Cam.ApiInternals.wrapNativeObject<T>(p0);
 	}
 
-	internal static BasePoint3D iju(TFM.SSE.Vector3d* p0)
+	internal static BasePoint3D PointFromVector(TFM.SSE.Vector3d* p0)
 	{
 		return new Point3D(lfn(p0, 0u), lfn(p0, 1u), lfn(p0, 2u));
 	}

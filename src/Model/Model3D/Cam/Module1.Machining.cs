@@ -5,22 +5,22 @@ internal unsafe partial class Module1
 		return SelroLia.Model.Model3D.Cam.ApiInternals.wrapNativeObject<T>(p0);
 	}
 
-	internal static SelroLia.Cam.Fixture* img(SelroLia.Model.Model3D.Cam.Fixture p0, bool forSet)
+	internal static SelroLia.Cam.Fixture* GetFixtureNative(SelroLia.Model.Model3D.Cam.Fixture p0, bool forSet)
 	{
 		return (SelroLia.Cam.Fixture*)(forSet ? p0.HandleForSet : p0.HandleForGet);
 	}
 
-	internal static SelroLia.Cam.Machining* imj(SelroLia.Model.Model3D.Cam.Machining p0, bool forSet)
+	internal static SelroLia.Cam.Machining* GetMachiningNative(SelroLia.Model.Model3D.Cam.Machining p0, bool forSet)
 	{
 		return (SelroLia.Cam.Machining*)(forSet ? p0.HandleForSet : p0.HandleForGet);
 	}
 
-	internal static SelroLia.Cam.Part* imq(SelroLia.Model.Model3D.Cam.Part p0, bool forSet)
+	internal static SelroLia.Cam.Part* GetPartNative(SelroLia.Model.Model3D.Cam.Part p0, bool forSet)
 	{
 		return (SelroLia.Cam.Part*)(forSet ? p0.HandleForSet : p0.HandleForGet);
 	}
 
-	internal static SelroLia.Cam.Stock* ine(SelroLia.Model.Model3D.Cam.Stock p0, bool forSet)
+	internal static SelroLia.Cam.Stock* GetStockNative(SelroLia.Model.Model3D.Cam.Stock p0, bool forSet)
 	{
 		return (SelroLia.Cam.Stock*)(forSet ? p0.HandleForSet : p0.HandleForGet);
 	}

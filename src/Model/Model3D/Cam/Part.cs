@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D.Cam
         internal Part(nint Handle) : base(Handle, false)
         {
         }
-        internal unsafe global::SelroLia.Cam.Part* GetNative(bool forSet) => global::Module1.imq(this, forSet);
+        internal unsafe global::SelroLia.Cam.Part* GetNative(bool forSet) => global::Module1.GetPartNative(this, forSet);
         internal unsafe global::CGarbezo32Doc* GetNativeDocument()
         {
             var _ = global::Module1.lhq((global::CTFObject*)GetNative(false)); GC.KeepAlive(this); return _;

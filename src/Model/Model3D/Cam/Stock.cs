@@ -16,7 +16,7 @@ namespace SelroLia.Model.Model3D.Cam
         internal Stock(nint Handle) : base(Handle, false)
         {
         }
-        internal unsafe global::SelroLia.Cam.Stock* GetNative(bool forSet) => global::Module1.ine(this, forSet);
+        internal unsafe global::SelroLia.Cam.Stock* GetNative(bool forSet) => global::Module1.GetStockNative(this, forSet);
         internal unsafe global::CGarbezo32Doc* GetNativeDocument()
         {
             var _ = global::Module1.lhq((global::CTFObject*)GetNative(false)); GC.KeepAlive(this); return _;
