@@ -94,6 +94,11 @@ internal unsafe partial class Module1
 	{
 	}
 
+	internal static int SELROLIAGetCouplingPointVectorCount(LoftOper* oper, int couplingIndex)
+	{
+		return 0;
+	}
+
 	internal static void SELROLIARemoveCouplingPointVector(LoftOper* oper, int couplingIndex, int vectorIndex)
 	{
 	}
@@ -145,7 +150,7 @@ internal unsafe partial class Module1
 		return false;
 	}
 
-	internal static void SELROLIASetFlags(LoftOper* oper, EKeep flag)
+	internal static void SELROLIASetFlags(LoftOper* oper, EKeep flag, bool value)
 	{
 	}
 

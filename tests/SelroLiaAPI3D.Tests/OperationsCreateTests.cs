@@ -156,5 +156,12 @@ namespace SelroLiaAPI3D.Tests
 			Assert.Throws<ArgumentNullException>(() => new Loft.VectorCondition(null, null));
 			Assert.Throws<ArgumentNullException>(() => new Loft.FaceCondition(null, new Parameter(1.0)));
 		}
+
+		[Fact]
+		public void LoftConditionsTellTheirOwnKinds()
+		{
+			Assert.Equal(EndProfileConditionType.TangentOperation, new Loft.TangentOperationEndProfileCondition().Type);
+			Assert.Equal(VectorType.VectorSecondPoint, new Loft.SecondPointVector().Type);
+		}
 	}
 }

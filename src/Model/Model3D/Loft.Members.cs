@@ -119,7 +119,8 @@ namespace SelroLia.Model.Model3D
 	{
 		Tangent,
 		NormalOutside,
-		NormalFirstToLast
+		NormalFirstToLast,
+		TangentOperation
 	}
 
 	/// <summary>
@@ -138,6 +139,7 @@ namespace SelroLia.Model.Model3D
 	{
 		VectorXYZ,
 		VectorSphere,
-		VectorGeomDirection
+		VectorGeomDirection,
+		VectorSecondPoint
 	}
 }

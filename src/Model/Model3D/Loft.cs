@@ -149,7 +149,7 @@ namespace SelroLia.Model.Model3D
 		{
 			public override EndProfileConditionType Type
 			{
-				get { return EndProfileConditionType.NormalFirstToLast; }
+				get { return EndProfileConditionType.TangentOperation; }
 			}
 
 			public virtual Operation Operation
@@ -275,7 +275,7 @@ namespace SelroLia.Model.Model3D
 		{
 			public override VectorType Type
 			{
-				get { return VectorType.VectorSphere; }
+				get { return VectorType.VectorSecondPoint; }
 			}
 			public override Parameter Magnitude
 			{
@@ -901,7 +901,7 @@ namespace SelroLia.Model.Model3D
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				SELROLIASetFlags(LoftOperSet, EKeep.KeepInitialSplitting);
+				SELROLIASetFlags(LoftOperSet, EKeep.KeepInitialSplitting, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1197,13 +1197,13 @@ namespace SelroLia.Model.Model3D
 					if (couplingIndex >= 0 && couplingIndex < SELROLIAGetCouplingPointsCount(__handle))
 					{
 						{
-							int count = SELROLIAGetCouplingPointsCount(__handle);
+							int count = SELROLIAGetCouplingPointVectorCount(__handle, couplingIndex);
 							i = 0;
 							if (0 != count)
 							{
 								do
 								{
-									SELROLIARemoveCouplingPointVector(__handle, couplingIndex, i);
+									SELROLIARemoveCouplingPointVector(__handle, couplingIndex, count - 1 - i);
 									i = i + 1;
 
 								}
