@@ -24,7 +24,7 @@ internal unsafe partial class Module1
 		return false;
 	}
 
-	internal static void ShellAttrib_SetFlag(ShellAttrib* attrib, int flag)
+	internal static void ShellAttrib_SetFlag(ShellAttrib* attrib, int flag, bool value)
 	{
 	}
 

@@ -163,7 +163,7 @@ namespace SelroLia.Model.Model3D
 			set
 			{
 				ShellAttrib *attrib = Module1.ShellOper_GetAttrib( ShellOperSet );
-				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 1 );
+				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 1, value );
 				GC.KeepAlive( this );
 			}
 		}
@@ -182,7 +182,7 @@ namespace SelroLia.Model.Model3D
 			set
 			{
 				ShellAttrib *attrib = Module1.ShellOper_GetAttrib( ShellOperSet );
-				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 2 );
+				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 2, value );
 				GC.KeepAlive( this );
 			}
 		}
@@ -215,7 +215,7 @@ namespace SelroLia.Model.Model3D
 			set
 			{
 				ShellAttrib *attrib = Module1.ShellOper_GetAttrib( ShellOperSet );
-				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 8 );
+				Module1.ShellAttrib_SetFlag( Module1.ShellAttrib_GetForObject( attrib, ( CTFObject * ) ShellOperSet ), 8, value );
 				GC.KeepAlive( this );
 			}
 		}
