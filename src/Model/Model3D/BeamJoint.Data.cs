@@ -9,7 +9,8 @@ namespace SelroLia.Model.Model3D
 		/// </summary>
 		public enum ProcessingType
 		{
-			Cutting
+			Cutting,
+			FigureCut
 		}
 
 		public partial class Processing

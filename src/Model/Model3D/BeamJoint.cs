@@ -112,7 +112,7 @@ namespace SelroLia.Model.Model3D
 			/// </summary>
 			public override ProcessingType Type
 			{
-				get { return ProcessingType.Cutting; }
+				get { return ProcessingType.FigureCut; }
 			}
 		}
 		#endregion
