@@ -134,7 +134,7 @@ namespace SelroLia.Model.Model3D
         {
             set
             {
-                MovingTransformer* mOb = (MovingTransformer*)(void*)HandleForGet;
+                MovingTransformer* mOb = (MovingTransformer*)(void*)HandleForSet;
 
                 switch (value)
                 {

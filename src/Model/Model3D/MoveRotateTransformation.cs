@@ -161,7 +161,7 @@ namespace SelroLia.Model.Model3D
         {
             set
             {
-                MovingTransformer* mOb = (MovingTransformer*)(void*)HandleForGet;
+                MovingTransformer* mOb = (MovingTransformer*)(void*)HandleForSet;
 
                 switch (value)
                 {

@@ -72,7 +72,7 @@ namespace SelroLia.Model.Model3D
       }
       set
       {
-        Transformer* pObj = (Transformer*)(void*)(IntPtr)this.HandleForGet;
+        Transformer* pObj = (Transformer*)(void*)(IntPtr)this.HandleForSet;
         if (pObj == null)
         {
         throw new NullReferenceException();
