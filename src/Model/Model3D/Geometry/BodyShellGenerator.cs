@@ -72,5 +72,15 @@ namespace SelroLia.Model.Model3D.Geometry
 			int body = Module1.ShellGenerator_Run(Manager, m_body.BodyHandle, face_with_dist, dists, face_to_pierce, m_isEquid, m_defDist);
 			return AddRunResult(body);
 		}
+
+		protected override unsafe void Dispose(bool disposing)
+		{
+			Module1.delete(face_with_dist, (ulong)sizeof(SizedBlock50));
+			Module1.delete(face_to_pierce, (ulong)sizeof(SizedBlock50));
+			Module1.delete(dists, (ulong)sizeof(SizedBlock49));
+			face_with_dist = face_to_pierce = null;
+			dists = null;
+			base.Dispose(disposing);
+		}
 	}
 }
