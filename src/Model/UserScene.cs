@@ -33,7 +33,6 @@ namespace SelroLia.Model {
 
         private UserScene(IntPtr Handle, [MarshalAs(UnmanagedType.U1)]bool fAddToContainer)
             : base(Handle, fAddToContainer) {
-            DocumentObjectsInclusion = true;
         }
 
         private UserScene(IntPtr Handle)
@@ -42,6 +41,7 @@ namespace SelroLia.Model {
 
         private UserScene(Document doc)
             : base(doc, ObjectType.USER_SCENE) {
+            DocumentObjectsInclusion = true;
         }
 
         public unsafe bool DocumentObjectsInclusion {
